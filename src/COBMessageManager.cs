@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Threading;
 using System.Collections.Generic;
-using Factory = Link.Cob.LinkFactory.LinkFactory;
 
 
 namespace LinkConfiguration

@@ -16,7 +16,7 @@ namespace LinkConfiguration
     /// <summary>
     /// Holds the application wide state shared across the configuration screens
     /// </summary>
-    internal class Factory
+    internal partial class Factory
     {
         #region Public
         public static List<ParameterValueSet> ChannelIdValueList = new List<ParameterValueSet>();

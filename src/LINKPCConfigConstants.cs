@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using LinkConfiguration.Properties;
-using LinkConfiguration.Generic;
 
 namespace LinkConfiguration
 {

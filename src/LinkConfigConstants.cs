@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Reflection;
-using Link.Cob.LinkInterfaces;
-using Factory = Link.Cob.LinkFactory.LinkFactory;
 
 namespace LinkConfiguration
 {
@@ -12,7 +10,7 @@ namespace LinkConfiguration
     /// Values are stored as bytes; keep them in step with any data sent to or read from the
     /// controller.
     /// </summary>
-    internal enum DATA_LIST : byte 
+    public enum DATA_LIST : byte 
     { 
         MODULE_TREE = 0,
         INPUT_CHANNEL = 1,
@@ -467,7 +465,49 @@ namespace LinkConfiguration
         RING_INIT_REPLY = 201,
         FOREIGN_MODULE_LIST = 202,
         ACTION_ON_NEW_EVENT = 203,
-        SAFE_INTERACTION = 204
+        SAFE_INTERACTION = 204,
+        PARAMETER_ID_04 = 205,
+        PAR_OUTPUT_CFG_NBR = 206,
+        PAR_PWD_INPUT_CFG_NBR = 207,
+        PAR_FAULT_INPUT_CFG_NBR = 208,
+        PAR_OUTPUT_FAULT_CFG_NBR = 209,
+        MODULE_STATE = 210,
+        MODULE_MCHID = 211,
+        MODULE_MAIN_SW_MAJOR_VERSION = 212,
+        MODULE_MAIN_SW_MINOR_VERSION = 213,
+        WATCH_DOG = 214,
+        CHANNEL_TYPE = 215,
+        SERVICE_TYPE = 216,
+        SIU_TAG = 217,
+        LOOP_TAG = 218,
+        GENERAL_GAS_TAG = 219,
+        SLOTID = 220,
+        ATTRIBUTE = 221,
+        DEST_MODULETYPE_INFO = 222,
+        DEST_MODULE_SERIAL_NUMBER = 223,
+        OBJECT_INSTANCE_ID = 224,
+        PARENT_OBJECT_INSTANCE_ID = 225,
+        PSU_INTERNAL_EXTERNAL = 226,
+        OUTPUT_PERCENT_PARAMETER = 227,
+        LOAD_CURRENT_MAX_3BYTE = 228,
+        LOAD_CURRENT_THRESHOLD = 229,
+        REMOTE_INTERACTION_ON = 230,
+        REMOTE_INTERACTION_OFF = 231,
+        REMOTE_INTERACTION_TIMEOUT = 232,
+        DIM_RELAY_ON_ISENABLED = 233,
+        DIM_RELAY_OFF_ISENABLED = 234,
+        DIM_RELAY_TIMEOUT_ISENABLED = 235,
+        OBROM_APP_OPTION = 236,
+        OBROM_CONFIG = 237,
+        OBROM_TYPE_CHECK = 238,
+        OBROM_TIMESTAMP_PARAM_CHECK = 239,
+        OBROM_REQUESTOR_PARAM_CHECK = 240,
+        OBROM_REQUEST_ID_CHECK = 241,
+        UPPER_INHIBIT_THRESHOLD = 242,
+        INH_TIMER_BASIS = 243,
+        NON_SAFE_FORMATTED_DATA = 244,
+        NON_SAFE_CCB_STATUS_DATA = 245,
+        FREE_MODULE_ID = 246
     }
 
     public struct DiagnosticData

@@ -130,8 +130,8 @@ namespace LinkConfiguration
             {
                 // Logs the exception and its inner exception as separate entries. The caller then
                 // receives null.
-                Code.LogUtility.LogError(x);
-                Code.LogUtility.LogError(x.InnerException);
+                LogUtility.LogError(x);
+                LogUtility.LogError(x.InnerException);
             }
             return xnoditrDefaultValues;
         }
@@ -155,7 +155,7 @@ namespace LinkConfiguration
                 // Both sides are cast to int, so the comparison is on the numeric enum values. An
                 // LDM_V module is offered only entries with SensorType 0, and every other module
                 // type is offered only entries with a non-zero SensorType.
-                if ((int)Factory.CurrentModuleType == (int)Code.Config.ENUM_MODULE.LDM_V)
+                if ((int)Factory.CurrentModuleType == (int)Factory.ModuleTypes.eModule_AIMl002_mV)
                 {
                     xnoditrFieldDeviceNames = xnavCatalog.Select("//DeviceName[../SensorType[.=0]]");
                 }
@@ -179,8 +179,8 @@ namespace LinkConfiguration
             }
             catch (Exception x)
             {
-                Code.LogUtility.LogError(x);
-                Code.LogUtility.LogError(x.InnerException);
+                LogUtility.LogError(x);
+                LogUtility.LogError(x.InnerException);
             }
             return oFieldDeviceNames;
         }
@@ -277,8 +277,8 @@ namespace LinkConfiguration
                         }
                         catch (Exception x)
                         {
-                            Code.LogUtility.LogError(x);
-                            Code.LogUtility.LogError(x.InnerException);
+                            LogUtility.LogError(x);
+                            LogUtility.LogError(x.InnerException);
                         }
                         break;
                     case "ZeroSuppressionNeg":
@@ -499,7 +499,7 @@ namespace LinkConfiguration
                     // Custom transmitter faults, inhibit levels, LTEL, STEL and BridgeCurrent all
                     // arrive here. They are loaded only for LDM_A and are otherwise ignored.
                     default:
-                        if (Code.Config.ENUM_MODULE.LDM_A == Factory.CurrentModuleType)
+                        if (Factory.ModuleTypes.eModule_AIMl002_mA == Factory.CurrentModuleType)
                         {
                             LoadAIMmAParams(xnoditrDefaultValues);
                         }
@@ -508,7 +508,7 @@ namespace LinkConfiguration
                 // This check runs for every element, whichever case handled it. LoadAIMmVParams
                 // ignores every name except BridgeCurrent, so the only effect is that
                 // BridgeCurrent is added for LDM_V.
-                if (Code.Config.ENUM_MODULE.LDM_V == Factory.CurrentModuleType)
+                if (Factory.ModuleTypes.eModule_AIMl002_mV == Factory.CurrentModuleType)
                 {
                     LoadAIMmVParams(xnoditrDefaultValues);
                 }
@@ -844,8 +844,8 @@ namespace LinkConfiguration
             }
             catch (Exception x)
             {
-                Code.LogUtility.LogError(x);
-                Code.LogUtility.LogError(x.InnerException);
+                LogUtility.LogError(x);
+                LogUtility.LogError(x.InnerException);
             }
         }
 
@@ -877,8 +877,8 @@ namespace LinkConfiguration
             }
             catch (Exception x) 
             {
-                Code.LogUtility.LogError(x);
-                Code.LogUtility.LogError(x.InnerException);
+                LogUtility.LogError(x);
+                LogUtility.LogError(x.InnerException);
             }
             return oSensorNames;
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using Link.Cob.LinkInterfaces;
 
 
 namespace LinkConfiguration

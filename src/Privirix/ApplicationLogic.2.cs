@@ -11,12 +11,7 @@ namespace LinkConfiguration.Privirix
     using System.Windows.Forms;
     using Link.Cob.LinkInterfaces;
     using Link.Cob.NonSafe.Utility;
-    using Link.Cob.ProtocolHandler.Utility;
-    using Link.Cob.LicenseHandler.LicenseUtility;
-    using Link.Cob.ProtocolHandler.NonSafeApduFormatter;
-    using Link.Cob.NonSafe.NonSafeApduFormatter.Utility;
     using Link.Cob.NonSafe.NonSafeApduFormatter.NscUtility;
-    using LinkConfiguration.LinkInterface;
     using System.Globalization;
 
     #endregion USING DIRECTIVES

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Link.Cob.LinkInterfaces;
-using Link.Cob.NonSafe.NonSafeApduFormatter;
 using Link.Cob.NonSafe.Utility;
 using System.Timers;
 
@@ -306,11 +305,11 @@ namespace LinkConfiguration.Privirix
                 // Close the Socket
                 m_objCOBMsgMgr.CloseSocket();
 
-                // The er callback is raised only when a termination was requested and someone is
+                // The eventTerminateApp event is raised only when a termination was requested and someone is
                 // subscribed. It runs after the socket is closed.
-                if (Factory.TerminateSession && er != null)
+                if (Factory.TerminateSession && eventTerminateApp != null)
                 {
-                    er(true);
+                    eventTerminateApp(true);
                 }
             }
             catch (Exception ex)

@@ -9,7 +9,6 @@ namespace LinkConfiguration.Privirix
     using System.Windows.Forms;
     using Link.Cob.NonSafe.Utility;
     using Link.Cob.LinkInterfaces;
-    using NonSafeApduFormatter;
 
     internal partial class ApplicationLogic
     {
@@ -180,7 +179,7 @@ namespace LinkConfiguration.Privirix
             try
             {
                 Factory.ModuleList = objDataProvider[CommandResponseDesc.PARSED_DATA] as List<IoModule>;
-                Factory.queueResponse.Enqueue(new ParameterValueSet(PARAMETER_ID.COMPATIBLE_MODULES, Factory.ModuleList));
+                Factory.queueResponse.Enqueue(new ParameterValueSet(PARAMETER_ID.MODULE_UDID, Factory.ModuleList));
                 m_blnWait = true;
                 Factory.CurrentCommand = LinkCommandType.NEXT;
                 m_ePrevCommand = this.m_eCmd;
@@ -207,7 +206,7 @@ namespace LinkConfiguration.Privirix
             {
                 List<int> channelList;
                 channelList = objDataProvider[CommandResponseDesc.PARSED_DATA] as List<int>;
-                Factory.queueResponse.Enqueue(new ParameterValueSet(PARAMETER_ID.FREE_CHANNEL_ID, channelList));
+                Factory.queueResponse.Enqueue(new ParameterValueSet(PARAMETER_ID.CHANNEL_UCHID, channelList));
                 m_blnWait = true;
                 Factory.CurrentCommand = LinkCommandType.NEXT;
                 m_ePrevCommand = this.m_eCmd;
@@ -495,10 +494,10 @@ namespace LinkConfiguration.Privirix
                         intPos = GetModuleErrors(bytDatabuffer, intPos);
                     }
 
-                    // The response queue is emptied so DIAGNOSTIC_INFO is the only entry the UI
+                    // The response queue is emptied so DIAGNOSTICS_DATA is the only entry the UI
                     // reads for this reply.
                     Factory.queueResponse.Clear();
-                    Factory.queueResponse.Enqueue(new ParameterValueSet(PARAMETER_ID.DIAGNOSTIC_INFO, bytFilterType));
+                    Factory.queueResponse.Enqueue(new ParameterValueSet(PARAMETER_ID.DIAGNOSTICS_DATA, bytFilterType));
                 }
                 else
                 {

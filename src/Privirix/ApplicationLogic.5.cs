@@ -6,12 +6,10 @@ using System.Diagnostics;
 
 using Link.Cob.NonSafe.Utility;
 
-using NonSafeApduFormatter.IDmanager.Actions;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Data;
 using System.Timers;
-using LinkConfiguration_Ext.Ansc;
 using Link.Cob.LinkInterfaces;
 using LinkInterfaces = Link.Cob.LinkInterfaces;
 
@@ -592,7 +590,7 @@ namespace LinkConfiguration.Privirix
                 // Any responses still queued are discarded so the ring status is the only entry
                 // when a consumer next reads the queue.
                 Factory.queueResponse.Clear();
-                Factory.queueResponse.Enqueue(new ParameterValueSet(PARAMETER_ID.RNS, eRns));
+                Factory.queueResponse.Enqueue(new ParameterValueSet(PARAMETER_ID.RING_STATUS, eRns));
 
                 switch (eRns)
                 {
@@ -712,7 +710,7 @@ namespace LinkConfiguration.Privirix
         }
 
         /// <summary>
-        /// Queues a CCB_STATUS write of CCB_RESTART against the panel object and sends it at once.
+        /// Queues a MASTER_CCB_STATUS write of CCB_RESTART against the panel object and sends it at once.
         /// The object identifiers, object type, state and application type are set on the shared
         /// Factory first because the send builds the request from them.
         /// </summary>
@@ -722,7 +720,7 @@ namespace LinkConfiguration.Privirix
             Factory.WriteObjectIdentifier = OBJID_CCB;
             Factory.ReadObjectIdenitfier = OBJID_CCB;
             Factory.ObjectType = (byte)ObjectType.CCB;
-            Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.CCB_STATUS, CcbState.CCB_RESTART));
+            Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.MASTER_CCB_STATUS, CcbState.CCB_RESTART));
             Factory.eState = ModuleState.CCB_RESTART;
             Factory.CurrentCommand = LinkCommandType.SetCCBStatus;
             Factory.ApplicationType = APP_TYPE.ANSC;
@@ -737,7 +735,7 @@ namespace LinkConfiguration.Privirix
         /// </summary>
         /// <param name="objD">User Detail Receievd as Response</param>
         /// <returns>Error if any</returns>
-        private static string ProcessUserList(DataTable objD)
+        private string ProcessUserList(DataTable objD)
         {
             string strRetValue = string.Empty;
             try

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Link.Cob.LinkInterfaces;
 using Link.Cob.NonSafe.Utility;
-using Link.Globalization;
 
 
 namespace LinkConfiguration.Privirix

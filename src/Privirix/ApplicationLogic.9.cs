@@ -328,9 +328,6 @@ namespace LinkConfiguration.Privirix
 
         #region Delegates
        private delegate void deleCallRequestManager(LinkCommandType eCmd);
-        public delegate void deleTimerWarning(string strMessage);
-        public delegate void deleClosePortWarning(string strMessage);
-        public delegate void deleConnected(string strMessage, string strImageLoc, string strImgInterface, bool blnStatus);
         private delegate void deleReadChannels();
         #endregion
       

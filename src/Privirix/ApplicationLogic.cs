@@ -76,10 +76,10 @@ namespace LinkConfiguration.Privirix
             objPresentationMgr.eventDiagnostics += new LINKPresentationMgr.deleSendDiagnosticsData(objPresentationMgr_eventDiagnostics);
             //Wire up the event of the COBMessageMgr so that the data received from the COBMessageMgr can be used 
             //for any authentication related adn process check related activity
-            m_objCOBMsgMgr.eventCCBANSCResponse += new deleDataReceived(m_objCOBMsgMgr_eventCCBANSCResponse);
+            m_objCOBMsgMgr.eventCCBANSCResponse += new COBMessageManager.deleDataReceived(m_objCOBMsgMgr_eventCCBANSCResponse);
             //Wire up the COBMessageMgr status event for any commincation failure so that that can be readily communicated to the 
             //PresentationManager and hence to the user
-            m_objCOBMsgMgr.eventCommunicationEvent += new deleCommandStatus(m_objCOBMsgMgr_eventCommunicationEvent);
+            m_objCOBMsgMgr.eventCommunicationEvent += new COBMessageManager.deleCommandStatus(m_objCOBMsgMgr_eventCommunicationEvent);
 
             //Initialize the timer to check whether the ccb has promptly responded to the LINK's request
             m_timerAnscProcess.Elapsed += new System.Timers.ElapsedEventHandler(m_timerAnscProcess_Elapsed);

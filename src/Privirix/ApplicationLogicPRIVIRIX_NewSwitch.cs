@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Link.Cob.LinkInterfaces;
-using Link.Cob.NonSafeApduFormatter;
 
 namespace LinkConfiguration.Privirix
 {

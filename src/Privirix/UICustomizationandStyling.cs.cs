@@ -1,5 +1,4 @@
 using Link.Cob.LinkInterfaces;
-using LinkResourceManager;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -42,7 +41,7 @@ namespace LinkConfiguration.Privirix
         {
             try
             {
-                btnActive.Image = Image.FromFile(strPath);
+                btnActive.Image = Image.FromFile(strPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             catch (Exception exce)
             {
@@ -104,7 +103,7 @@ namespace LinkConfiguration.Privirix
             {
                 if (strPath != null)
                 {
-                    pboxActive.Image = Image.FromFile(strPath);
+                    pboxActive.Image = Image.FromFile(strPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 }
             }
             catch (FileNotFoundException fileNotFoundException)
@@ -180,7 +179,7 @@ namespace LinkConfiguration.Privirix
                 #region License Management
 
                 // The license screen needs no splitter change; the cast result is not used.
-                case GlobalConstants.STR_LICENSE_OPTIONS:
+                case LINKPCConfigConstants.STR_LICENSE_OPTIONS:
                     LicenseManagement.LicenseManagement objLicMgmt
                                     = udtCurScreen as LicenseManagement.LicenseManagement;
                     break;
@@ -754,8 +753,8 @@ namespace LinkConfiguration.Privirix
             {
                 FlashMessage(
                             currentForm,
-                            Factory.GlobalString.GetI18NString(GlobalConstants.STR_TILD_APOSTHOPHE),
-                            Factory.GlobalString.GetI18NString(GlobalConstants.MSG_CAPTION),
+                            Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_TILD_APOSTHOPHE),
+                            Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION),
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Warning,
                             currentForm
@@ -774,8 +773,8 @@ namespace LinkConfiguration.Privirix
             {
                 FlashMessage(
                             currentForm,
-                            Factory.GlobalString.GetI18NString(GlobalConstants.STR_SEMICOLON_COMMA),
-                            Factory.GlobalString.GetI18NString(GlobalConstants.MSG_CAPTION),
+                            Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_SEMICOLON_COMMA),
+                            Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION),
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Warning,
                             currentForm
@@ -793,19 +792,19 @@ namespace LinkConfiguration.Privirix
             switch (Factory.ActiveUser.eAccess)
             {
                 case UserRoles.FPE_ADMIN:
-                    strAccessLevel = Factory.GlobalString.GetI18NString(GlobalConstants.STR_ADMIN);
+                    strAccessLevel = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_ADMIN);
                     break;
 
                 case UserRoles.FPE_MAINTENANCE:
-                    strAccessLevel = Factory.GlobalString.GetI18NString(GlobalConstants.STR_MAINTENANCE_ENGG);
+                    strAccessLevel = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_MAINTENANCE_ENGG);
                     break;
 
                 case UserRoles.FPE_MANUFACTURER:
-                    strAccessLevel = Factory.GlobalString.GetI18NString(GlobalConstants.STR_MANUFACTURER);
+                    strAccessLevel = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_MANUFACTURER);
                     break;
 
                 case UserRoles.FPE_OPERATOR:
-                    strAccessLevel = Factory.GlobalString.GetI18NString(GlobalConstants.STR_OPERATOR);
+                    strAccessLevel = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_OPERATOR);
                     break;
             }
             return strAccessLevel;
@@ -820,19 +819,19 @@ namespace LinkConfiguration.Privirix
             switch (eAccess)
             {
                 case UserRoles.FPE_ADMIN:
-                    strAccessLevel = Factory.GlobalString.GetI18NString(GlobalConstants.STR_ADMIN);
+                    strAccessLevel = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_ADMIN);
                     break;
 
                 case UserRoles.FPE_MAINTENANCE:
-                    strAccessLevel = Factory.GlobalString.GetI18NString(GlobalConstants.STR_MAINTENANCE_ENGG);
+                    strAccessLevel = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_MAINTENANCE_ENGG);
                     break;
 
                 case UserRoles.FPE_MANUFACTURER:
-                    strAccessLevel = Factory.GlobalString.GetI18NString(GlobalConstants.STR_MANUFACTURER);
+                    strAccessLevel = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_MANUFACTURER);
                     break;
 
                 case UserRoles.FPE_OPERATOR:
-                    strAccessLevel = Factory.GlobalString.GetI18NString(GlobalConstants.STR_OPERATOR);
+                    strAccessLevel = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_OPERATOR);
                     break;
             }
             return strAccessLevel;
@@ -1614,7 +1613,7 @@ namespace LinkConfiguration.Privirix
 
                 // On AIM_MV this ID is read as the 4-byte bridge current. On AIM_MA it counts as 1
                 // byte and eParam is left as the caller passed it. Every other module type gets 0.
-                case (int)PARAMETER_ID.DEWPOINT_PRESSURE:
+                case (int)PARAMETER_ID.BRIDGE_CURRENT:
                     if (ModuleType.AIM_MV == Factory.CurrentModuleType)
                     {
                         intByteCount = 4;
@@ -1741,9 +1740,9 @@ namespace LinkConfiguration.Privirix
                 new global::System.ComponentModel.ComponentResourceManager(typeof(NonSafeConfiguration.LINKPresentationMgr));
 
             resources.ApplyResources(Factory.pboxProcess, "pboxProcess");
-            Factory.pboxProcess.Name = GlobalConstants.pboxProcess;
+            Factory.pboxProcess.Name = "pboxProcess";
             Factory.pboxProcess.TabStop = false;
-            Factory.pboxProcess.Image = Image.FromFile(@".\Icons\LINK_ICO_P101_106.gif");
+            Factory.pboxProcess.Image = Image.FromFile(@".\Icons\LINK_ICO_P101_106.gif".Replace('\\', System.IO.Path.DirectorySeparatorChar));
             Factory.pboxProcess.BackColor = Color.AliceBlue;
             Factory.pboxProcess.Location = new Point(455, 283);
             Factory.pboxProcess.Size = new Size(111, 111);
@@ -1756,7 +1755,7 @@ namespace LinkConfiguration.Privirix
             // values are the last ones set on the panel.
             resources.ApplyResources(Factory.panelProcessing, "panelProcessing");
 
-            Factory.panelProcessing.Name = GlobalConstants.panelProcessing;
+            Factory.panelProcessing.Name = "panelProcessing";
 
             Factory.panelProcessing.Visible = false;
         }
@@ -1855,31 +1854,31 @@ namespace LinkConfiguration.Privirix
             switch (Factory.CurrentModuleType)
             {
                 case ModuleType.AIM_MA:
-                    strModuleType = Factory.GlobalString.GetI18NString(GlobalConstants.STR_AIM_MA);
+                    strModuleType = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_AIM_MA);
                     break;
 
                 case ModuleType.AIM_MV:
-                    strModuleType = Factory.GlobalString.GetI18NString(GlobalConstants.STR_AIM_MV);
+                    strModuleType = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_AIM_MV);
                     break;
 
                 case ModuleType.AOM:
-                    strModuleType = Factory.GlobalString.GetI18NString(GlobalConstants.STR_AOM);
+                    strModuleType = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_AOM);
                     break;
 
                 case ModuleType.DIM:
-                    strModuleType = Factory.GlobalString.GetI18NString(GlobalConstants.STR_DIM);
+                    strModuleType = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_DIM);
                     break;
 
                 case ModuleType.DOM:
-                    strModuleType = Factory.GlobalString.GetI18NString(GlobalConstants.STR_DOM);
+                    strModuleType = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_DOM);
                     break;
 
                 case ModuleType.ROM:
-                    strModuleType = Factory.GlobalString.GetI18NString(GlobalConstants.STR_ROM);
+                    strModuleType = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_ROM);
                     break;
 
                 case ModuleType.PSU:
-                    strModuleType = Factory.GlobalString.GetI18NString(GlobalConstants.STR_PSU);
+                    strModuleType = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_PSU);
                     break;
             }
             return strModuleType;
@@ -1893,31 +1892,31 @@ namespace LinkConfiguration.Privirix
         internal static ModuleType GetModuleType(string strType)
         {
             ModuleType moduleType = ModuleType.None;
-            if (Factory.GlobalString.GetI18NString(GlobalConstants.STR_AIM_MA) == strType)
+            if (Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_AIM_MA) == strType)
             {
                 moduleType = ModuleType.AIM_MA;
             }
-            else if (Factory.GlobalString.GetI18NString(GlobalConstants.STR_AIM_MV) == strType)
+            else if (Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_AIM_MV) == strType)
             {
                 moduleType = ModuleType.AIM_MV;
             }
-            else if (Factory.GlobalString.GetI18NString(GlobalConstants.STR_AOM) == strType)
+            else if (Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_AOM) == strType)
             {
                 moduleType = ModuleType.AOM;
             }
-            else if (Factory.GlobalString.GetI18NString(GlobalConstants.STR_DIM) == strType)
+            else if (Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_DIM) == strType)
             {
                 moduleType = ModuleType.DIM;
             }
-            else if (Factory.GlobalString.GetI18NString(GlobalConstants.STR_DOM) == strType)
+            else if (Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_DOM) == strType)
             {
                 moduleType = ModuleType.DOM;
             }
-            else if (Factory.GlobalString.GetI18NString(GlobalConstants.STR_ROM) == strType)
+            else if (Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_ROM) == strType)
             {
                 moduleType = ModuleType.ROM;
             }
-            else if (Factory.GlobalString.GetI18NString(GlobalConstants.STR_POWER_SUPPLY_UNIT_STATUS) == strType)
+            else if (Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_POWER_SUPPLY_UNIT_STATUS) == strType)
             {
                 moduleType = ModuleType.PSU;
             }
@@ -1959,72 +1958,72 @@ namespace LinkConfiguration.Privirix
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.BootLoader:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_BOOTLOADER);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_BOOTLOADER);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.CCBFirmwareMismatch:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_CCB_FW_MISMATCH);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_CCB_FW_MISMATCH);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.InConfig:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_IN_CONFIG);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_IN_CONFIG);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.Master:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_MASTER_CCB_ACTIVE);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_MASTER_CCB_ACTIVE);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.Module49Detected:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_MODULE_49_DETECTED);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_MODULE_49_DETECTED);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.NewIOModuleDetected:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_NEW_IO_MODULE_DETECTED);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_NEW_IO_MODULE_DETECTED);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.Normal:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_NORMAL);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_NORMAL);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.PersistentSafe:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_PERSISTENT_SAFE);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_PERSISTENT_SAFE);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.Red:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_RED_CCB_ACTIVE);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_RED_CCB_ACTIVE);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.RedCcbFaulty:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_RED_CCB_FAULTY);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_RED_CCB_FAULTY);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.RingAInterrupted:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_RING_A_INTERRUPTED);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_RING_A_INTERRUPTED);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.RingBInterrupted:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_RING_B_INTERRUPTED);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_RING_B_INTERRUPTED);
                     break;
 
                 // This state is shown with the text found under the STATE_LOGIN_POPUP key.
                 case Link.Cob.LinkInterfaces.CcbState.BaseCCBFirmwareMismatch:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_LOGIN_POPUP);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_LOGIN_POPUP);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.SystemImageError:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_SYS_IMG_ERROR);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_SYS_IMG_ERROR);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.TemporarySafe:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_TEMP_SAFE);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_TEMP_SAFE);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.Test:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_TEST);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_TEST);
                     break;
 
                 case Link.Cob.LinkInterfaces.CcbState.Unconfigured:
-                    strCcbState = Factory.GlobalString.GetI18NString(BASEControlResourceKeyName.STATE_UNCONFIGURED);
+                    strCcbState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_UNCONFIGURED);
                     break;
             }
             return strCcbState;
@@ -2257,23 +2256,23 @@ namespace LinkConfiguration.Privirix
                 #region New Enum Values
 
                 case Link.Cob.LinkInterfaces.ModuleState.InConfig:
-                    strState = Factory.GlobalString.GetI18NString(GlobalConstants.STATE_IN_CONFIG);
+                    strState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_IN_CONFIG);
                     break;
 
                 case Link.Cob.LinkInterfaces.ModuleState.Deleted:
-                    strState = Factory.GlobalString.GetI18NString(GlobalConstants.MODULE_DELETED);
+                    strState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MODULE_DELETED);
                     break;
 
                 case Link.Cob.LinkInterfaces.ModuleState.Faulty:
-                    strState = Factory.GlobalString.GetI18NString(GlobalConstants.MODULE_FAULT);
+                    strState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MODULE_FAULT);
                     break;
 
                 case Link.Cob.LinkInterfaces.ModuleState.Normal:
-                    strState = Factory.GlobalString.GetI18NString(GlobalConstants.STATE_NORMAL);
+                    strState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_NORMAL);
                     break;
 
                 case Link.Cob.LinkInterfaces.ModuleState.PersistentSafe:
-                    strState = Factory.GlobalString.GetI18NString(GlobalConstants.STATE_PERSISTENT_SAFE);
+                    strState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_PERSISTENT_SAFE);
                     break;
 
                 // As on the CCB screens, a disconnected module is shown as "---" rather than a
@@ -2283,15 +2282,15 @@ namespace LinkConfiguration.Privirix
                     break;
 
                 case Link.Cob.LinkInterfaces.ModuleState.TemporarySafe:
-                    strState = Factory.GlobalString.GetI18NString(GlobalConstants.STATE_TEMP_SAFE);
+                    strState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_TEMP_SAFE);
                     break;
 
                 case Link.Cob.LinkInterfaces.ModuleState.Test:
-                    strState = Factory.GlobalString.GetI18NString(GlobalConstants.STATE_TEST);
+                    strState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_TEST);
                     break;
 
                 case Link.Cob.LinkInterfaces.ModuleState.Unconfigured:
-                    strState = Factory.GlobalString.GetI18NString(GlobalConstants.STATE_UNCONFIGURED);
+                    strState = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STATE_UNCONFIGURED);
                     break;
 
                 #endregion
@@ -2415,9 +2414,9 @@ namespace LinkConfiguration.Privirix
                                 FlashMessage(
                                             objUserControl.ParentForm,
                                             string.Format(Factory.GlobalString.GetI18NString(
-                                                    GlobalConstants.KEY_MSG_NUMERICDRPDN_LIMIT_EXCEEDING),
+                                                    LINKPCConfigConstants.KEY_MSG_NUMERICDRPDN_LIMIT_EXCEEDING),
                                                     Convert.ToString(byteMinimum), Convert.ToString(byteMaximum)),
-                                            Factory.GlobalString.GetI18NString(GlobalConstants.WARNING_CAPTION),
+                                            Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_WARNING_CAPTION),
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Warning,
                                             objUserControl.ParentForm
@@ -2509,8 +2508,8 @@ namespace LinkConfiguration.Privirix
                         {
                             FlashMessage(
                                                 objNumericUpDown.ParentForm,
-                                                string.Format(Factory.GlobalString.GetI18NString(GlobalConstants.KEY_MSG_NUMERICDRPDN_LIMIT_EXCEEDING), strMin, strMax),
-                            Factory.GlobalString.GetI18NString(GlobalConstants.WARNING_CAPTION),
+                                                string.Format(Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_NUMERICDRPDN_LIMIT_EXCEEDING), strMin, strMax),
+                            Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_WARNING_CAPTION),
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Warning,
                                                 objNumericUpDown.ParentForm

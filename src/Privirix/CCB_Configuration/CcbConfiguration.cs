@@ -690,7 +690,7 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
                     Factory.ReadObjectIdenitfier = 252;
                     Factory.CurrentModuleType = ModuleType.MODULE_TYPE_NONE;
                     Factory.CurrentCommand = LinkCommandType.SET_CCB_PARAMETERS;
-                    Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                    Factory.ApplicationType = APP_TYPE.ANSC;
                     this.SendCommand(LinkCommandType.SET_CCB_PARAMETERS);
                 }
                 else if (Factory.GlobalString.GetI18NString("STR_ACCEPT") == btnSend.Text)
@@ -724,7 +724,7 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
             // the same command with 0.
             Factory.CurrentCommand = LinkCommandType.REJECT_PARAMETERS;
             Factory.ChannelIDConfirm = System.Convert.ToByte(1);
-            Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+            Factory.ApplicationType = APP_TYPE.ANSC;
             SendCommand(Factory.CurrentCommand);
         }
 
@@ -736,7 +736,7 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
             // eventPopulateScreen is not reached from this path.
             Factory.CurrentCommand = LinkCommandType.REJECT_PARAMETERS;
             Factory.ChannelIDConfirm = System.Convert.ToByte(0);
-            Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+            Factory.ApplicationType = APP_TYPE.ANSC;
             SendCommand(Factory.CurrentCommand);
         }
 
@@ -834,7 +834,7 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
             Factory.WriteObjectIdentifier = 252;
             Factory.ReadObjectIdenitfier = 252;
             Factory.CurrentModuleType = ModuleType.MODULE_TYPE_NONE;
-            Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+            Factory.ApplicationType = APP_TYPE.ANSC;
             // These numeric parameter IDs make up the read request and are sent as one
             // READ_PARAMS_IDS entry. The response handled in ReadQueue is keyed by PARAMETER_ID.
             List<int> lstReadParams = new List<int>();

@@ -293,7 +293,7 @@ namespace LinkConfiguration.Privirix.DiagnosticsScreen
                     case PARAMETER_ID.RED_CCB_FW_VERSION:
                         {
                             strRedFwVersion = oParam.objValue.ToString();
-                            if (strRedFwVersion == "0.0.0.0" || Factory.CCBRedundancyMode == LinkRedundancyMode.LRM_SINGLE_CCB)
+                            if (strRedFwVersion == "0.0.0.0" || Factory.CCBRedundancyMode == CCB_REDUNDANCY_MODE.SINGLE)
                             {
                                 strRedFwVersion = "---";
                             }
@@ -306,7 +306,7 @@ namespace LinkConfiguration.Privirix.DiagnosticsScreen
                             CcbState redCcbState = (CcbState)intRedCcbStatus;
                             // In single-board mode the reported backup state is ignored and shown
                             // as unspecified, whatever value the controller sent.
-                            if (Factory.CCBRedundancyMode == LinkRedundancyMode.LRM_SINGLE_CCB)
+                            if (Factory.CCBRedundancyMode == CCB_REDUNDANCY_MODE.SINGLE)
                             {
                                 redCcbState = CcbState.CS_UNSPECIFIED;
                             }

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using LinkConfiguration.Privirix.NonSafeConfiguration;
-using Factory;
-using LinkConfiguration.Presentation.UICommonFunctions;
+using static LinkConfiguration.Factory;
 
 namespace LinkConfiguration.Privirix.LicenseManagement
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PriviRix.LicenseManagement;
 using LICENSECOMPONENTLib2;
 using System.Windows.Forms;
 using System.IO;

@@ -12,7 +12,6 @@ using LinkConfiguration.Privirix.LicenseManagement;
 using System.ComponentModel;
 using System.Configuration;
 using Link.Cob.LinkInterfaces;
-using Link.Cob.LinkInterfacesCertified;
 using System.Diagnostics;
 using System.Drawing;
 using LicenseManager = LinkConfiguration.Privirix.LicenseManagement.LicenseManager;

@@ -279,7 +279,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             Factory.ParamIdValueList.Add(new ParameterValueSet() { blnFlag = true, eParam = PARAMETER_ID.GAS_UR_LATCH, objValue = true });
             // The Link Plus module gets peak hold disabled, and every other module type gets it
             // enabled.
-            if (LINKPLUS_MODULE_TYPE == Factory.CurrentModuleType)
+            if (LINKPLUS_MODULE_TYPE == (int)Factory.CurrentModuleType)
             {
                 Factory.ParamIdValueList.Add(new ParameterValueSet() { blnFlag = true, eParam = PARAMETER_ID.PEAK_HOLD_ENABLE, objValue = false });
             }
@@ -301,7 +301,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 blnFlag = true
             });
             // STEL and LTEL parameters are only queued for the Link Plus module type.
-            if (LINKPLUS_MODULE_TYPE == Factory.CurrentModuleType)
+            if (LINKPLUS_MODULE_TYPE == (int)Factory.CurrentModuleType)
             {
                 Factory.ParamIdValueList.Add(new ParameterValueSet() { blnFlag = true, eParam = PARAMETER_ID.STEL_LATCH, objValue = true });
                 Factory.ParamIdValueList.Add(new ParameterValueSet() { blnFlag = true, eParam = PARAMETER_ID.STEL_ENABLE, objValue = false });

@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.XPath;
 using Link.Cob.LinkInterfaces;
-using LinkConfiguration.Privirix.PrivirixNonSafeLink18;
-using LinkConfiguration.Comm;
 
 #endregion
 

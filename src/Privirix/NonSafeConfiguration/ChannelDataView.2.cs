@@ -3,9 +3,6 @@
 using System;
 using System.Windows.Forms;
 
-using LinkConfiguration.Base;
-using LinkConfiguration.Presentation;
-using AddressApiWrapper;
 using Link.Cob.LinkInterfaces;
 
 #endregion

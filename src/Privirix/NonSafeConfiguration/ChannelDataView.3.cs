@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LinkConfiguration.Privirix.NonSafeConfiguration.Connection;
-using Honeywell.Validation;
-using LinkInterfaces;
-using LinkResources;
 
 //CODE ANALYSIS FIX, IGNORE EXCEPTION NEW OPERATOR AVOIDS EXCESSIVE PARAMETER DECLARATION
 #pragma warning disable 6518

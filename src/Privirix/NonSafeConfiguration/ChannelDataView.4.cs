@@ -6,7 +6,6 @@ using System.Linq;
 
 using System.Windows.Forms;
 using Link.Cob.LinkInterfaces;
-using LinkResLib;
 
 #endregion
 
@@ -17,17 +16,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
     {
       
 
-        /// <summary>
-        /// Set by ReadQueue from CNE_TYPE_SELECTION, and only when the current module type is
-        /// CNE_MASTER.
-        /// </summary>
-        bool bCnETypeIsMaster = false;
-        ListView lvwParametersView;
-        /// <summary>
-        /// Snapshot of the response queue taken before it is drained. It is filled only for
-        /// CNE_MASTER modules.
-        /// </summary>
-        List<ParameterValueSet> lstFactoryResponse;
 
 
        

@@ -3,11 +3,7 @@
 using System;
 using System.Linq;
 using Link.Cob.LinkInterfaces;
-using Factory = Link.Cob.NonSafeLinkUtility.BaseFactory;
 using System.Windows.Forms;
-using Link.Cob.LinkInterfaces.Messaging;
-using Link.Cob.LinkResourceLibrary;
-using Link.Cob.LinkUnsafeMessaging;
 
 #endregion
 

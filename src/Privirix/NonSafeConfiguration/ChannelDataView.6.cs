@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using LicenseComponentLib;
 using Link.Cob.LinkInterfaces;
-using Link.Cob.Utility;
-using Link.Cob.Utility.License;
-using Link.Cob.Utility.Logging;
 using System.Reflection;
-using Link.Cob.Access;
 
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
@@ -24,7 +19,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             {
                 // In the overview only module-level settings are listed, whatever the current
                 // module type is.
-                if ((int)LinkInterfaces.ObjectType.ChannelConfigurationOverview == Factory.ObjectType)
+                if ((int)Link.Cob.LinkInterfaces.ObjectType.ChannelConfigurationOverview == Factory.ObjectType)
                 {
                     // Each group's key and each item's Name is the resource key, and only the
                     // visible caption is localised. Lookups such as Groups[key] and Items[key]

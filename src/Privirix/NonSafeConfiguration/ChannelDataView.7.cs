@@ -21,11 +21,11 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         /// </summary>
         public event DisableSendEventHandler SendStatusEvent
         {
-            // Handlers are kept in the az delegate, which ChannelDataView_Load invokes. Adding to
+            // Handlers are kept in the disableSendHandler delegate, which ChannelDataView_Load invokes. Adding to
             // a null delegate yields the new handler, so the first subscriber needs no special
             // case.
-            add { az += value; }
-            remove { az -= value; }
+            add { disableSendHandler += value; }
+            remove { disableSendHandler -= value; }
         }
 
         /// <summary>
@@ -431,13 +431,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             // The application type is switched only after the request is queued, so anything that
             // checks it will already find the ACOBI request waiting.
             Factory.ApplicationType = APP_TYPE.ACOBI;
-            // With no subscriber, az is null and invoking it would throw, so the notification is
+            // With no subscriber, disableSendHandler is null and invoking it would throw, so the notification is
             // skipped.
-            if (az != null)
+            if (disableSendHandler != null)
             {
                 // Passing true tells the listener that sending can go ahead now that the read
                 // request is queued.
-                az(true);
+                disableSendHandler(true);
             }
         }
 

@@ -1,43 +1,7 @@
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
 {
-    using Interop.LICENSECOMPONENTLib2;
     using Link.Cob.LinkInterfaces;
     using LinkConfiguration;
-    using LinkConfiguration.Privirix.NonSafeConfiguration.ScreenAddresses;
-    using LinkConfiguration.CrossTalkChannelFrequencyView;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.AmplifierMonitorConfiguration;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.BypassSelectionConfiguration;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.FanUnitConfiguration;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.GeneralConfiguration;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.InputConfiguration;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByFaultOutputModule;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByOnlyFaultAndInstalledOutputModule;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByOwnInstalledOutputModule;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByOwnInstalledOutputModuleAndExternalFaults;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByOwnInstalledOutputModuleAndExternalFaultsAndWarnings;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByOwnInstalledOutputModuleAndLocalOnlyFaults;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByOwnInstalledOutputModuleAndLocalOnlyFaultsAndWarnings;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByOwnInstalledOutputModuleExternalFaultsAndOnlyRemoteAcknowledge;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByOwnInstalledOutputModuleLocalOnlyFaultsAndOnlyRemoteAcknowledge;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.LedDrivenByOwnInstalledOutputModuleLocalOnlyFaultsAndWarningsAndOnlyRemoteAcknowledge;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.OutputModuleConfiguration;
-    using LinkConfiguration.Ff.NonSafeConfiguration.ChannelConfigurationView.OutputRelayConfiguration;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeAlarmOutput;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeChannelConfiguration;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeChannelConfigurationWithoutAlarm;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeEventResponse;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeEventResponseAlarmOutput;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeFaultOutput;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeFaultOutputFanUnitInhibit;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeFaultOutputFanUnitInhibitRemoteAcknowledge;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeFaultOutputRemoteAcknowledge;
-    using LinkConfiguration.Ff.SafeConfiguration.SafeWarningOutput;
-    using LinkConfiguration.ModuleSwitch;
-    using LinkConfiguration.Ndd.NonSafeConfiguration.ChannelConfigurationView.ChargerConfiguration;
-    using LinkConfiguration.Ndd.NonSafeConfiguration.ChannelConfigurationView.DriverConfiguration;
-    using LinkConfiguration.Ndd.NonSafeConfiguration.ChannelConfigurationView.OutputModuleConfiguration;
-    using LinkConfiguration.Ndd.NonSafeConfiguration.ChannelConfigurationView.OutputRelayConfiguration;
-    using LinkConfiguration.ScriptManagement;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -533,6 +497,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
                     //// DIM remote ack selection
                     case PARAMETER_ID.REMOTE_ACK_SELECTION:
+                        {
                         System.Windows.Forms.ListViewItem objItemRemote = lvwParametersView.Items.Find("STR_REMOTE_ACK", true)[0];
                         // A value that is not a uint[] becomes null here. ReadEnabledChannels then
                         // logs the failure and returns an empty list.
@@ -579,6 +544,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         }
 
                         break;
+                        }
 
                     //// DIM remote inhibit enable
                     case PARAMETER_ID.REMOTE_INHIBIT_ENABLE:

@@ -366,7 +366,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                     // update event is not raised.
                                     blackBoxParam.Add(PARAMETER_ID.CHANNEL_MCHID, lblChannelIDVerify.Text);
 
-                                    LinkConfiguration.UICustomizationandStyling.setControlVisibility(lblCHIDVerify, true);
+                                    LinkConfiguration.Privirix.UICustomizationandStyling.setControlVisibility(lblCHIDVerify, true);
 
                                     // A false blnFlag means the value the module reports differs
                                     // from the value sent, so it is shown in the mismatch color.

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using Link.Cob.LinkInterfaces;
-using LinkConfiguration.NonSafeConfiguration;
 #endregion
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration

@@ -10,8 +10,6 @@ using System.Windows.Forms;
 
 using Link.Cob.LinkInterfaces;
 
-using Factory = LinkConfiguration.Privirix.NonSafeConfiguration.LinkConfiguration.Factory;
-using CONFIG_OPTIONS = LinkConfiguration.Privirix.NonSafeConfiguration.LinkConfiguration.Factory.CONFIG_OPTIONS;
 
 #endregion
 
@@ -679,7 +677,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         /// <returns></returns>
         public bool SendAllParameters()
         {
-            // This adds to ParamIdValueList without clearing it, one CONFIG_PC_CHANNEL entry per
+            // This adds to ParamIdValueList without clearing it, one CNE_IN_CHANNEL entry per
             // ticked row. A null list throws, is logged, and gives false.
             bool blnRetSetting = true;
             try
@@ -691,7 +689,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     //Consider only checked values
                     if (Convert.ToBoolean(dgRow.Cells[0].Value))
                     {
-                        Factory.ParamIdValueList.Add(new ParameterValueSet(PARAMETER_ID.CONFIG_PC_CHANNEL, dgRow.Cells[1].Value.ToString()));
+                        Factory.ParamIdValueList.Add(new ParameterValueSet(PARAMETER_ID.CNE_IN_CHANNEL, dgRow.Cells[1].Value.ToString()));
                     }
                 }
             }

@@ -2112,7 +2112,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             // The image paths are relative to the working directory, so the Icons folder must sit
             // beside the directory the process runs from. A missing file throws from the
             // constructor.
-            BackgroundImage = Image.FromFile(@".\Icons\LINK_ICO_P201_1024x768.png");
+            BackgroundImage = Image.FromFile(@".\Icons\LINK_ICO_P201_1024x768.png".Replace('\\', System.IO.Path.DirectorySeparatorChar));
             UICustomizationandStyling.setImage(pboxLogo, @".\Icons\LINK_ICO_P200_34x74.png");
             LoadInitScreen();
             // The same distance is set again in ShowPanelContainer each time the side panel is
@@ -2427,8 +2427,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
                 // Image.FromFile throws if the path does not exist. The paths come from
                 // ApplicationLogic.
-                lblConnection.Image = Image.FromFile(strImageLoc);
-                lblConnectType.Image = Image.FromFile(strImgInterface);
+                lblConnection.Image = Image.FromFile(strImageLoc.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                lblConnectType.Image = Image.FromFile(strImgInterface.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
         }
         /// <summary>
@@ -2453,8 +2453,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 // and is cleared by it.
                 if (false == blnAutoLogoutOccured)
                 {
-                    lblConnection.Image = Image.FromFile(strImageLoc);
-                    lblConnectType.Image = Image.FromFile(strImgInterface);
+                    lblConnection.Image = Image.FromFile(strImageLoc.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    lblConnectType.Image = Image.FromFile(strImgInterface.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     lblStatus.Text = String.Empty;
                     toolstripstatusMsg.Text = String.Empty;
 

@@ -264,8 +264,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         public void LoadQueueWithParametersToRead()
         {
             // Unlike TextChanged this has no duplicate check, so each call appends
-            // MODULE_LOCATION_TAG again.
-            m_lstModifiedValues.Add(PARAMETER_ID.MODULE_LOCATION_TAG);
+            // MODULE_TAG again.
+            m_lstModifiedValues.Add(PARAMETER_ID.MODULE_TAG);
         }
 
         #endregion Public Methods
@@ -294,9 +294,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             if (LinkCommandType.LINK_CMD_WRITE != Factory.CurrentCommand)
             {
                 if (null != SendStatusEvent) SendStatusEvent(true);
-                if (!m_lstModifiedValues.Contains(PARAMETER_ID.MODULE_LOCATION_TAG))
+                if (!m_lstModifiedValues.Contains(PARAMETER_ID.MODULE_TAG))
                 {
-                    m_lstModifiedValues.Add(PARAMETER_ID.MODULE_LOCATION_TAG);
+                    m_lstModifiedValues.Add(PARAMETER_ID.MODULE_TAG);
                 }
             }
         }

@@ -348,7 +348,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             {
                 // chkLatch_CheckedChanged casts this Tag to PARAMETER_ID. It must be set before
                 // the first latch change that reaches the handler, or the cast fails.
-                chkLatch.Tag = Link.Cob.LinkInterfaces.PARAMETER_ID.PSU_LATCH ;
+                chkLatch.Tag = PARAMETER_ID.PSU_LATCH ;
                 // say if current screen in SetUpSng mode the Verify values are disabled
                 if (EDIT_TYPE.SYS_SETUP_PSU == Factory.ConfigurationEditType)
                 {
@@ -425,9 +425,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             {
                 if (m_lstModifiedValues != null)
                 {
-                    if (!m_lstModifiedValues.Contains(Link.Cob.LinkInterfaces.PARAMETER_ID.PSU_STATE))
+                    if (!m_lstModifiedValues.Contains(PARAMETER_ID.PSU_STATE))
                     {
-                        m_lstModifiedValues.Add(Link.Cob.LinkInterfaces.PARAMETER_ID.PSU_STATE);
+                        m_lstModifiedValues.Add(PARAMETER_ID.PSU_STATE);
                     }
                     // Every recorded edit raises disableEvent(true). The list check keeps
                     // construction-time changes from raising it.
@@ -471,9 +471,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 }
                 if (m_lstModifiedValues != null)
                 {
-                    if (!m_lstModifiedValues.Contains(Link.Cob.LinkInterfaces.PARAMETER_ID.CHANNEL_TYPE_INDEX))
+                    if (!m_lstModifiedValues.Contains(PARAMETER_ID.CHANNEL_TYPE_INDEX))
                     {
-                        m_lstModifiedValues.Add(Link.Cob.LinkInterfaces.PARAMETER_ID.CHANNEL_TYPE_INDEX);
+                        m_lstModifiedValues.Add(PARAMETER_ID.CHANNEL_TYPE_INDEX);
                     }
                     if (disableEvent != null)
                     {
@@ -506,9 +506,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             {
                 if (m_lstModifiedValues != null)
                 {
-                    if (!m_lstModifiedValues.Contains(Link.Cob.LinkInterfaces.PARAMETER_ID.PSU_EVENT_TYPE))
+                    if (!m_lstModifiedValues.Contains(PARAMETER_ID.PSU_EVENT_TYPE))
                     {
-                        m_lstModifiedValues.Add(Link.Cob.LinkInterfaces.PARAMETER_ID.PSU_EVENT_TYPE);
+                        m_lstModifiedValues.Add(PARAMETER_ID.PSU_EVENT_TYPE);
                     }
                     if (disableEvent != null)
                     {
@@ -660,7 +660,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         {
 
             // Used only outside VERIFY.
-            Dictionary<Link.Cob.LinkInterfaces.PARAMETER_ID, string> dicMessage = new Dictionary<Link.Cob.LinkInterfaces.PARAMETER_ID, string>();
+            Dictionary<PARAMETER_ID, string> dicMessage = new Dictionary<PARAMETER_ID, string>();
 
             string strVerifiedValue = objCurParam.objValue.ToString();
 
@@ -1222,8 +1222,8 @@ e.Handled=true;
                 {
                     if (null != m_lstModifiedValues)
                     {
-                        if (!m_lstModifiedValues.Contains(Link.Cob.LinkInterfaces.PARAMETER_ID.CHANNEL_TAG))
-                            m_lstModifiedValues.Add(Link.Cob.LinkInterfaces.PARAMETER_ID.CHANNEL_TAG);
+                        if (!m_lstModifiedValues.Contains(PARAMETER_ID.CHANNEL_TAG))
+                            m_lstModifiedValues.Add(PARAMETER_ID.CHANNEL_TAG);
                     }
                     if (null != disableEvent)
                         disableEvent(true);

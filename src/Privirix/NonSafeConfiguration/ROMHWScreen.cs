@@ -184,22 +184,22 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             {
                 switch (element)
                 {
-                    case Link.Cob.LinkInterfaces.PARAMETER_ID.NORMAL_STATE:
+                    case PARAMETER_ID.NORMAL_STATE:
                         {
                             Factory.queueRequest.Enqueue(new ParameterValueSet() { eParam = PARAMETER_ID.NORMAL_STATE, objValue = radEnergize.Checked, blnFlag = true });
                         }
                         break;
-                    case Link.Cob.LinkInterfaces.PARAMETER_ID.ACTION_ON_NEW_EVENT:
+                    case PARAMETER_ID.ACTION_ON_NEW_EVENT:
                         {
                             Factory.queueRequest.Enqueue(new ParameterValueSet() { eParam = PARAMETER_ID.ACTION_ON_NEW_EVENT, objValue = radPulse.Checked, blnFlag = true });
                         }
                         break;
-                    case Link.Cob.LinkInterfaces.PARAMETER_ID.ROM_LATCH:
+                    case PARAMETER_ID.ROM_LATCH:
                         {
                             Factory.queueRequest.Enqueue(new ParameterValueSet() { eParam = PARAMETER_ID.ROM_LATCH, objValue = chkLatch.Checked, blnFlag = true });
                         }
                         break;
-                    case Link.Cob.LinkInterfaces.PARAMETER_ID.DELAY_TIME:
+                    case PARAMETER_ID.DELAY_TIME:
                         {
                             //dtDelayTime is back flashing ONS950BXI-1058
                             List<byte> lstDelayTime = new List<byte>();
@@ -210,7 +210,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
                         }
                         break;
-                    case Link.Cob.LinkInterfaces.PARAMETER_ID.HOLD_TIME:
+                    case PARAMETER_ID.HOLD_TIME:
                         {
                             //dtHoldTimeValue is back flashing ONS950BXI-1058
                             List<byte> lstHoldTime = new List<byte>();
@@ -219,13 +219,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             Factory.queueRequest.Enqueue(new ParameterValueSet() { eParam = PARAMETER_ID.HOLD_TIME, objValue = lstHoldTime , blnFlag = true }); 
                         }
                         break;
-                    case Link.Cob.LinkInterfaces.PARAMETER_ID.ROM_ALARM_UPDATE:
+                    case PARAMETER_ID.ROM_ALARM_UPDATE:
                         {
                             Factory.queueRequest.Enqueue(new ParameterValueSet() { eParam = PARAMETER_ID.ROM_ALARM_UPDATE, objValue = chkAlarmEnable.Checked, blnFlag = true });
 
                         }
                         break;
-                    case Link.Cob.LinkInterfaces.PARAMETER_ID.ROM_AUXILIARY_OUTPUT:
+                    case PARAMETER_ID.ROM_AUXILIARY_OUTPUT:
                         {
                             Factory.queueRequest.Enqueue(new ParameterValueSet() { eParam = PARAMETER_ID.ROM_AUXILIARY_OUTPUT, objValue = chkAuxiliaryEnable.Checked, blnFlag = true });
                         }

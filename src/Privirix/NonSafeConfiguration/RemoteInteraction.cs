@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Link.Datalayer.Packets;
 using Link.Cob.LinkInterfaces;
-using Link.Datalayer.Packets.Commands;
 
 using LinkConfiguration.Privirix.NonSafeConfiguration;
 

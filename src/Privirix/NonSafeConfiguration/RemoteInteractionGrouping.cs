@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using LinkResourceLibrary;
 using System.Collections.Specialized;
-using Factory = LinkConfiguration.ConfigurationStateManager;
 using System.Resources;
 
 

@@ -343,7 +343,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
         private void InitOpConfigMenu()
         {
-            ToolStripMenuItem configureToolStripMenuItem = new ToolStripMenuItem(Image.FromFile(".\\Icons\\LINK_ICO_P038_32.png"));
+            ToolStripMenuItem configureToolStripMenuItem = new ToolStripMenuItem(Image.FromFile(".\\Icons\\LINK_ICO_P038_32.png".Replace('\\', System.IO.Path.DirectorySeparatorChar)));
             configureToolStripMenuItem.MouseHover += new EventHandler(toolFunctions_MouseHover);
             configureToolStripMenuItem.MouseLeave += new EventHandler(toolFunctions_MouseLeave);
             configureToolStripMenuItem.ToolTipText = Factory.GlobalString.GetI18NString("STR_EDIT_CHANNEL");
@@ -373,18 +373,18 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         private void toolFunctions_MouseLeave(object sender, EventArgs e)
         {
             ToolStripMenuItem tsItem = (ToolStripMenuItem)sender;
-            tsItem.Image = Image.FromFile(".\\Icons\\LINK_ICO_P038_32.png");
+            tsItem.Image = Image.FromFile(".\\Icons\\LINK_ICO_P038_32.png".Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
 
         private void toolFunctions_MouseHover(object sender, EventArgs e)
         {
             ToolStripMenuItem tsItem = (ToolStripMenuItem)sender;
-            tsItem.Image = Image.FromFile(".\\Icons\\LINK_ICO_P038_32_Hover.png");
+            tsItem.Image = Image.FromFile(".\\Icons\\LINK_ICO_P038_32_Hover.png".Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
 
         private void InitIpConfigMenu()
         {
-            ToolStripMenuItem configureToolStripMenuItem = new ToolStripMenuItem(Image.FromFile(".\\Icons\\LINK_ICO_P038_32.png"));
+            ToolStripMenuItem configureToolStripMenuItem = new ToolStripMenuItem(Image.FromFile(".\\Icons\\LINK_ICO_P038_32.png".Replace('\\', System.IO.Path.DirectorySeparatorChar)));
             configureToolStripMenuItem.MouseHover += new EventHandler(toolFunctions_MouseHover);
             configureToolStripMenuItem.MouseLeave += new EventHandler(toolFunctions_MouseLeave);
             configureToolStripMenuItem.ToolTipText = Factory.GlobalString.GetI18NString("STR_EDIT_CHANNEL");

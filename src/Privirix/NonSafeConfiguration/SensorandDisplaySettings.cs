@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Link.Cob.NonSafeLinkUtility;
 using Link.Cob.LinkInterfaces;
 using System.Globalization;
 using System.Xml.XPath;

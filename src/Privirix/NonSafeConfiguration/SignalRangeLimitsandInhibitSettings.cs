@@ -1018,14 +1018,14 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     double dMaxSignalLevel = 0;
                     // The signal levels and gas range come from parameters already in the list. A
                     // missing or unparsable entry counts as 0.
-                    ParameterValueSet objMaxSignalLevel = Factory.ParamIdValueList.Find((int)PARAMETER_ID.MAX_SIGNAL_LEVEL);
+                    ParameterValueSet objMaxSignalLevel = Factory.ParamIdValueList.Find((int)PARAMETER_ID.SIGNAL_RANGE_MAX);
                     if (objMaxSignalLevel != null)
                     {
                         double.TryParse(Convert.ToString(objMaxSignalLevel.objValue), out dMaxSignalLevel);
                     }
 
                     double dMinSignalLevel = 0;
-                    ParameterValueSet objMinSignalLevel = Factory.ParamIdValueList.Find((int)PARAMETER_ID.MIN_SIGNAL_LEVEL);
+                    ParameterValueSet objMinSignalLevel = Factory.ParamIdValueList.Find((int)PARAMETER_ID.SIGNAL_RANGE_MIN);
                     if (objMinSignalLevel != null)
                     {
                         double.TryParse(Convert.ToString(objMinSignalLevel.objValue), out dMinSignalLevel);
@@ -1035,14 +1035,14 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     double dSignalSpan = dMaxSignalLevel - dMinSignalLevel;
 
                     double dMinGasRange = 0;
-                    ParameterValueSet objMinGasRange = Factory.ParamIdValueList.Find((int)PARAMETER_ID.MIN_GAS_RANGE);
+                    ParameterValueSet objMinGasRange = Factory.ParamIdValueList.Find((int)PARAMETER_ID.GAS_RANGE_MIN);
                     if (objMinGasRange != null)
                     {
                         double.TryParse(Convert.ToString(objMinGasRange.objValue), out dMinGasRange);
                     }
 
                     double dMaxGasRange = 0;
-                    ParameterValueSet objMaxGasRange = Factory.ParamIdValueList.Find((int)PARAMETER_ID.MAX_GAS_RANGE);
+                    ParameterValueSet objMaxGasRange = Factory.ParamIdValueList.Find((int)PARAMETER_ID.GAS_RANGE_MAX);
                     if (objMaxGasRange != null)
                     {
                         double.TryParse(Convert.ToString(objMaxGasRange.objValue), out dMaxGasRange);

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Reflection;
 using System.Collections.Generic;
-using Factory = Link.Cob.ResourceLibrary.ProjectResourceLibrary;
-using Link.Cob.NonSafeLinkUtility;
 using Link.Cob.LinkInterfaces;
 
 

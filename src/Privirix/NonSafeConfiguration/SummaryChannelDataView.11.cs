@@ -12,12 +12,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
     {
         #region Variables Declaration
 
-        public SystemSetupScreen SystemScreen
-        {
-            get;
-            set;
-        }
-
         #endregion
 
         #region Public Functions
@@ -700,6 +694,76 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     SystemScreen.HandleEditDiscardButtons(false);
             }
             
+        }
+
+        /// <summary>
+        /// Gives the edit screen of the selected entry for the Edit button, or DEFAULT when the
+        /// selection is not editable. The item's index is recorded as for the edit menu entry.
+        /// </summary>
+        public SCREENS GetScreenToBeEdited()
+        {
+            SCREENS eScreen = SCREENS.DEFAULT;
+            try
+            {
+                if (IsListViewItemValid())
+                {
+                    ListViewItem selItem = lvwSummaryParametersView.SelectedItems[0];
+                    Factory.ListItemIndex = selItem.Index;
+                    eScreen = (SCREENS)selItem.Group.Tag;
+                }
+                else
+                {
+                    Factory.ListItemIndex = 0;
+                }
+            }
+            catch (Exception exception)
+            {
+                LogUtility.LogError(exception);
+                LogUtility.LogError(exception.InnerException);
+            }
+            return eScreen;
+        }
+
+        /// <summary>
+        /// A double click on an entry opens its edit screen, as the edit menu entry does.
+        /// </summary>
+        private void lvwSummaryParametersView_DoubleClick(object sender, EventArgs e)
+        {
+            editParameterValueToolStripMenuItem_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Shows the whole value of the selected input or remote entry, joining the base row with
+        /// its numbered continuation rows (Name plus 1, 2, ...) column by column.
+        /// </summary>
+        private void viewChannelDetailsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (IsListViewItemValid())
+                {
+                    ListViewItem selItem = lvwSummaryParametersView.SelectedItems[0];
+                    StringBuilder sbDetails = new StringBuilder();
+                    for (int intColumn = 1; intColumn < selItem.SubItems.Count && intColumn < lvwSummaryParametersView.Columns.Count; intColumn++)
+                    {
+                        StringBuilder sbValue = new StringBuilder(selItem.SubItems[intColumn].Text);
+                        for (int i = 1; lvwSummaryParametersView.Items.ContainsKey(selItem.Name + i); i++)
+                        {
+                            ListViewItem objRow = lvwSummaryParametersView.Items[selItem.Name + i];
+                            if (intColumn < objRow.SubItems.Count)
+                                sbValue.Append(objRow.SubItems[intColumn].Text);
+                        }
+                        if (sbValue.Length > 0)
+                            sbDetails.AppendLine(lvwSummaryParametersView.Columns[intColumn].Text + ": " + sbValue);
+                    }
+                    MessageBox.Show(this, sbDetails.ToString(), selItem.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch (Exception exception)
+            {
+                LogUtility.LogError(exception);
+                LogUtility.LogError(exception.InnerException);
+            }
         }
     }
 

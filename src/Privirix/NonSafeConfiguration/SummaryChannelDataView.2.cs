@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Link.Cob.LinkInterfaces;
-using LinkConfiguration.Privirix.Core.Views;
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
 {

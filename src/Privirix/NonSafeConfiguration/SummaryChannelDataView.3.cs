@@ -1,14 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Link.Cob.LinkInterfaces;
-using Link.Cob.Edit.Protocol;
-using Link.Cob.Resources;
-using Link.Cob.NonSafeLink.Configuration.Formatting;
-using Link.Cob.Edit.View;
-using Link.Forms.Configuration;
-using Link.Cob.Edit.Adapter;
-using Link.Cob.LinkInterface;
-using Link.Cob.Logger;
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
 {

@@ -1,12 +1,6 @@
 #region Using Directives
 
 using System.Windows.Forms;
-using LongBow.Configuration;
-using LongBow.Global;
-using LongBow.Language;
-using LongBow.Utilities;
-using LongBow.Configuration.Communication;
-using LongBow.Configuration.Editing;
 
 #endregion
 

@@ -1,17 +1,6 @@
 using System;
 using System.Windows.Forms;
-using LinkConfiguration.Privirix.NonSafeConfiguration.Helpers;
 using LinkConfiguration.Properties;
-using MITERIX.Factory.I18N;
-using NC.Messages.NonSafeFormatter.Responses;
-using NC.Wrappers.SioFramework;
-using NC.IO.DataDictionary;
-using NC.Utilities.Configurations;
-using LinkConfiguration.Constants;
-using NC.Controls.User;
-using NC.Base;
-using NC.Base.LogFiles.Log;
-using MITERIX.Factory.Localization;
 
 
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Link.Cob.LinkInterfaces;
-using LinkNonSafeLinkUtility;
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
 {
@@ -42,12 +41,12 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     // it was.
                     if ((Factory.CurrentModuleType == ModuleType.AIMT || Factory.CurrentModuleType == ModuleType.AIMV) && Factory.ParamIdValueList != null)
                     {
-                        ParameterValueSet objGasRangeMin = Factory.ParamIdValueList.Find(PARAMETER_ID.SYSTEM_GAS_RANGE_MIN);
+                        ParameterValueSet objGasRangeMin = Factory.ParamIdValueList.Find(PARAMETER_ID.GAS_RANGE_MIN);
                         if (objGasRangeMin != null)
                         {
                             SetGasRangeMin(objGasRangeMin);
                         }
-                        ParameterValueSet objGasRangeMax = Factory.ParamIdValueList.Find(PARAMETER_ID.SYSTEM_GAS_RANGE_MAX);
+                        ParameterValueSet objGasRangeMax = Factory.ParamIdValueList.Find(PARAMETER_ID.GAS_RANGE_MAX);
                         if (objGasRangeMax != null)
                         {
                             SetGasRangeMax(objGasRangeMax);
@@ -343,29 +342,29 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     // exist, because Find(...)[0] is taken without a check.
                     if (1 == Factory.ObjectType)
                     {
-                        objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_MODULE_ID, true)[0];
+                        objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_MODULE_ID, true)[0];
                         // Add appends a sub-item, so the id lands in column 1 only while the row
                         // holds just its label.
                         objListItem.SubItems.Add(arrActiveNode[0]);
                     }
                     else if ((int)ModuleType.PSU == (int)Factory.CurrentModuleType)
                     {
-                        objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_PSU_CHANNEL_ID, true)[0];
+                        objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_PSU_CHANNEL_ID, true)[0];
                         objListItem.SubItems.Add(arrActiveNode[0]);
                     }
                     else
                     {
                         ListViewItem objListItemCustomId = null;
                         ListViewItem[] objListItemCustomIdArray =
-                        lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CHANNEL_MID, true);
+                        lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CHANNEL_MID, true);
                         if (objListItemCustomIdArray == null ||
                             objListItemCustomIdArray.ToList<ListViewItem>().Count == 0)
                         {
                             // The channel MID row is created on first use. If the named group does
                             // not exist, the indexer returns null and the row is left ungrouped.
-                            objListItemCustomId = new ListViewItem(Factory.GlobalString.GetI18NString(LINKPCConfigConstants.STR_CHANNEL_MID),
-                                                                           lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CHANNEL_NAME_SETTINGS]);
-                            objListItemCustomId.Name = LINKPCConfigConstants.STR_CHANNEL_MID;
+                            objListItemCustomId = new ListViewItem(Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_CHANNEL_MID),
+                                                                           lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CHANNEL_NAME_SETTINGS]);
+                            objListItemCustomId.Name = LINKPCConfigConstants.KEY_STR_CHANNEL_MID;
                             AddListViewItemToListViewControl(objListItemCustomId);
                         }
                         else if (objListItemCustomIdArray.ToList<ListViewItem>().Count > 0)
@@ -401,7 +400,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         {
                             case PARAMETER_ID.MODULE_UDID:
                                 {
-                                    ListViewItem objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_MODULE_UDID, true)[0];
+                                    ListViewItem objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_MODULE_UDID, true)[0];
                                     UpdateToListViewBasedOnIndex(objParamValue, objListItem, intColumnIndex, objParamValue.objValue.ToString(), string.Empty);
                                 }
                                 break;
@@ -417,7 +416,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                             objListItemChannel.ToList<ListViewItem>().Count == 0)
                                         {
                                             objListItemType = new ListViewItem(Factory.GlobalString.GetI18NString(LINKPCConfigConstants.STR_CHANNEL_UID),
-                                                                           lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CHANNEL_NAME_SETTINGS]);
+                                                                           lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CHANNEL_NAME_SETTINGS]);
                                             objListItemType.Name = LINKPCConfigConstants.STR_CHANNEL_UID;
                                             AddListViewItemToListViewControl(objListItemType);
                                         }
@@ -452,7 +451,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                         objListItemChannel.ToList<ListViewItem>().Count == 0)
                                     {
                                         objListItemTag = new ListViewItem(Factory.GlobalString.GetI18NString(LINKPCConfigConstants.STR_CHANNEL_TAG),
-                                                                           lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CHANNEL_NAME_SETTINGS]);
+                                                                           lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CHANNEL_NAME_SETTINGS]);
                                         objListItemTag.Name = LINKPCConfigConstants.STR_CHANNEL_TAG;
                                         AddListViewItemToListViewControl(objListItemTag);
                                     }
@@ -481,7 +480,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                         objListItemCustomIdArray.ToList<ListViewItem>().Count == 0)
                                     {
                                         objListItemCustomId = new ListViewItem(Factory.GlobalString.GetI18NString(LINKPCConfigConstants.STR_CHANNEL_CUST_ID),
-                                                                           lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CHANNEL_NAME_SETTINGS]);
+                                                                           lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CHANNEL_NAME_SETTINGS]);
                                         objListItemCustomId.Name = LINKPCConfigConstants.STR_CHANNEL_CUST_ID;
                                         AddListViewItemToListViewControl(objListItemCustomId);
                                     }
@@ -559,85 +558,85 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         {
             // Each base row is checked for existence first. After that, every numbered follow-on
             // row up to the length must exist, because [0] is taken without a check.
-            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_ACK, true).Length > 0)
+            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_ACK, true).Length > 0)
             {
-                ListViewItem objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_ACK, true)[0];
+                ListViewItem objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_ACK, true)[0];
                 if (objListItem.SubItems.Count > 1 && objListItem.SubItems[intColumnIndex].Text == "")
                 {
                     objListItem.SubItems[intColumnIndex].Text = "--";
                 }
-                objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_REMOTE_INTERACTION];
+                objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_REMOTE_INTERACTION];
                 if (RemoteAckLength > 0)
                 {
                     // Suffixes start at 1. For example, RemoteAckLength 3 groups STR_REMOTE_ACK,
                     // then the same name with "1" and with "2" appended.
                     for (int index = 1; index < RemoteAckLength; index++)
                     {
-                        ListViewItem objListItem1 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_ACK + index, true)[0];
-                        objListItem1.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_REMOTE_INTERACTION];
+                        ListViewItem objListItem1 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_ACK + index, true)[0];
+                        objListItem1.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_REMOTE_INTERACTION];
                     }
                 }
             }
 
-            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_INHIBIT, true).Length > 0)
+            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_INHIBIT, true).Length > 0)
             {
-                ListViewItem objListItem2 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_INHIBIT, true)[0];
+                ListViewItem objListItem2 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_INHIBIT, true)[0];
                 if (objListItem2.SubItems.Count > 1 && objListItem2.SubItems[intColumnIndex].Text == "")
                 {
                     objListItem2.SubItems[intColumnIndex].Text = "--";
                 }
-                objListItem2.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_REMOTE_INTERACTION];
+                objListItem2.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_REMOTE_INTERACTION];
 
                 if (RemoteINHLength > 0)
             {
                     for (int index = 1; index < RemoteINHLength; index++)
                 {
-                        ListViewItem objListItem1 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_INHIBIT + index, true)[0];
-                        objListItem1.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_REMOTE_INTERACTION];
+                        ListViewItem objListItem1 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_INHIBIT + index, true)[0];
+                        objListItem1.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_REMOTE_INTERACTION];
                     }
                 }
             }
 
 
-            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_RESET, true).Length > 0)
+            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_RESET, true).Length > 0)
             {
-                ListViewItem objListItem3 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_RESET, true)[0];
+                ListViewItem objListItem3 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_RESET, true)[0];
                 if (objListItem3.SubItems.Count > 1 && objListItem3.SubItems[intColumnIndex].Text == "")
                 {
                     objListItem3.SubItems[intColumnIndex].Text = "--";
                 }
-                objListItem3.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_REMOTE_INTERACTION];
+                objListItem3.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_REMOTE_INTERACTION];
                 if (RemoteRESETLength > 0)
                     {
                     for (int index = 1; index < RemoteRESETLength; index++)
                     {
-                        ListViewItem objListItem1 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_RESET + index, true)[0];
-                        objListItem1.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_REMOTE_INTERACTION];
+                        ListViewItem objListItem1 = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_RESET + index, true)[0];
+                        objListItem1.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_REMOTE_INTERACTION];
                     }
                 }
             }
             
 
             // Empty enable cells show the localized disable text instead of "--".
-            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_ACK_ENABLE, true).Length > 0)
+            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_ACK_ENABLE, true).Length > 0)
             {
-                ListViewItem objItemAckEnable = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_ACK_ENABLE, true)[0];
+                ListViewItem objItemAckEnable = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_ACK_ENABLE, true)[0];
                 if (objItemAckEnable != null)
                 {
                     SetDisableIfTextisEmpty(intColumnIndex, objItemAckEnable);
                 }
             }
-            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_INHIBIT_ENABLE, true).Length > 0)
+            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_INHIBIT_ENABLE, true).Length > 0)
             {
-                ListViewItem objItemInhibitEnable = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_INHIBIT_ENABLE, true)[0];
+                ListViewItem objItemInhibitEnable = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_INHIBIT_ENABLE, true)[0];
                 if (objItemInhibitEnable != null)
                 {
                     SetDisableIfTextisEmpty(intColumnIndex, objItemInhibitEnable);
                 }
             }
-            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_RESET_ENABLE, true).Length > 0)
+            if (lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_RESET_ENABLE, true).Length > 0)
             {
-                ListViewItem objItemResetEnable = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_REMOTE_RESET_ENABLE, true)[0];
+                ListViewItem objItemResetEnable = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_REMOTE_RESET_ENABLE, true)[0];
                 if (objItemResetEnable != null)
                 {
                     SetDisableIfTextisEmpty(intColumnIndex, objItemResetEnable);
@@ -662,7 +661,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 {
                         objItemAckEnable.SubItems[intColumnIndex].Text = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.STR_DISABLE);
                 }
-                    objItemAckEnable.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_REMOTE_INTERACTION];
+                    objItemAckEnable.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_REMOTE_INTERACTION];
                 }
             }
             catch (Exception ex)
@@ -680,14 +679,14 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         private void GroupCNEItems(int intColumnIndex)
         {
             //Group A1
-            ListViewItem objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_A1_INPUT, true)[0];
+            ListViewItem objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_A1_INPUT, true)[0];
             // All six base rows, A1 to WRN, must exist. A missing one throws, and
             // FillDataToContainer's outer catch logs it, leaving the remaining groups unassigned.
             if (objListItem.SubItems.Count > 1 && objListItem.SubItems[intColumnIndex].Text == "")
             {
                 objListItem.SubItems[intColumnIndex].Text = "--";
             }
-            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
             // Numbered rows run from 1 to Length - 1, because the unnumbered base row is the
             // first. For example, A1Length 3 groups STR_CNE_A1_INPUT, then the same name with "1"
             // and with "2" appended.
@@ -695,85 +694,85 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             {
                 for (int count = 1; count < A1Length; count++)
                 {
-                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_A1_INPUT + count, true)[0];
-                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_A1_INPUT + count, true)[0];
+                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
                 }
             }
             //Group A2
-            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_A2_INPUT, true)[0];
+            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_A2_INPUT, true)[0];
             if (objListItem.SubItems.Count > 1 && objListItem.SubItems[intColumnIndex].Text == "")
             {
                 objListItem.SubItems[intColumnIndex].Text = "--";
             }
-            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
             if (A2Length > 0)
             {
                 for (int count = 1; count < A2Length; count++)
                 {
-                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_A2_INPUT + count, true)[0];
-                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_A2_INPUT + count, true)[0];
+                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
                 }
             }
             //Group A3
-            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_A3_INPUT, true)[0];
+            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_A3_INPUT, true)[0];
             if (objListItem.SubItems.Count > 1 && objListItem.SubItems[intColumnIndex].Text == "")
             {
                 objListItem.SubItems[intColumnIndex].Text = "--";
             }
-            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
             if (A3Length > 0)
             {
                 for (int count = 1; count < A3Length; count++)
                 {
-                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_A3_INPUT + count, true)[0];
-                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_A3_INPUT + count, true)[0];
+                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
                 }
             }
             //Group FLT
-            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_FLT_INPUT, true)[0];
+            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_FLT_INPUT, true)[0];
             if (objListItem.SubItems.Count > 1 && objListItem.SubItems[intColumnIndex].Text == "")
             {
                 objListItem.SubItems[intColumnIndex].Text = "--";
             }
-            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
             if (FLTLength > 0)
             {
                 for (int count = 1; count < FLTLength; count++)
                 {
-                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_FLT_INPUT + count, true)[0];
-                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_FLT_INPUT + count, true)[0];
+                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
                 }
             }
             //Group INH
-            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_INH_INPUT, true)[0];
+            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_INH_INPUT, true)[0];
             if (objListItem.SubItems.Count > 1 && objListItem.SubItems[intColumnIndex].Text == "")
             {
                 objListItem.SubItems[intColumnIndex].Text = "--";
             }
-            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
             if (INHLength > 0)
             {
                 for (int count = 1; count < INHLength; count++)
                 {
-                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_INH_INPUT + count, true)[0];
-                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_INH_INPUT + count, true)[0];
+                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
                 }
             }
             //Group WRN
-            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_WRN_INPUT, true)[0];
+            objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_WRN_INPUT, true)[0];
             if (objListItem.SubItems.Count > 1 && objListItem.SubItems[intColumnIndex].Text == "")
             {
                 objListItem.SubItems[intColumnIndex].Text = "--";
             }
-            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+            objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
             if (WRNLength > 0)
 
             {
 
                 for (int count = 1; count < WRNLength; count++)
                 {
-                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.STR_CNE_WRN_INPUT + count, true)[0];
-                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.STR_CNE];
+                    objListItem = lvwSummaryParametersView.Items.Find(LINKPCConfigConstants.KEY_STR_CNE_WRN_INPUT + count, true)[0];
+                    objListItem.Group = lvwSummaryParametersView.Groups[LINKPCConfigConstants.KEY_STR_CNE];
                 }
             }
         }

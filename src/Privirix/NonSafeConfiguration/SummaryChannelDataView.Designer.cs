@@ -22,7 +22,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             this.contextMenuEditValue = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.editParameterValueToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewChannelDetailsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.lvwSummaryParametersView = new LinkConfiguration.Privirix.NonSafeConfiguration.ListViewCustomControl();
+            this.lvwSummaryParametersView = new LinkConfiguration.ListViewCustomControl();
             this.colParameter = new System.Windows.Forms.ColumnHeader();
             this.colModifiedValue = new System.Windows.Forms.ColumnHeader();
             this.colUnits = new System.Windows.Forms.ColumnHeader();

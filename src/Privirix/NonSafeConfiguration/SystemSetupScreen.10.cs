@@ -4,10 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Link.Cob.LinkInterfaces;
-using LinkResourceBundle;
-using Logger = LinkNonSafeLinkUtility.LogHelper;
-using LogUtility = LinkNonSafeLinkUtility.LogUtility;
-using Resource = LinkResourceBundle.Properties.Resources;
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
 {
@@ -59,7 +55,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             if (blnSend)
             {
                 Factory.CurrentCommand = GetSendCommandType();
-                Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                Factory.ApplicationType = APP_TYPE.ANSC;
                 SendCommand(Factory.CurrentCommand);
             }
             else
@@ -124,7 +120,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 // The module ID confirm below reuses this same ChannelIDConfirm field for its
                 // accept value.
                 Factory.ChannelIDConfirm = Convert.ToByte(ConfirmType.Accept);
-                Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                Factory.ApplicationType = APP_TYPE.ANSC;
                 SendCommand(Factory.CurrentCommand);
             }
             else if (m_objParent.eCurScreen == SCREENS.MODULE_ID)
@@ -132,7 +128,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 //To send module ID confirm message
                 Factory.CurrentCommand = LinkCommandType.MODULE_ID_CONFIRM;
                 Factory.ChannelIDConfirm = Convert.ToByte(ConfirmType.Accept);
-                Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                Factory.ApplicationType = APP_TYPE.ANSC;
                 SendCommand(Factory.CurrentCommand);
             }
             else if (m_objParent.eCurScreen == SCREENS.SUMMARY_CHANNEL || m_objParent.eCurScreen == SCREENS.MODULE_PARAMS)
@@ -152,7 +148,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     if (blnSent)
                     {
                         Factory.CurrentCommand = GetSendCommandType();
-                        Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                        Factory.ApplicationType = APP_TYPE.ANSC;
                         SendCommand(Factory.CurrentCommand);
                     }
                 }
@@ -170,7 +166,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         if (blnSent)
                         {
                             Factory.CurrentCommand = GetSendCommandType();
-                            Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                            Factory.ApplicationType = APP_TYPE.ANSC;
                             SendCommand(Factory.CurrentCommand);
                         }
                     }
@@ -418,7 +414,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         {
             Factory.CurrentCommand = LinkCommandType.CHANNEL_PARAMS_CONFIRM;
             Factory.ChannelIDConfirm = Convert.ToByte(ConfirmType.Accept);
-            Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+            Factory.ApplicationType = APP_TYPE.ANSC;
             SendCommand(Factory.CurrentCommand);
         }
         #endregion Communication
@@ -445,7 +441,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 }
 
                 Factory.CurrentCommand = GetSendCommandType();
-                Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                Factory.ApplicationType = APP_TYPE.ANSC;
                 SendCommand(Factory.CurrentCommand);
             }
         }

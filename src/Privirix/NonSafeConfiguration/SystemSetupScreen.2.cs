@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Link.Cob.LinkInterfaces;
-using Link.Constants;
 using LinkConfiguration.PRIVIRIX.NonSafeConfiguration;
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
 {
@@ -44,10 +43,10 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         {
             lblSySettingsCaption.Text = Factory.GlobalString.GetI18NString("STR_SYSTEM_SETUP");
             menuScan.Tag = "Scan Network";
-            menuOptions.Image = Image.FromFile(@".\Icons\LINK_ICO_P038_32.png");
+            menuOptions.Image = Image.FromFile(@".\Icons\LINK_ICO_P038_32.png".Replace('\\', System.IO.Path.DirectorySeparatorChar));
             menuOptions.MouseHover += new EventHandler(menuOptions_MouseHover);
             menuOptions.MouseLeave += new EventHandler(menuOptions_MouseLeave);
-            menuScan.Image = Image.FromFile(@".\Icons\LINK_ICO_P039_32.png");
+            menuScan.Image = Image.FromFile(@".\Icons\LINK_ICO_P039_32.png".Replace('\\', System.IO.Path.DirectorySeparatorChar));
             menuScan.MouseHover += new EventHandler(menuScan_MouseHover);
             menuScan.MouseLeave += new EventHandler(menuScan_MouseLeave);
             UICustomizationandStyling.setImage(ref btnHelp, @".\Icons\LINK_ICO_P005_32.png");
@@ -91,22 +90,22 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
         void menuScan_MouseLeave(object sender, EventArgs e)
         {
-            ((ToolStripButton)sender).Image = Image.FromFile(@".\Icons\LINK_ICO_P039_32.png");
+            ((ToolStripButton)sender).Image = Image.FromFile(@".\Icons\LINK_ICO_P039_32.png".Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
 
         void menuScan_MouseHover(object sender, EventArgs e)
         {
-            ((ToolStripButton)sender).Image = Image.FromFile(@".\Icons\LINK_ICO_P039_32_Hover.png");
+            ((ToolStripButton)sender).Image = Image.FromFile(@".\Icons\LINK_ICO_P039_32_Hover.png".Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
 
         private void menuOptions_MouseLeave(object sender, EventArgs e)
         {
-            ((ToolStripDropDownButton)sender).Image = Image.FromFile(@".\Icons\LINK_ICO_P038_32.png");
+            ((ToolStripDropDownButton)sender).Image = Image.FromFile(@".\Icons\LINK_ICO_P038_32.png".Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
 
         void menuOptions_MouseHover(object sender, EventArgs e)
         {
-            ((ToolStripDropDownButton)sender).Image = Image.FromFile(@".\Icons\LINK_ICO_P038_32_Hover.png");
+            ((ToolStripDropDownButton)sender).Image = Image.FromFile(@".\Icons\LINK_ICO_P038_32_Hover.png".Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
         /// <summary>
         /// Enables the based on access level.

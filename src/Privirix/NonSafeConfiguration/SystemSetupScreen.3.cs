@@ -173,7 +173,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                     Factory.ReadObjectIdenitfier = bytChannelID;
                                     Factory.ObjectType = 2;
                                     Factory.CurrentModuleType = ModuleType.IO_6_CHANNEL_MODULE;
-                                    Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                                    Factory.ApplicationType = APP_TYPE.ANSC;
                                     Factory.CurrentCommand = LinkCommandType.READ_CHANNEL_PARAMS_BY_IDS;
                                     SendCommand(Factory.CurrentCommand);
                                 }
@@ -187,7 +187,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                     Factory.IsDIMChannelSelected = false;
                                     Factory.queueRequest.Clear();
                                     foreach (string strChannel in Factory.lstInputChannels)
-                                        Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.INPUT_CHANNEL_SELECTION, strChannel));
+                                        Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.CNE_IN_CHANNEL, strChannel));
                                     Factory.ReadObjectIdenitfier = Factory.PreviousReadObjectIdenitfier;
                                     Factory.ObjectType = Factory.PreviousObjectType;
                                     Factory.CurrentModuleType = ModuleType.IO_OUTPUT_MODULE;
@@ -481,7 +481,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     {
                         case RingNetworkStatus.INITIALIZED:
                             EndCommand();
-                            Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                            Factory.ApplicationType = APP_TYPE.ANSC;
                             SendCommand(LinkCommandType.READ_SYSTEM_STATUS);
                             break;
                         case RingNetworkStatus.UNINITIALIZED:
@@ -495,7 +495,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             else
                             {
                                 Factory.CurrentCommand = LinkCommandType.INITIALIZE_RING;
-                                Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                                Factory.ApplicationType = APP_TYPE.ANSC;
                                 SendCommand(LinkCommandType.INITIALIZE_RING);
                             }
                             break;
@@ -514,14 +514,14 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                 // The user's answer about the foreign module is queued as the
                                 // RING_INIT_REPLY value before that command is sent.
                                 DisplayForeignModuleMessageBox();
-                                Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                                Factory.ApplicationType = APP_TYPE.ANSC;
                                 SendCommand(LinkCommandType.RING_INIT_REPLY);
                             }
                             break;
                         case RingNetworkStatus.ABORTED:
                             EndCommand();
                             UICustomizationandStyling.FlashMessage(m_objParent, Factory.GlobalString.GetI18NString("ERR_RINGINIT_ABORT"), Factory.GlobalString.GetI18NString("MSG_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error, m_objParent);
-                            Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                            Factory.ApplicationType = APP_TYPE.ANSC;
                             SendCommand(LinkCommandType.READ_SYSTEM_STATUS);
                             break;
                     }

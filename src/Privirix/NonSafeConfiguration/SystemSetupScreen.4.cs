@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Link.Cob.LinkInterfaces;
-using LinkConfiguration.Privirix.NonSafeConfiguration.ConfigurationOptionForms;
-using LinkControls.Database.NonSafeDatabase;
-using LinkInterfaces;
-using LinkNonSafeLinkUtility;
-using LinkResourceLibrary;
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
 {
@@ -485,7 +480,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         {
                             SummaryChannelDataView objSummaryChannelView = (SummaryChannelDataView)objLoadedScreen;
                             SCREENS eCurrentScreen = objSummaryChannelView.GetScreenToBeEdited();
-                            if (SCREENS.NONE != eCurrentScreen)
+                            if (SCREENS.DEFAULT != eCurrentScreen)
                             {
                                 EditScreen(eCurrentScreen);
                             }
@@ -574,9 +569,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         {
                             foreach (string strSelectedInputChannelId in Factory.lstInputChannels)
                             {
-                                // Each selected input channel is queued as one Modbus channel
-                                // number parameter.
-                                Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.CNE_MODBUS_CHANNEL_NO_ARRAY, strSelectedInputChannelId));
+                                // Each selected input channel is queued as one CNE input channel
+                                // parameter.
+                                Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.CNE_IN_CHANNEL, strSelectedInputChannelId));
                             }
                         }
                         EnableSend(btnActive.Text);
@@ -596,7 +591,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         byte bytChannelID = Factory.queueDIMChannelID.Dequeue();
                         {
                             List<int> lstReadParams = new List<int>();
-                            lstReadParams.Add((int)PARAMETER_ID.DIM_CHANNEL_TYPES);
+                            lstReadParams.Add((int)PARAMETER_ID.DIM_EVENT_TYPE);
                             Factory.queueRequest.Enqueue(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.READ_PARAMS_IDS, objValue = lstReadParams });
                             Factory.ReadObjectIdenitfier = bytChannelID;
                             Factory.ObjectType = (int)AUTO_GENERATED_IDs.CHANNEL; // 2 is CHANNEL   
@@ -653,7 +648,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 {   
                     Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.MODULE_TYPE, Factory.CurrentModuleType));
                     Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.MODULE_UDID, GetModuleUDID()));
-                    Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.CHANNEL_NUMBER, strChannelIDs[0]));
+                    Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.CHANNEL_MCHID, strChannelIDs[0]));
 
                     if (strChannelIDs.Length > 1)
                     {

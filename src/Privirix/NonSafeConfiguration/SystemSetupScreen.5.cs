@@ -3,16 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Link.Cob.LinkInterfaces;
-using Link.Cob.NonSafeLinkUtility;
 using System.Linq;
-using Link.Cob.NonSafeLinkUtility.NonSafeConfigurationCommands;
-using Link.Cob.LinkInterfaces.NonSafeConfiguration;
-using Link.Cob.NonSafeLinkUtility.NonSafeConfigurationCommands.Response;
 using System.Reflection;
-using Link.Cob.NonSafeApduFormatter;
-using NonSafeLinkUtility;
 using System.Configuration;
-using Link.Cob.LinkResourceLibrary;
 
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
@@ -307,8 +300,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
                         }
                         // The application type is set before every send in this class, so the
-                        // command is tagged as PRIVIRIX and not as an ACOBI export.
-                        Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                        // command is tagged as ANSC and not as an ACOBI export.
+                        Factory.ApplicationType = APP_TYPE.ANSC;
                        
                         SendCommand(LinkCommandType.READ_PARAMS );
                     }
@@ -406,20 +399,20 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         // Editing an input on the interaction or DIM input screens reads the C&E
                         // data. The C&E input screen instead reads the parameter bits.
                         Factory.CurrentCommand = LinkCommandType.READ_CNE;
-                        Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                        Factory.ApplicationType = APP_TYPE.ANSC;
                         SendCommand(LinkCommandType.READ_CNE);
                     }
                     else
                     {
                         Factory.CurrentCommand = LinkCommandType.READ_PARAMS_BITS;
-                        Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                        Factory.ApplicationType = APP_TYPE.ANSC;
                         SendCommand(LinkCommandType.READ_PARAMS_BITS);
                     }
                 }
             }
             else if (SCREENS.INTERACTION_SELECTION == m_objParent.eCurScreen || SCREENS.CNE_INPUT == m_objParent.eCurScreen)
             {
-                Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                Factory.ApplicationType = APP_TYPE.ANSC;
                 SendCommand(LinkCommandType.READ_PARAMS_BITS);                
             }
             else if (SCREENS.BASIC_CONFIGURATION == m_objParent.eCurScreen || SCREENS.CNE == m_objParent.eCurScreen)
@@ -434,7 +427,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 List<int> list = new List<int>();
                 list.Add(8);
                 Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.WATCH_DOG, list));
-                Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                Factory.ApplicationType = APP_TYPE.ANSC;
                 SendCommand(LinkCommandType.READ_PARAMS);
             }
         }
@@ -460,7 +453,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             if (m_blnInitial && null != tvwModuleTree.SelectedNode.Parent)//Module is not configured
             {
                 // All request and response lists are emptied so the status command carries only
-                // POINT_CONFIGURED.
+                // CHANNEL_CONFIG_COMPLETE.
                 Factory.queueRequest.Clear();
                 Factory.queueResponse.Clear();
                 Factory.ParamIdValueList.Clear();
@@ -478,7 +471,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     }
                 }
 
-                Factory.ParamIdValueList.Add(new ParameterValueSet(PARAMETER_ID.POINT_CONFIGURED, true));
+                Factory.ParamIdValueList.Add(new ParameterValueSet(PARAMETER_ID.CHANNEL_CONFIG_COMPLETE, true));
                 SendCommand(LinkCommandType.MODULE_UPDATE_POINT_CONFIG_STATUS);
             }
             else
@@ -521,7 +514,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 try
                 {
                     objCurScreen.LoadQueueWithParametersToRead();
-                    Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                    Factory.ApplicationType = APP_TYPE.ANSC;
                     SendCommand(LinkCommandType.READ_PARAMS);
                 }
                 catch (Exception ex)
@@ -745,7 +738,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 UICustomizationandStyling.setControlVisibility(btnNext, true);
             }
             // In remove and replace flows the Edit button keeps whatever text it already has.
-            if (APP_TYPE.PRIVIRIX == m_objParent.ActiveApplication && EDIT_TYPE.REMOVE != Factory.ConfigurationEditType
+            if (APP_TYPE.ANSC == m_objParent.ActiveApplication && EDIT_TYPE.REMOVE != Factory.ConfigurationEditType
                 && EDIT_TYPE.REPLACE != Factory.ConfigurationEditType
                 )
             {
@@ -856,7 +849,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         Factory.ConfigurationOption = CONFIG_OPTIONS.BLANK_CHANNEL;
                         Factory.TwaProhiited = false;
                         Factory.CurrentCommand = LinkCommandType.BLANK_CHANNEL;
-                        Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                        Factory.ApplicationType = APP_TYPE.ANSC;
                         SendCommand(Factory.CurrentCommand);
                     }
                     else if (false == tvwModuleTree.SelectedNode.Text.Contains("--"))//bug - 66308

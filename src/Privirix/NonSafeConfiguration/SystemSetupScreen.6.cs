@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using LinkConfiguration.Privirix;
 using Link.Cob.LinkInterfaces;
-using Link.Cob.LinkNonSafeLinkUtility;
 using LinkConfiguration;
 using System.Diagnostics;
-using NonSafeApduFormatter;
 
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
@@ -263,9 +261,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         m_strCurModuleType = strNodeAttr[1];
 
                         // Queued before the edit-type checks, so every module path sends
-                        // SEARCH_STRING first; later enqueues for SLOTID and DEST_PARENT_UDID
+                        // the UDID (MODULE_UDID) first; later enqueues for MODULE_ID and MODULE_TYPE
                         // follow it in queue order.
-                        Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.SEARCH_STRING, strNodeAttr[2]));
+                        Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.MODULE_UDID, strNodeAttr[2]));
 
                         // Configure empty module - for add new module, or replace existing module
                         if (strNodeAttr[0].Contains("--"))
@@ -277,9 +275,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                 m_blnInitial = false;//it is not the starting screen
 
                                 Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                    PARAMETER_ID.SLOTID, "--"));
+                                    PARAMETER_ID.MODULE_ID, "--"));
                                 Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                    PARAMETER_ID.DEST_PARENT_UDID, strNodeAttr[1]));
+                                    PARAMETER_ID.MODULE_TYPE, strNodeAttr[1]));
                             }
                             else
                             {
@@ -301,7 +299,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             Factory.ReadObjectIdenitfier = byte.Parse(strNodeAttr[0].Substring(1, 2));
 
                             Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                PARAMETER_ID.SLOTID, strNodeAttr[0]));
+                                PARAMETER_ID.MODULE_ID, strNodeAttr[0]));
 
                             // module being replace needs its identity for use updating to
                             // new module
@@ -309,7 +307,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                 EDIT_TYPE.REPLACE == Factory.ConfigurationEditType)
                             {
                                 Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                    PARAMETER_ID.DEST_PARENT_UDID, strNodeAttr[1]));
+                                    PARAMETER_ID.MODULE_TYPE, strNodeAttr[1]));
                             }
                         }
 
@@ -336,11 +334,11 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                     hideButtons(false);
                                     btnEdit.Text = Factory.GlobalString.GetI18NString("STR_DISCARD");
 
-                                    // A second SEARCH_STRING is queued, holding the UDID taken
+                                    // A second MODULE_UDID is queued, holding the UDID taken
                                     // from the same text, so the replace list request sees both
                                     // entries in this order.
                                     Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                      PARAMETER_ID.SEARCH_STRING,
+                                      PARAMETER_ID.MODULE_UDID,
                                       UICustomizationandStyling.GetModuleUDID(strNodeAttr[2])));
 
                                     Factory.CurrentCommand = LinkCommandType.GET_REPLACE_LIST;
@@ -451,7 +449,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             lblNodeInfo.Text += tvwModuleTree.SelectedNode.Text;
 
                             Factory.queueRequest.Enqueue(new ParameterValueSet(
-                               PARAMETER_ID.OBJECT_INSTANCE_ID, (byte)tvwModuleTree.SelectedNode.Tag));
+                               PARAMETER_ID.CHANNEL_UCHID, (byte)tvwModuleTree.SelectedNode.Tag));
                             m_blnInitial = true;
                         }
                         else // The rest
@@ -460,7 +458,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             lblNodeInfo.Text += tvwModuleTree.SelectedNode.Text;
 
                             Factory.queueRequest.Enqueue(new ParameterValueSet(
-                               PARAMETER_ID.OBJECT_INSTANCE_ID, (byte)tvwModuleTree.SelectedNode.Tag));
+                               PARAMETER_ID.CHANNEL_UCHID, (byte)tvwModuleTree.SelectedNode.Tag));
                             m_blnInitial = true;
                         }
 
@@ -521,17 +519,17 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         string strModuleUDID = GetModuleUDID();
 
                         Factory.queueRequest.Enqueue(new ParameterValueSet(
-                            PARAMETER_ID.DEST_MODULETYPE_INFO, 
+                            PARAMETER_ID.MODULE_TYPE, 
                             UICustomizationandStyling.GetModuleTypeString()));
 
                         Factory.queueRequest.Enqueue(new ParameterValueSet(
-                            PARAMETER_ID.DEST_PARENT_UDID, strModuleUDID));
+                            PARAMETER_ID.MODULE_UDID, strModuleUDID));
 
                         //first level represents both object type and object instance id
                         if (1 == strNodeAttr.Length)
                         {
                             Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                PARAMETER_ID.OBJECT_INSTANCE_ID, strNodeAttr[0]));
+                                PARAMETER_ID.CHANNEL_MCHID, strNodeAttr[0]));
 
                             m_blnInitial = true;
 
@@ -572,10 +570,10 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             {
                                 // insert into the parameter queue
                                 Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                    PARAMETER_ID.OBJECT_INSTANCE_ID, strNodeAttr[0]));
+                                    PARAMETER_ID.CHANNEL_MCHID, strNodeAttr[0]));
 
                                 Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                PARAMETER_ID.FIELD_DEVICE_STATUS, strNodeAttr[1]));
+                                PARAMETER_ID.CHANNEL_UCHID, strNodeAttr[1]));
 
                                 // ATTRIBUTE is read from index 4 only when the segment count
                                 // equals C_CHANNEL_ATTRIB, so a node with some other segment count
@@ -656,15 +654,15 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             {
                                 try
                                 {
-                                    // During removal the slot comes from index 2 and the attribute
+                                    // During removal the tag comes from index 2 and the custom ID
                                     // from index 3, not index 4 as in the configure path; a short
                                     // node is logged and skipped.
                                     Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                        PARAMETER_ID.SLOTID, strNodeAttr[2]));
+                                        PARAMETER_ID.CHANNEL_TAG, strNodeAttr[2]));
 
                                     //update to the current attribute for the channel
                                     Factory.queueRequest.Enqueue(new ParameterValueSet(
-                                        PARAMETER_ID.ATTRIBUTE, strNodeAttr[3]));
+                                        PARAMETER_ID.CHANNEL_CUSTOM_ID, strNodeAttr[3]));
                                 }
                                 catch (Exception ex)
                                 {
@@ -848,7 +846,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             strTag = string.Empty;
                             strLongTag = string.Empty;
 
-                            ParameterValueSet param = Factory.ParamIdValueList.Find((int)PARAMETER_ID.OD_3BYTE_PARAM_0);
+                            ParameterValueSet param = Factory.ParamIdValueList.Find((int)PARAMETER_ID.CHANNEL_TAG);
                             if (param != null && param.objValue != null)
                             {
                                 strTag = Convert.ToString(param.objValue);
@@ -858,7 +856,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             {
                                 strTag = objChannel.strChannelTag.TrimEnd('\0');
                             }
-                            ParameterValueSet param1 = Factory.ParamIdValueList.Find((int)PARAMETER_ID.CHANNEL_TAG_STRING_0_15);
+                            ParameterValueSet param1 = Factory.ParamIdValueList.Find((int)PARAMETER_ID.CHANNEL_CUSTOM_ID);
                             if (param1 != null && param1.objValue != null)
                             {
                                 strLongTag = Convert.ToString(param1.objValue);

@@ -2,12 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Link.Cob.LinkInterfaces;
-using Link.Cob.NonSafeLinkUtility;
-using Link.Soteria.Configuration.Link.SafeConfig;
-using Link.Cob.LinkInterfaces.Safety_Link__SAP__Standard_;
-using Link.Soteria.Configuration.Link.SafeConfig.ModuleConfig;
-using LinkConfiguration.Configuration.FormCollection;
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
 {

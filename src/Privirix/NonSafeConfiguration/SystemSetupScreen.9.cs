@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Link.Cob.Factory;
-using Link.Cob.Presentation;
 using Link.Cob.LinkInterfaces;
-using Link.Uti.NonSafe.Utility;
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration
 {
@@ -35,7 +32,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     Factory.WriteObjectIdentifier = bytModuleId;
                     Factory.ReadObjectIdenitfier = bytModuleId;
                     Factory.ObjectType = (int)ObjectTypes.MODULE;
-                    Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.ACTION_TO_CHANGE_STATE, eState));
+                    Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.STATE_CHANGE, eState));
                     Factory.eState = eState;
                     Factory.CurrentCommand = LinkCommandType.CHANGE_MODULE_STATE;
                     Factory.ApplicationType = APP_TYPE.ANSC;
@@ -53,7 +50,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         Factory.WriteObjectIdentifier = 0x01;
                         Factory.ReadObjectIdenitfier = 0x01;
                         Factory.ObjectType = (int)ObjectTypes.POWERSUPPPLY;
-                        Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.ACTION_TO_CHANGE_STATE, eState));
+                        Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.STATE_CHANGE, eState));
                         Factory.eState = eState;
                         Factory.CurrentCommand = LinkCommandType.CHANGE_MODULE_STATE;
                         Factory.ApplicationType = APP_TYPE.ANSC;

@@ -5,24 +5,8 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using LinkNonSafeApduFormatter;
-using LinkResourceLibrary.Config;
 
-using LinkInterfaces;
-using LinkInterfaces.Managers;
-using LinkInterfaces.Objects;
-using LinkNonSafeLinkUtility;
-using LinkConfiguration.Privirix.NonSafeConfiguration.SystemSetup;
-using LinkResourceLibrary.Log;
-using LinkResourceLibrary;
-using LinkConfiguration.ConfigurationLib;
-using LinkConfiguration.Global;
 using LinkConfiguration.Privirix.NonSafeConfiguration;
-using LinkConfiguration.Privirix.NonSafeConfiguration.Configuration.XmlGeneration;
-using LinkConfiguration.Privirix.NonSafeConfiguration.Configuration.Checksum;
-using LinkConfiguration.Privirix.NonSafeConfiguration.MainForm;
-using LinkResourceLibrary.Password;
-using LinkConfiguration.PsuConfigurationScreen;
 
 namespace LinkConfiguration.Privirix.NonSafeConfiguration {
     /// <summary>
@@ -57,10 +41,10 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration {
         /// </summary>
         private int m_intLastConfigured = -1;
         /// <summary>
-        /// UNDEFINED is the starting state, before any configuration option has been chosen on this
+        /// NONE is the starting state, before any configuration option has been chosen on this
         /// screen.
         /// </summary>
-        private CONFIG_OPTIONS m_ePrevConfigType = CONFIG_OPTIONS.UNDEFINED;
+        private CONFIG_OPTIONS m_ePrevConfigType = CONFIG_OPTIONS.NONE;
         #endregion Variables
 
         #region Controller Variables

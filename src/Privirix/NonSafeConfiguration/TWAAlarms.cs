@@ -1,6 +1,5 @@
 #region + Using Directives
 
-using LinkConfiguration.LinkPCConfig.DeviceConfiguration;
 using Link.Cob.LinkInterfaces;
 using System;
 using System.Collections.Generic;

@@ -7,14 +7,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 // Link namespaces
-using Link.Authentication.BLL;
-using Link.Authentication.DAL.Data;
-using Link.Cob.LinkInterfaces;
-using Link.Configuration.Framework;
-using Link.Configuration.Library;
-using Link.Configuration.Library.NonSafe;
-using Link.Core.Infrastructure.Log;
-using Link.Core.NonSafe.Utility;
 using System.Text.RegularExpressions;
 #endregion
 
@@ -26,7 +18,7 @@ namespace LinkConfiguration.Privirix.UserManagement
     /// <ClassNotes>
     /// This user Control provides user interface to Change Password
     /// </ClassNotes>
-    public partial class ChangePassword : UserControl, Link.Configuration.Framework.IScreens
+    public partial class ChangePassword : UserControl, IScreens
     {
         #region Class/member variable/object declarations
 
@@ -61,9 +53,9 @@ namespace LinkConfiguration.Privirix.UserManagement
             lblAccessLevel.Text = UICustomizationandStyling.GetAccessLevel();
             lblCurrentUser.Text = Factory.ActiveUser.strName;
             // All three password boxes get the same tooltip text.
-            toolTipChangePassword.SetToolTip(txtConfirmPswd, Factory.GlobalString.GetI18NString(STRING_ID.TOOL_TIP_TEXT));
-            toolTipChangePassword.SetToolTip(txtOldPswd, Factory.GlobalString.GetI18NString(STRING_ID.TOOL_TIP_TEXT));
-            toolTipChangePassword.SetToolTip(txtPassword, Factory.GlobalString.GetI18NString(STRING_ID.TOOL_TIP_TEXT));
+            toolTipChangePassword.SetToolTip(txtConfirmPswd, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_TOOL_TIP_TEXT));
+            toolTipChangePassword.SetToolTip(txtOldPswd, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_TOOL_TIP_TEXT));
+            toolTipChangePassword.SetToolTip(txtPassword, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_TOOL_TIP_TEXT));
         }
 
         /// <summary>
@@ -82,7 +74,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                 Form parentForm = this.ParentForm;
                 if (parentForm != null)
                 {
-                    UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_PSWD_MISMATCH), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
+                    UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_PSWD_MISMATCH), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
                 }
                 txtConfirmPswd.Text = string.Empty;
                 txtPassword.Text = string.Empty;
@@ -140,7 +132,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                     Form parentForm = this.ParentForm;
                     if (parentForm != null)
                     {
-                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_PSWD_LENGTH), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
+                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_PSWD_LENGTH), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
                     }
                     // Every rejection below clears both new-password boxes, refocuses the new
                     // password and raises SendStatusEvent with true.
@@ -161,7 +153,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                     Form parentForm = this.ParentForm;
                     if (parentForm != null)
                     {
-                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_PSWD_EMPTY_VALIDATION), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
+                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_PSWD_EMPTY_VALIDATION), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
                     }
                     txtPassword.Text = string.Empty;
                     txtConfirmPswd.Text = string.Empty;
@@ -177,7 +169,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                     Form parentForm = this.ParentForm;
                     if (parentForm != null)
                     {
-                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_PSWD_MISMATCH), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
+                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_PSWD_MISMATCH), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
                     }
                     txtConfirmPswd.Text = string.Empty;
                     txtPassword.Text = string.Empty;
@@ -201,7 +193,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                 Form ParentForm = this.ParentForm;
                 if (ParentForm != null)
                 {
-                    UICustomizationandStyling.FlashMessage(ParentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_INCOMPLETE_SCREEN), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Warning, ParentForm);
+                    UICustomizationandStyling.FlashMessage(ParentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_INCOMPLETE_SCREEN), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Warning, ParentForm);
                 }
                 blnValues = false;
             }
@@ -223,7 +215,7 @@ namespace LinkConfiguration.Privirix.UserManagement
             Form parentForm = this.ParentForm;
             if (parentForm != null)
             {
-                UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_PSWD_CHANGE), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Information, parentForm);
+                UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_PSWD_CHANGE), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Information, parentForm);
             }
             if (LoadPrevScreenEvent != null)
             {
@@ -344,7 +336,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                 Form parentForm = this.ParentForm;
                 if (parentForm != null)
                 {
-                    UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_PSWD_EMPTY_VALIDATION), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
+                    UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_PSWD_EMPTY_VALIDATION), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
                 }
             }
         }
@@ -379,7 +371,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                     Form parentForm = this.ParentForm;
                     if (parentForm != null)
                     {
-                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_PSWD_EMPTY_VALIDATION), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
+                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_PSWD_EMPTY_VALIDATION), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
                     }
                     txtPassword.Text = string.Empty;
                     txtConfirmPswd.Text = string.Empty;
@@ -396,7 +388,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                     Form parentForm = this.ParentForm;
                     if (parentForm != null)
                     {
-                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_OLD_NEW_PSWD_SAME), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
+                        UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_OLD_NEW_PSWD_SAME), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
                     }
                     txtPassword.Text = string.Empty;
                     txtConfirmPswd.Text = string.Empty;
@@ -419,7 +411,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                 Form parentForm = this.ParentForm;
                 if (parentForm != null)
                 {
-                    UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(STRING_ID.MSG_PSWD_EMPTY_VALIDATION), Factory.GlobalString.GetI18NString(STRING_ID.MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
+                    UICustomizationandStyling.FlashMessage(parentForm, Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_PSWD_EMPTY_VALIDATION), Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_MSG_CAPTION), MessageBoxButtons.OK, MessageBoxIcon.Error, parentForm);
                 }
             }
         }

@@ -129,7 +129,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                         }
                     // dtUsers may still be null here if the value was not a DataTable. The screen
                     // is still built and added in that case.
-                    SelectionScreen s = new SelectionScreen(DATA_LIST.USER_LIST, dtUsers, "Remove User");
+                    SelectionScreen s = new SelectionScreen(DATA_LIST.USER_MGMT, dtUsers, "Remove User");
                     s.eventUserSelected += new SelectionScreen.deleGetCurSelection(udtSelectScreen_eventUserSelected);
                     m_lstUsers = s.Users;
                     splitUserListContainer.Panel2.Controls.Add(s);
@@ -293,7 +293,7 @@ namespace LinkConfiguration.Privirix.UserManagement
                             {
                             dtUsers = pmValue.objValue as DataTable;
                             }
-                        SelectionScreen s = new SelectionScreen(DATA_LIST.USER_LIST, dtUsers, "Remove User");
+                        SelectionScreen s = new SelectionScreen(DATA_LIST.USER_MGMT, dtUsers, "Remove User");
                         m_lstUsers = s.Users;
                         splitUserListContainer.Panel2.Controls.Add(s);
                         s.Dock = DockStyle.Fill;

@@ -561,7 +561,7 @@ namespace LinkConfiguration.Privirix.GlobalSettings.PanelConfigurationScreens
                     Factory.ReadObjectIdenitfier = 252;
                     Factory.CurrentModuleType = ModuleType.All;
                     Factory.CurrentCommand = LinkCommandType.VERIFY_SEND_PARAM;
-                    Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+                    Factory.ApplicationType = APP_TYPE.ANSC;
                     SendCommand(LinkCommandType.VERIFY_SEND_PARAM);
                 }
                 else if (Factory.GlobalString.GetI18NString("STR_ACCEPT") == btnClick.Text)
@@ -677,7 +677,7 @@ namespace LinkConfiguration.Privirix.GlobalSettings.PanelConfigurationScreens
             Factory.WriteObjectIdentifier = 252;
             Factory.ReadObjectIdenitfier = 252;
             Factory.CurrentModuleType = ModuleType.All;
-            Factory.ApplicationType = APP_TYPE.PRIVIRIX;
+            Factory.ApplicationType = APP_TYPE.ANSC;
             List<int> queParamstoRead = new List<int>();
             queParamstoRead.Add((int)PARAMETER_ID.BUZZER_ACTIVATION);
             queParamstoRead.Add((int)PARAMETER_ID.ACCEPT_PWD_PROTECTED);

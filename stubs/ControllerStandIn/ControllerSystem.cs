@@ -1,0 +1,801 @@
+// Stands in for the controller device: the system it runs (CCBs, its power supply unit, the I/O modules on the ring
+// with their channels, foreign modules, diagnostics counters), the parameter store and the configuration counter,
+// and the replies computed from them, including the requests the program builds byte by byte (CCB status 0x0802,
+// module diagnostics 0x0805, parameter read 0x1001, location tags).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using Link.Cob.LinkInterfaces;
+using Link.Cob.NonSafe.NonSafeApduFormatter;
+using Link.Cob.NonSafe.Utility;
+
+namespace ControllerStandIn
+{
+    /// <summary>A physical channel of a module.</summary>
+    internal class StandInChannel
+    {
+        /// <summary>Channel number on the module, 1 to 4.</summary>
+        public byte Number;
+        /// <summary>System channel ID, 0 while the channel is not commissioned.</summary>
+        public byte ChannelId;
+    }
+
+    /// <summary>An I/O module on the ring.</summary>
+    internal class StandInModule
+    {
+        /// <summary>Module ID, 0 while the module is not commissioned.</summary>
+        public byte ModuleId;
+        public ModuleType Type;
+        public ModuleState State;
+        public byte[] Udid;
+        public byte[] FirmwareVersion;
+        /// <summary>Communication errors counted on the ring for this module.</summary>
+        public uint ErrorCount;
+        public List<StandInChannel> Channels = new List<StandInChannel>();
+
+        public bool IsOutput
+        {
+            get { return Type == ModuleType.ROM || Type == ModuleType.AOM || Type == ModuleType.DOM; }
+        }
+    }
+
+    /// <summary>The system the controller runs and its configuration store.</summary>
+    internal class ControllerSystem
+    {
+        /// <summary>Module IDs the ring can hold (a 49th module is refused).</summary>
+        private const int MAX_MODULE_ID = 48;
+        private const int MAX_CHANNEL_ID = 128;
+        /// <summary>Object type of the parameters that belong to the panel itself (panel settings, CCB management).</summary>
+        private const int PANEL_OBJECT_TYPE = (int)ObjectType.CCB;
+        /// <summary>Object types of input and output channels, as the program numbers them (Factory.ObjectType).</summary>
+        private const int INPUT_CHANNEL_OBJECT = 2;
+        private const int OUTPUT_CHANNEL_OBJECT = 3;
+
+        private const ushort CCB_STATUS_REQUEST = 0x0802;
+        private const ushort DIAGNOSTIC_STATUS_REQUEST = 0x0805;
+        private const ushort PARAMETER_READ_REQUEST = 0x1001;
+
+        private ControllerState m_objState;
+        private readonly List<StandInModule> m_lstModules = new List<StandInModule>();
+        private readonly List<LocalPsu> m_lstPsuChannels = new List<LocalPsu>();
+        private readonly List<byte[]> m_lstForeignModules = new List<byte[]>();
+        /// <summary>Parameter values by object (type, ID), then by parameter ID, as the program sent them.</summary>
+        private readonly Dictionary<long, SortedDictionary<int, object>> m_dictParameters = new Dictionary<long, SortedDictionary<int, object>>();
+        private int m_intObjectType = PANEL_OBJECT_TYPE;
+        private int m_intObjectId;
+
+        internal ControllerSystem()
+        {
+            MasterCcbUdid = new byte[] { 0x0C, 0xCB, 0x00, 0x17, 0x20, 0x01 };
+            MasterCcbState = CcbState.Normal;
+            MasterCcbFirmware = new byte[] { 5, 0, 2, 11 };
+            RedundantCcbUdid = new byte[6];
+            RedundantCcbState = CcbState.CCB_ABSENT;
+            PsuId = 1;
+            PsuUdid = new byte[] { 0x0B, 0x50, 0x00, 0x17, 0x20, 0x07 };
+            PsuState = ModuleState.Normal;
+            for (byte i = 1; i <= 4; i++)
+                m_lstPsuChannels.Add(new LocalPsu { PsuChannelId = i, PsuChannelState = ChannelStates.UNCONFIGURED });
+
+            AddModule(1, ModuleType.AIM_MA, 0x11, 1, 2);
+            AddModule(2, ModuleType.AIM_MV, 0x12, 3);
+            AddModule(3, ModuleType.ROM, 0x13, 1, 2);
+            AddModule(4, ModuleType.AOM, 0x14);
+            AddModule(5, ModuleType.DIM, 0x15, 4);
+            AddModule(0, ModuleType.AIM_MA, 0x16);
+            m_lstModules[2].ErrorCount = 3;
+            m_lstForeignModules.Add(new byte[] { 0x0A, 0x11, 0x00, 0x17, 0x20, 0x31 });
+
+            ConfigCounter = 3;
+            ConfigTime = new DateTime(2024, 3, 15, 10, 30, 0);
+            ConfigUserName = ControllerState.ADMIN_NAME;
+        }
+
+        private void AddModule(byte bytModuleId, ModuleType eType, byte bytSerial, params byte[] arrChannelIds)
+        {
+            StandInModule objModule = new StandInModule
+            {
+                ModuleId = bytModuleId,
+                Type = eType,
+                State = bytModuleId == 0 ? ModuleState.UNCONFIGURED : ModuleState.Normal,
+                Udid = new byte[] { (byte)((int)eType >> 8), (byte)eType, 0x00, 0x17, 0x20, bytSerial },
+                FirmwareVersion = new byte[] { 2, 1, 0, bytSerial }
+            };
+            for (byte i = 1; i <= 4; i++)
+                objModule.Channels.Add(new StandInChannel { Number = i, ChannelId = i <= arrChannelIds.Length ? arrChannelIds[i - 1] : (byte)0 });
+            m_lstModules.Add(objModule);
+        }
+
+        internal byte[] MasterCcbUdid { get; private set; }
+        internal CcbState MasterCcbState { get; private set; }
+        internal byte[] MasterCcbFirmware { get; private set; }
+        internal byte[] RedundantCcbUdid { get; private set; }
+        internal CcbState RedundantCcbState { get; private set; }
+        internal byte PsuId { get; private set; }
+        internal byte[] PsuUdid { get; private set; }
+        internal ModuleState PsuState { get; private set; }
+        /// <summary>Counts the configuration changes; the login reply reports it with the time and user of the last one.</summary>
+        internal ushort ConfigCounter { get; private set; }
+        internal DateTime ConfigTime { get; private set; }
+        internal string ConfigUserName { get; private set; }
+
+        internal void AddHandlers(ControllerState objState)
+        {
+            m_objState = objState;
+            objState.Handle(ReadSnapshot, LinkCommandType.ReadSystemSnapshot, LinkCommandType.RefreshEnabledChannelsRequest);
+            objState.Handle(ReadEnabledChannels, LinkCommandType.ReadEnabledChannels, LinkCommandType.GetEnabledChannelsRequest);
+            objState.Handle(ReadModuleChannels, LinkCommandType.ReadModuleChannels, LinkCommandType.READ_CHANNELS);
+            objState.Handle(WriteOrReadParameters, LinkCommandType.SendChannelParams, LinkCommandType.FETCH,
+                LinkCommandType.WRITE_PARAMS, LinkCommandType.ReadParameterValues, LinkCommandType.ReadChannelParams);
+            objState.Handle(ReadUncommissionedModules, LinkCommandType.FreeIDsReq);
+            objState.Handle(ReadFreeModuleIds, LinkCommandType.FreeIDsRes);
+            objState.Handle(ReadFreeChannelIds, LinkCommandType.FreeChannelIDsReq);
+            objState.Handle(ReadCneOutputs, LinkCommandType.GetCneChannelsForInputChannel);
+            objState.Handle(ReadCompatibleModules, LinkCommandType.GetCompatibleModulesForReplace);
+            objState.Handle(ReadForeignModules, LinkCommandType.GetForeignModuleList, LinkCommandType.GetForeignModuleListRequest);
+            objState.Handle(WriteChannelId, LinkCommandType.WriteChannelID, LinkCommandType.WRITE_CHANNEL_ID);
+            objState.Handle(WriteModuleId, LinkCommandType.SendModuleID);
+            objState.Handle(RemoveChannel, LinkCommandType.RemoveChannel, LinkCommandType.REMOVE_CHANNEL);
+            objState.Handle(RemoveModule, LinkCommandType.RemoveModule, LinkCommandType.REMOVE_SENSOR);
+            objState.Handle(ReplaceModule, LinkCommandType.ReplaceModule, LinkCommandType.REPLACE_MODULE, LinkCommandType.REPLACE_SENSOR);
+            objState.Handle(Acknowledge, LinkCommandType.LCT_DIAGNOSTICS, LinkCommandType.FetchWriteChannelIDs,
+                LinkCommandType.FetchWriteChannelIDsReq, LinkCommandType.FetchWriteChannelIDsRes, LinkCommandType.WriteChannelIDs,
+                LinkCommandType.WriteChannelIDsConfirm, LinkCommandType.SendChanParamsConfirm, LinkCommandType.ENTER_CONFIG_MODE);
+        }
+
+        #region Helpers
+
+        private static long ObjectKey(int intType, int intId)
+        {
+            return ((long)intType << 32) | (uint)intId;
+        }
+
+        /// <summary>A request naming an object (OBJECT_TYPE/OBJECT_IDENTIFIER, or MODULE_ID) makes it the object later
+        /// parameter requests of the session act on.</summary>
+        private void SelectObject(StandInRequest objRequest)
+        {
+            object objType = objRequest[CcbCommandParameters.OBJECT_TYPE];
+            object objId = objRequest[CcbCommandParameters.OBJECT_IDENTIFIER];
+            object objModuleId = objRequest[CcbCommandParameters.MODULE_ID];
+            if (objType != null && objId != null)
+            {
+                m_intObjectType = Convert.ToInt32(objType, CultureInfo.InvariantCulture);
+                m_intObjectId = Convert.ToInt32(objId, CultureInfo.InvariantCulture);
+            }
+            else if (objModuleId != null)
+            {
+                m_intObjectType = (int)ObjectType.Module;
+                m_intObjectId = Convert.ToInt32(objModuleId, CultureInfo.InvariantCulture);
+            }
+        }
+
+        private StandInModule FindModule(object objModuleId, object objUdid)
+        {
+            IList<byte> lstUdid = objUdid as IList<byte>;
+            if (lstUdid != null)
+            {
+                StandInModule objModule = m_lstModules.Find(m => SameUdid(m.Udid, lstUdid));
+                if (objModule != null)
+                    return objModule;
+            }
+            if (objModuleId != null)
+            {
+                int intId = Convert.ToInt32(objModuleId, CultureInfo.InvariantCulture);
+                if (intId != 0)
+                    return m_lstModules.Find(m => m.ModuleId == intId);
+            }
+            return null;
+        }
+
+        private static bool SameUdid(IList<byte> a, IList<byte> b)
+        {
+            for (int i = 0; i < NonSafeApduFormatterEncoding.UDID_LENGTH; i++)
+            {
+                byte bytA = i < a.Count ? a[i] : (byte)0;
+                byte bytB = i < b.Count ? b[i] : (byte)0;
+                if (bytA != bytB)
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>Notes a configuration change: counter, time and user.</summary>
+        private void ConfigurationChanged()
+        {
+            ConfigCounter = (ushort)(ConfigCounter == ushort.MaxValue - 1 ? 1 : ConfigCounter + 1);
+            ConfigTime = DateTime.Now;
+            ConfigUserName = m_objState.CurrentUserName;
+        }
+
+        private IoModule ToIoModule(StandInModule objModule)
+        {
+            IoModule module = new IoModule
+            {
+                ModuleID = objModule.ModuleId,
+                ModuleType = objModule.Type,
+                State = objModule.State,
+                Fault = objModule.State == ModuleState.Faulty,
+                UDID = new List<byte>(objModule.Udid),
+                PhysicalChannels = new List<IoModulePhysicalChannel>()
+            };
+            foreach (StandInChannel objChannel in objModule.Channels)
+            {
+                module.PhysicalChannels.Add(new IoModulePhysicalChannel
+                {
+                    PhysicalChannelID = objChannel.Number,
+                    ChannelState = objChannel.ChannelId == 0 ? ChannelStates.UNCONFIGURED : ChannelStates.CONFIGURED
+                });
+            }
+            return module;
+        }
+
+        private static int ChannelObject(StandInModule objModule)
+        {
+            return objModule.IsOutput ? OUTPUT_CHANNEL_OBJECT : INPUT_CHANNEL_OBJECT;
+        }
+
+        private List<int> FreeChannelIds(bool blnOutput)
+        {
+            List<int> lstFree = new List<int>();
+            for (int i = 1; i <= MAX_CHANNEL_ID; i++)
+            {
+                int intId = i;
+                if (!m_lstModules.Exists(m => m.IsOutput == blnOutput && m.Channels.Exists(c => c.ChannelId == intId)))
+                    lstFree.Add(i);
+            }
+            return lstFree;
+        }
+
+        #endregion
+
+        #region Framed requests
+
+        private cob_resp_err Acknowledge(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult == 0)
+                SelectObject(objRequest);
+            return eResult;
+        }
+
+        private cob_resp_err ReadSnapshot(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            NonSafeApduFormatterEncoding.WriteSystemSnapshot(lstData, MasterCcbUdid, MasterCcbState, RedundantCcbUdid,
+                RedundantCcbState, RedundantCcbState == CcbState.CCB_ABSENT ? 0 : 1, PsuId, PsuUdid, PsuState, m_lstPsuChannels,
+                m_lstModules.ConvertAll(ToIoModule));
+            return 0;
+        }
+
+        private cob_resp_err ReadEnabledChannels(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            List<ChannelIDType> lstInputs = new List<ChannelIDType>();
+            List<ChannelIDType> lstOutputs = new List<ChannelIDType>();
+            foreach (StandInModule objModule in m_lstModules)
+            {
+                foreach (StandInChannel objChannel in objModule.Channels)
+                {
+                    if (objChannel.ChannelId == 0)
+                        continue;
+                    ChannelIDType objId = new ChannelIDType { ChannelID = objChannel.ChannelId, ChannelType = objModule.Type };
+                    if (objModule.IsOutput)
+                        lstOutputs.Add(objId);
+                    else
+                        lstInputs.Add(objId);
+                }
+            }
+            NonSafeApduFormatterEncoding.WriteEnabledChannels(lstData, lstInputs, lstOutputs);
+            return 0;
+        }
+
+        /// <summary>Every commissioned channel: module channel number and channel ID.</summary>
+        private cob_resp_err ReadModuleChannels(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            List<ParameterIdValue> lstChannels = new List<ParameterIdValue>();
+            foreach (StandInModule objModule in m_lstModules)
+            {
+                foreach (StandInChannel objChannel in objModule.Channels)
+                {
+                    if (objChannel.ChannelId != 0)
+                        lstChannels.Add(new ParameterIdValue { ParameterId = objChannel.Number, Value = objChannel.ChannelId });
+                }
+            }
+            NonSafeApduFormatterEncoding.WriteParameterValues(lstData, lstChannels);
+            return 0;
+        }
+
+        /// <summary>
+        /// With values (PARAMETER_ID_INFO) it stores them for the selected object and echoes them; with IDs only
+        /// (PARAMETER_IDs) it reports the stored values of those IDs.
+        /// </summary>
+        private cob_resp_err WriteOrReadParameters(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            SelectObject(objRequest);
+            long lngKey = ObjectKey(m_intObjectType, m_intObjectId);
+            SortedDictionary<int, object> dictStore;
+            if (!m_dictParameters.TryGetValue(lngKey, out dictStore))
+            {
+                dictStore = new SortedDictionary<int, object>();
+                m_dictParameters[lngKey] = dictStore;
+            }
+            List<ParameterIdValue> lstReply = new List<ParameterIdValue>();
+            IList lstWritten = objRequest[CcbCommandParameters.PARAMETER_ID_INFO] as IList;
+            if (lstWritten != null && lstWritten.Count > 0)
+            {
+                foreach (ParameterIdValue objValue in lstWritten)
+                {
+                    dictStore[objValue.ParameterId] = objValue.Value;
+                    lstReply.Add(new ParameterIdValue { ParameterId = objValue.ParameterId, Value = objValue.Value });
+                }
+                ConfigurationChanged();
+            }
+            else
+            {
+                IList lstIds = objRequest[CcbCommandParameters.PARAMETER_IDs] as IList;
+                if (lstIds == null)
+                    return cob_resp_err.RESP_ERR_WRONG_NO_OF_PARAM_ID;
+                foreach (object objId in lstIds)
+                {
+                    int intId = Convert.ToInt32(objId, CultureInfo.InvariantCulture);
+                    object objValue;
+                    if (dictStore.TryGetValue(intId, out objValue))
+                        lstReply.Add(new ParameterIdValue { ParameterId = intId, Value = objValue });
+                }
+            }
+            NonSafeApduFormatterEncoding.WriteParameterValues(lstData, lstReply);
+            return 0;
+        }
+
+        private cob_resp_err ReadUncommissionedModules(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            List<StandInModule> lstModules = m_lstModules.FindAll(m => m.ModuleId == 0);
+            if (lstModules.Count == 0)
+                return cob_resp_err.ERR_NO_FREE_MODULES;
+            NonSafeApduFormatterEncoding.WriteModules(lstData, lstModules.ConvertAll(ToIoModule));
+            return 0;
+        }
+
+        private cob_resp_err ReadFreeModuleIds(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            List<int> lstFree = new List<int>();
+            for (int i = 1; i <= MAX_MODULE_ID; i++)
+            {
+                int intId = i;
+                if (!m_lstModules.Exists(m => m.ModuleId == intId))
+                    lstFree.Add(i);
+            }
+            NonSafeApduFormatterEncoding.WriteIdList(lstData, lstFree);
+            return 0;
+        }
+
+        /// <summary>Free channel IDs of the selected module's kind (input or output).</summary>
+        private cob_resp_err ReadFreeChannelIds(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            SelectObject(objRequest);
+            StandInModule objModule = m_intObjectType == (int)ObjectType.Module ? FindModule(m_intObjectId, null) : null;
+            List<int> lstFree = FreeChannelIds(objModule != null && objModule.IsOutput);
+            if (lstFree.Count == 0)
+                return cob_resp_err.ERR_NO_FREE_CHANNEL;
+            NonSafeApduFormatterEncoding.WriteIdList(lstData, lstFree);
+            return 0;
+        }
+
+        /// <summary>Output channels whose cause-and-effect inputs (stored ROM_CNE_* values) name the selected input channel.</summary>
+        private cob_resp_err ReadCneOutputs(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            SelectObject(objRequest);
+            NonSafeApduFormatterEncoding.WriteIdList(lstData, CneOutputsUsing(m_intObjectId));
+            return 0;
+        }
+
+        private List<int> CneOutputsUsing(int intInputId)
+        {
+            int[] arrCneParameters =
+            {
+                (int)CcbParameterResponseIndex.ROM_CNE_A1_INPUT, (int)CcbParameterResponseIndex.ROM_CNE_A2_INPUT,
+                (int)CcbParameterResponseIndex.ROM_CNE_A3_INPUT, (int)CcbParameterResponseIndex.ROM_CNE_FLT_INPUT,
+                (int)CcbParameterResponseIndex.ROM_CNE_INH_INPUT, (int)CcbParameterResponseIndex.ROM_CNE_WRN_INPUT
+            };
+            List<int> lstOutputs = new List<int>();
+            foreach (StandInModule objModule in m_lstModules.FindAll(m => m.IsOutput))
+            {
+                foreach (StandInChannel objChannel in objModule.Channels)
+                {
+                    SortedDictionary<int, object> dictStore;
+                    if (objChannel.ChannelId == 0 || !m_dictParameters.TryGetValue(ObjectKey(OUTPUT_CHANNEL_OBJECT, objChannel.ChannelId), out dictStore))
+                        continue;
+                    foreach (int intParameter in arrCneParameters)
+                    {
+                        object objValue;
+                        if (dictStore.TryGetValue(intParameter, out objValue) && Names(objValue, intInputId) && !lstOutputs.Contains(objChannel.ChannelId))
+                            lstOutputs.Add(objChannel.ChannelId);
+                    }
+                }
+            }
+            return lstOutputs;
+        }
+
+        private static bool Names(object objValue, int intId)
+        {
+            IEnumerable lstValues = objValue as IEnumerable;
+            if (lstValues == null || objValue is string)
+                return objValue != null && !(objValue is NonSafeEncodedValue) && !(objValue is string) && Convert.ToInt64(objValue, CultureInfo.InvariantCulture) == intId;
+            foreach (object objItem in lstValues)
+            {
+                if (objItem != null && Convert.ToInt64(objItem, CultureInfo.InvariantCulture) == intId)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>Uncommissioned modules of the type of the module to replace.</summary>
+        private cob_resp_err ReadCompatibleModules(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            StandInModule objOld = FindModule(objRequest[CcbCommandParameters.MODULE_ID], objRequest[CcbCommandParameters.MODULE_UDID]);
+            List<StandInModule> lstModules = m_lstModules.FindAll(m => m.ModuleId == 0 && (objOld == null || m.Type == objOld.Type));
+            if (lstModules.Count == 0)
+                return cob_resp_err.ERR_NO_FREE_MODULES;
+            NonSafeApduFormatterEncoding.WriteModules(lstData, lstModules.ConvertAll(ToIoModule));
+            return 0;
+        }
+
+        private cob_resp_err ReadForeignModules(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            NonSafeApduFormatterEncoding.WriteForeignModules(lstData, m_lstForeignModules.ConvertAll(u => new List<byte>(u)));
+            return 0;
+        }
+
+        /// <summary>Gives channel CHANNEL_NUMBER of module MODULE_ID the channel ID CHANNEL_ID.</summary>
+        private cob_resp_err WriteChannelId(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            StandInModule objModule = FindModule(objRequest[CcbCommandParameters.MODULE_ID], null);
+            if (objModule == null)
+                return cob_resp_err.RESP_ERR_MODULE_ID_DOES_NOT_EXIST;
+            object objNumber = objRequest[CcbCommandParameters.CHANNEL_NUMBER];
+            object objChannelId = objRequest[CcbCommandParameters.CHANNEL_ID];
+            if (objNumber == null || objChannelId == null)
+                return cob_resp_err.RESP_ERR_INVALID_DATA;
+            int intNumber = Convert.ToInt32(objNumber, CultureInfo.InvariantCulture);
+            byte bytChannelId = Convert.ToByte(objChannelId, CultureInfo.InvariantCulture);
+            StandInChannel objChannel = objModule.Channels.Find(c => c.Number == intNumber);
+            if (objChannel == null)
+                return cob_resp_err.RESP_ERR_INVALID_PHY_CH_NO;
+            if (bytChannelId == 0 || bytChannelId > MAX_CHANNEL_ID)
+                return cob_resp_err.RESP_ERR_INVALID_CH_ID;
+            if (m_lstModules.Exists(m => m.IsOutput == objModule.IsOutput && m.Channels.Exists(c => c != objChannel && c.ChannelId == bytChannelId)))
+                return cob_resp_err.RESP_ERR_IN_MODULE_CH_ID_EXIST;
+            objChannel.ChannelId = bytChannelId;
+            m_intObjectType = ChannelObject(objModule);
+            m_intObjectId = bytChannelId;
+            ConfigurationChanged();
+            NonSafeApduFormatterEncoding.WriteChannelDetails(lstData, intNumber, bytChannelId);
+            return 0;
+        }
+
+        /// <summary>Commissions the module MODULE_UDID (or the selected one) under MODULE_ID.</summary>
+        private cob_resp_err WriteModuleId(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            object objModuleId = objRequest[CcbCommandParameters.MODULE_ID];
+            StandInModule objModule = FindModule(null, objRequest[CcbCommandParameters.MODULE_UDID]);
+            if (objModule == null || objModuleId == null)
+                return cob_resp_err.RESP_ERR_INVALID_UDID;
+            int intModuleId = Convert.ToInt32(objModuleId, CultureInfo.InvariantCulture);
+            if (intModuleId < 1 || intModuleId > MAX_MODULE_ID)
+                return cob_resp_err.RESP_ERR_INVALID_MODULE_ID;
+            if (m_lstModules.Exists(m => m != objModule && m.ModuleId == intModuleId))
+                return cob_resp_err.RESP_ERR_MODULE_ID_ALREDY_EXIST;
+            objModule.ModuleId = (byte)intModuleId;
+            objModule.State = ModuleState.Normal;
+            m_intObjectType = (int)ObjectType.Module;
+            m_intObjectId = intModuleId;
+            ConfigurationChanged();
+            lstData.Add(objModule.ModuleId);
+            return 0;
+        }
+
+        private cob_resp_err RemoveChannel(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            StandInModule objModule = FindModule(objRequest[CcbCommandParameters.MODULE_ID], objRequest[CcbCommandParameters.MODULE_UDID]);
+            object objChannelId = objRequest[CcbCommandParameters.CHANNEL_ID];
+            StandInChannel objChannel = objModule == null || objChannelId == null ? null
+                : objModule.Channels.Find(c => c.ChannelId != 0 && c.ChannelId == Convert.ToInt32(objChannelId, CultureInfo.InvariantCulture));
+            if (objChannel == null)
+            {
+                NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, (int)cob_resp_err.RESP_ERR_INVALID_CH_ID, 0, 0, null);
+                return 0;
+            }
+            if (!objModule.IsOutput && CneOutputsUsing(objChannel.ChannelId).Count > 0)
+            {
+                NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, (int)cob_resp_err.RESP_ERR_CHANNEL_USED_IN_CNE, objModule.ModuleId, objChannel.ChannelId, objModule.Udid);
+                return 0;
+            }
+            byte bytChannelId = objChannel.ChannelId;
+            m_dictParameters.Remove(ObjectKey(ChannelObject(objModule), bytChannelId));
+            objChannel.ChannelId = 0;
+            ConfigurationChanged();
+            NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, 0, objModule.ModuleId, bytChannelId, objModule.Udid);
+            return 0;
+        }
+
+        /// <summary>Decommissions a module; refused while any of its channels is commissioned.</summary>
+        private cob_resp_err RemoveModule(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            StandInModule objModule = FindModule(objRequest[CcbCommandParameters.MODULE_ID], objRequest[CcbCommandParameters.MODULE_UDID]);
+            if (objModule == null || objModule.ModuleId == 0)
+            {
+                NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, (int)cob_resp_err.RESP_ERR_MODULE_ID_DOES_NOT_EXIST, 0, 0, null);
+                return 0;
+            }
+            if (objModule.Channels.Exists(c => c.ChannelId != 0))
+            {
+                NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, (int)cob_resp_err.RESP_ERR_INVALID_MODULE_STATE, objModule.ModuleId, 0, objModule.Udid);
+                return 0;
+            }
+            byte bytModuleId = objModule.ModuleId;
+            m_dictParameters.Remove(ObjectKey((int)ObjectType.Module, bytModuleId));
+            objModule.ModuleId = 0;
+            objModule.State = ModuleState.UNCONFIGURED;
+            ConfigurationChanged();
+            NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, 0, bytModuleId, 0, objModule.Udid);
+            return 0;
+        }
+
+        /// <summary>Moves a module's ID and channels to an uncommissioned module of the same type (NEW_MODULE_UDID).</summary>
+        private cob_resp_err ReplaceModule(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            object objOldUdid = objRequest[CcbCommandParameters.OLD_MODULE_UDID] ?? objRequest[CcbCommandParameters.MODULE_UDID];
+            StandInModule objOld = FindModule(objRequest[CcbCommandParameters.MODULE_ID], objOldUdid);
+            StandInModule objNew = FindModule(null, objRequest[CcbCommandParameters.NEW_MODULE_UDID]);
+            int intResult = 0;
+            if (objOld == null || objOld.ModuleId == 0)
+                intResult = (int)cob_resp_err.RESP_ERR_MODULE_ID_DOES_NOT_EXIST;
+            else if (objNew == null || objNew.ModuleId != 0)
+                intResult = (int)cob_resp_err.ERR_NO_FREE_MODULES;
+            else if (objNew.Type != objOld.Type)
+                intResult = (int)cob_resp_err.RESP_ERR_INCOMPATIBLE_MOD_UDID;
+            if (intResult != 0)
+            {
+                NonSafeApduFormatterEncoding.WriteReplaceDetails(lstData, intResult, 0, null, null);
+                return 0;
+            }
+            objNew.ModuleId = objOld.ModuleId;
+            objNew.State = ModuleState.Normal;
+            for (int i = 0; i < objOld.Channels.Count && i < objNew.Channels.Count; i++)
+            {
+                objNew.Channels[i].ChannelId = objOld.Channels[i].ChannelId;
+                objOld.Channels[i].ChannelId = 0;
+            }
+            objOld.ModuleId = 0;
+            objOld.State = ModuleState.UNCONFIGURED;
+            ConfigurationChanged();
+            NonSafeApduFormatterEncoding.WriteReplaceDetails(lstData, 0, objNew.ModuleId, objOld.Udid, objNew.Udid);
+            return 0;
+        }
+
+        #endregion
+
+        #region Requests the program builds byte by byte
+
+        internal bool IsDirectRequest(ushort usCommand)
+        {
+            return usCommand == CCB_STATUS_REQUEST || usCommand == DIAGNOSTIC_STATUS_REQUEST || usCommand == PARAMETER_READ_REQUEST
+                || usCommand == MsgEncoderHelper.NON_SAFE_QUERY_REQUEST;
+        }
+
+        /// <summary>[0][0][command][error code][data][CRC]; the data layout is the one the program's own parsers read.</summary>
+        internal List<byte> AnswerDirectRequest(ushort usCommand, List<byte> lstRequest, bool blnSessionOpen)
+        {
+            List<byte> lstReply = NonSafeApduFormatterEncoding.StartApdu(0, 0, usCommand);
+            int intPos = NonSafeApduFormatterEncoding.PARAMETERS_OFFSET;
+            int intEnd = NonSafeApduFormatterEncoding.DataEnd(lstRequest);
+            if (!blnSessionOpen)
+            {
+                lstReply.Add((byte)cob_resp_err.RESP_ERR_SESSION_NOT_EXIST);
+            }
+            else if (usCommand == CCB_STATUS_REQUEST)
+            {
+                lstReply.Add(0);
+                AnswerCcbStatus(lstRequest, intPos, intEnd, lstReply);
+            }
+            else if (usCommand == DIAGNOSTIC_STATUS_REQUEST)
+            {
+                byte bytFilter = intPos < intEnd ? lstRequest[intPos] : (byte)0;
+                if (bytFilter != 1 && bytFilter != 2)
+                {
+                    lstReply.Add((byte)cob_resp_err.RESP_ERR_INVALID_REQ_TYPE);
+                }
+                else
+                {
+                    lstReply.Add(0);
+                    AnswerModuleDiagnostics(bytFilter, lstReply);
+                }
+            }
+            else if (usCommand == PARAMETER_READ_REQUEST)
+            {
+                lstReply.Add(0);
+                AnswerParameterRead(lstRequest[intPos], lstRequest[intPos + 1], lstReply);
+            }
+            else
+            {
+                lstReply.Add(0);
+                AnswerLocationTags(lstRequest, intPos, lstReply);
+            }
+            NonSafeApduFormatterEncoding.FinishApdu(lstReply);
+            return lstReply;
+        }
+
+        /// <summary>Request: [count][element codes]. Reply: [count][each: code, value] (state 1 byte, version 4 bytes).</summary>
+        private void AnswerCcbStatus(List<byte> lstRequest, int intPos, int intEnd, List<byte> lstReply)
+        {
+            int intCount = intPos < intEnd ? lstRequest[intPos++] : 0;
+            List<byte> lstItems = new List<byte>();
+            int intAnswered = 0;
+            for (int i = 0; i < intCount && intPos < intEnd; i++)
+            {
+                byte bytCode = lstRequest[intPos++];
+                switch ((cob_v0p2_ccb_sta_parms)bytCode)
+                {
+                    case cob_v0p2_ccb_sta_parms.CCB_V0P2_CCB_STA_UART_PROT:
+                        lstItems.Add(bytCode);
+                        lstItems.Add((byte)MasterCcbState);
+                        break;
+                    case cob_v0p2_ccb_sta_parms.CCB_V0P2_CCB_STA_RED_PROT:
+                        lstItems.Add(bytCode);
+                        lstItems.Add((byte)RedundantCcbState);
+                        break;
+                    case cob_v0p2_ccb_sta_parms.CCB_V0P2_CCB_STA_UART_VER:
+                        lstItems.Add(bytCode);
+                        lstItems.AddRange(MasterCcbFirmware);
+                        break;
+                    case cob_v0p2_ccb_sta_parms.CCB_V0P2_CCB_STA_RED_VER:
+                        lstItems.Add(bytCode);
+                        lstItems.AddRange(RedundantCcbState == CcbState.CCB_ABSENT ? new byte[4] : MasterCcbFirmware);
+                        break;
+                    default:
+                        continue;
+                }
+                intAnswered++;
+            }
+            lstReply.Add((byte)intAnswered);
+            lstReply.AddRange(lstItems);
+        }
+
+        /// <summary>Filter 1: [1][count][each: module ID, version a.b.c.d]; filter 2: [2][count][each: module ID, errors u32].</summary>
+        private void AnswerModuleDiagnostics(byte bytFilter, List<byte> lstReply)
+        {
+            List<StandInModule> lstModules = m_lstModules.FindAll(m => m.ModuleId != 0);
+            lstReply.Add(bytFilter);
+            lstReply.Add((byte)lstModules.Count);
+            foreach (StandInModule objModule in lstModules)
+            {
+                lstReply.Add(objModule.ModuleId);
+                if (bytFilter == 1)
+                    lstReply.AddRange(objModule.FirmwareVersion);
+                else
+                    lstReply.AddRange(BitConverter.GetBytes(objModule.ErrorCount));
+            }
+        }
+
+        /// <summary>
+        /// Request: [object type][object ID]. Reply: [count][object type][count][each: parameter ID, value], the object's
+        /// stored values in device form: numbers little-endian in their own width, flags and codes one byte, text UTF-16LE.
+        /// </summary>
+        private void AnswerParameterRead(byte bytObjectType, byte bytObjectId, List<byte> lstReply)
+        {
+            SortedDictionary<int, object> dictStore;
+            if (!m_dictParameters.TryGetValue(ObjectKey(bytObjectType, bytObjectId), out dictStore))
+                dictStore = new SortedDictionary<int, object>();
+            List<byte> lstItems = new List<byte>();
+            int intCount = 0;
+            foreach (KeyValuePair<int, object> kvp in dictStore)
+            {
+                byte[] arrValue = DeviceBytes(kvp.Value);
+                if (arrValue == null)
+                    continue;
+                lstItems.Add((byte)kvp.Key);
+                lstItems.AddRange(arrValue);
+                intCount++;
+            }
+            lstReply.Add((byte)intCount);
+            lstReply.Add(bytObjectType);
+            lstReply.Add((byte)intCount);
+            lstReply.AddRange(lstItems);
+        }
+
+        private static byte[] DeviceBytes(object objValue)
+        {
+            if (objValue == null || objValue is NonSafeEncodedValue)
+                return null;
+            if (objValue is string)
+                return Encoding.Unicode.GetBytes((string)objValue);
+            if (objValue is Enum || objValue is bool || objValue is byte || objValue is sbyte)
+                return new byte[] { Convert.ToByte(Convert.ToInt64(objValue, CultureInfo.InvariantCulture) & 0xFF) };
+            if (objValue is float)
+                return BitConverter.GetBytes((float)objValue);
+            if (objValue is double)
+                return BitConverter.GetBytes((float)(double)objValue);
+            if (objValue is short || objValue is ushort)
+                return BitConverter.GetBytes(Convert.ToUInt16(Convert.ToInt64(objValue, CultureInfo.InvariantCulture) & 0xFFFF));
+            if (objValue is int || objValue is uint)
+                return BitConverter.GetBytes(Convert.ToUInt32(Convert.ToInt64(objValue, CultureInfo.InvariantCulture) & 0xFFFFFFFF));
+            IList<byte> lstBytes = objValue as IList<byte>;
+            if (lstBytes != null)
+                return new List<byte>(lstBytes).ToArray();
+            return null;
+        }
+
+        /// <summary>
+        /// Request: [object type][count][channel IDs]. Reply: [object type][count][each: ID, tag in COB_V0P2_NV_TAG_LEN
+        /// bytes of UTF-16]. The tag is the channel's stored CHANNEL_TAG; input channels are object type 2.
+        /// </summary>
+        private void AnswerLocationTags(List<byte> lstRequest, int intPos, List<byte> lstReply)
+        {
+            byte bytObjectType = lstRequest[intPos++];
+            int intCount = lstRequest[intPos++];
+            lstReply.Add(bytObjectType);
+            lstReply.Add((byte)intCount);
+            int intTagLength = (int)cob_v0p2_nv_rec_len.COB_V0P2_NV_TAG_LEN;
+            for (int i = 0; i < intCount; i++)
+            {
+                byte bytId = lstRequest[intPos++];
+                object objTag = null;
+                SortedDictionary<int, object> dictStore;
+                if (m_dictParameters.TryGetValue(ObjectKey(bytObjectType == (byte)ObjectTypes.INPUT_CHANNEL ? INPUT_CHANNEL_OBJECT : OUTPUT_CHANNEL_OBJECT, bytId), out dictStore))
+                    dictStore.TryGetValue((int)CcbParameterResponseIndex.CHANNEL_TAG, out objTag);
+                byte[] arrTag = new byte[intTagLength];
+                byte[] arrText = Encoding.Unicode.GetBytes(objTag as string ?? string.Empty);
+                Array.Copy(arrText, arrTag, Math.Min(arrText.Length, intTagLength));
+                lstReply.Add(bytId);
+                lstReply.AddRange(arrTag);
+            }
+        }
+
+        #endregion
+    }
+}
