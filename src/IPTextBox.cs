@@ -28,9 +28,9 @@ namespace LinkConfiguration
 
     /// <summary>
     /// Entry box for an IPv4 address: four boxes of up to three digits separated by dots. Value
-    /// is the address as text, "a.b.c.d"; an empty box gives "...". When focus leaves the
-    /// control, IPValidEvent tells whether the address is valid. Enter in any of the boxes raises
-    /// eventConnect.
+    /// is the address as text, "a.b.c.d"; an empty box gives "...". Whenever the address changes,
+    /// and when focus leaves the control, IPValidEvent tells whether it is valid. Enter in any of
+    /// the boxes raises eventConnect.
     /// </summary>
     public class IPTextBox : UserControl
     {
@@ -39,9 +39,15 @@ namespace LinkConfiguration
 
         private TextBox[] m_arrOctets = new TextBox[OCTET_COUNT];
         private Label[] m_arrDots = new Label[OCTET_COUNT - 1];
+        /// <summary>
+        /// Set while Value fills the boxes, so that one IPValidEvent is raised for the new address
+        /// rather than one for each box.
+        /// </summary>
+        private bool m_blnSettingValue = false;
 
         /// <summary>
-        /// Raised when focus leaves the control, with the validity of the address entered.
+        /// Raised when the address changes and when focus leaves the control, with the validity
+        /// of the address entered.
         /// </summary>
         public event IPValidEventArgsHandler IPValidEvent;
 
@@ -97,10 +103,13 @@ namespace LinkConfiguration
             set
             {
                 string[] arrParts = (value ?? string.Empty).Split('.');
+                m_blnSettingValue = true;
                 for (int intIndex = 0; intIndex < OCTET_COUNT; intIndex++)
                 {
                     m_arrOctets[intIndex].Text = (intIndex < arrParts.Length) ? arrParts[intIndex].Trim() : string.Empty;
                 }
+                m_blnSettingValue = false;
+                RaiseIPValidEvent();
             }
         }
 
@@ -130,6 +139,11 @@ namespace LinkConfiguration
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
+            RaiseIPValidEvent();
+        }
+
+        private void RaiseIPValidEvent()
+        {
             if (IPValidEvent != null)
                 IPValidEvent(new IPValidEventArgs(IsValidAddress(this.Value)));
         }
@@ -198,10 +212,15 @@ namespace LinkConfiguration
         }
 
         /// <summary>
-        /// A box filled with three digits hands the caret on to the next box.
+        /// Reports the validity of the changed address; a box filled with three digits hands the
+        /// caret on to the next box.
         /// </summary>
         private void txtOctet_TextChanged(object sender, EventArgs e)
         {
+            if (m_blnSettingValue)
+                return;
+
+            RaiseIPValidEvent();
             TextBox txtOctet = (TextBox)sender;
             if (txtOctet.Focused && txtOctet.MaxLength == txtOctet.TextLength)
                 MoveToOctet(Array.IndexOf(m_arrOctets, txtOctet) + 1);

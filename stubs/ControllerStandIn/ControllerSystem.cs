@@ -142,7 +142,9 @@ namespace ControllerStandIn
             objState.Handle(ReplaceModule, LinkCommandType.ReplaceModule, LinkCommandType.REPLACE_MODULE, LinkCommandType.REPLACE_SENSOR);
             objState.Handle(Acknowledge, LinkCommandType.LCT_DIAGNOSTICS, LinkCommandType.FetchWriteChannelIDs,
                 LinkCommandType.FetchWriteChannelIDsReq, LinkCommandType.FetchWriteChannelIDsRes, LinkCommandType.WriteChannelIDs,
-                LinkCommandType.WriteChannelIDsConfirm, LinkCommandType.SendChanParamsConfirm, LinkCommandType.ENTER_CONFIG_MODE);
+                LinkCommandType.WriteChannelIDsConfirm, LinkCommandType.SendChanParamsConfirm);
+            objState.Handle(ChangeState, LinkCommandType.ChangeStateFetch, LinkCommandType.RESPONSE_NON_SAFE_CMD,
+                LinkCommandType.ENTER_CONFIG_MODE);
         }
 
         #region Helpers
@@ -258,6 +260,34 @@ namespace ControllerStandIn
             if (eResult == 0)
                 SelectObject(objRequest);
             return eResult;
+        }
+
+        /// <summary>
+        /// Puts the module OBJECT_IDENTIFIER (OBJECT_TYPE ObjectTypes.MODULE) or the PSU (ObjectTypes.POWERSUPPPLY)
+        /// into MODULE_STATE: configuration while it is being configured, normal (run) afterwards.
+        /// </summary>
+        private cob_resp_err ChangeState(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            object objType = objRequest[CcbCommandParameters.OBJECT_TYPE];
+            object objState = objRequest[CcbCommandParameters.MODULE_STATE];
+            if (objType == null || objState == null)
+                return cob_resp_err.RESP_ERR_INVALID_DATA;
+            ModuleState eState = (ModuleState)Convert.ToInt32(objState, CultureInfo.InvariantCulture);
+            if (eState != ModuleState.Normal && eState != ModuleState.Configuration)
+                return cob_resp_err.RESP_ERR_INVALID_MODULE_STATE;
+            if ((ObjectTypes)Convert.ToInt32(objType, CultureInfo.InvariantCulture) == ObjectTypes.POWERSUPPPLY)
+            {
+                PsuState = eState;
+                return 0;
+            }
+            StandInModule objModule = FindModule(objRequest[CcbCommandParameters.OBJECT_IDENTIFIER], null);
+            if (objModule == null)
+                return cob_resp_err.RESP_ERR_MODULE_ID_DOES_NOT_EXIST;
+            objModule.State = eState;
+            return 0;
         }
 
         private cob_resp_err ReadSnapshot(StandInRequest objRequest, List<byte> lstData)

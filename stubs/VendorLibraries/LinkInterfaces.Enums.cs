@@ -8,7 +8,7 @@ namespace Link.Cob.LinkInterfaces
         CMD_ANSC_DISCON, CMD_ANSC_LOGIN, CMD_ANSC_QUIT, CMD_COMMIT, CMD_FETCH_CVAL, CMD_GET_CHANNELS,
         CMD_GET_DEFAULTS, CMD_GET_PIN, CMD_GET_UAR, CMD_GET_VAL_LIST, CMD_LOGIN, CMD_PREP_CVAL, CMD_PREP_VAL_LIST,
         CMD_SEND_DATA, CMD_SEND_LST, CMD_SET_CHANNELS, CMD_SET_DEFAULTS, CMD_SET_PIN, CMD_SET_UAR, CMD_SET_VAL_LIST,
-        CONFIGURE_NVM_INPUT_CHANNEL, ChangeControllerStateRequest, ChangePassword, ChangeStateFetch,
+        CONFIGURE_NVM_INPUT_CHANNEL, ChangePassword, ChangeStateFetch,
         ChangeStateRequest, CheckRingAvailabilityReq, CheckRingAvailabilityRes, Close, CmdDiagCcbStatus,
         DOWNLOAD_CREDENTIAL, DeleteUser, DiagnosticsData, DiscoverNetworkStatus, ERASE_IMAGE_TRANSFER,
         EVENT_USER_LIST, EXECUTE_PARAMETER_READS, ExtractSummaryParamsByModel, FACTORY_AUTHENTICATE_CRYPTO,
@@ -28,7 +28,7 @@ namespace Link.Cob.LinkInterfaces
         RING_REINIT, ReadChannelParams, ILI_Open = 112, ReadEnabledChannels, ReadEnabledChannelsRequest,
         ReadModuleChannels, ReadSystemSnapshot, RemoveChannel, RemoveModule, ReplaceModule, RequestCommand,
         ResetTimers, RingComStatusReq, SEND_MODULE_PARAMETERS_COMMAND_TO_CCB, SET_ACCESS_CONTROL_TABLE,
-        SET_CCB_PARAMETERS, SET_CHANNEL_INFO, SET_CREDENTIAL_INFO, SET_DATE_TIME, SET_SYSTEM_ID, STANDARD_ALONE,
+        SET_CCB_PARAMETERS, SET_CREDENTIAL_INFO, SET_DATE_TIME, SET_SYSTEM_ID, STANDARD_ALONE,
         SendChanParamsConfirm, SendChannelParams, SendModuleID, SessClose, SessKill, SessKillReq, SetCCBStatus,
         SetParameter, TrCloseReq, TrOpenReq, UNKNOWN, UPDATE_MODULE_PARAMS_NAME, U_CONFIGURE_INFORMATION,
         VALIDATE_CREDENTIALS, VALIDATE_PARAMETERS, VERIFY_SEND_PARAM, WriteChannelID, WriteChannelIDs,
@@ -62,8 +62,9 @@ namespace Link.Cob.LinkInterfaces
         GET_ALL_MODULES = RingComStatusReq, DiscoverRingNodeModulesRequest = RingComStatusReq,
         INITIALIZE_RING = CheckRingAvailabilityReq,
         RING_INIT_REPLY = CheckRingAvailabilityRes, WRITE_CHANNEL_MCHID = CheckRingAvailabilityRes,
-        RESPONSE_NON_SAFE_CMD = ChangeStateRequest, ENTER_CONFIG_MODE = ChangeStateRequest,
-        CHANGE_MODULE_STATE = ChangeControllerStateRequest,
+        RESPONSE_NON_SAFE_CMD = ChangeStateFetch, ENTER_CONFIG_MODE = ChangeStateFetch,
+        CHANGE_MODULE_STATE = ChangeStateFetch, ChangeControllerStateRequest = ChangeStateFetch,
+        SET_CHANNEL_INFO = ChangeStateFetch,
         BUILD_RS485_COMMISSIONING_REQUEST = FreeChannelIDsReq,
         BUILD_MODULE_COMMISSIONING_FROM_SYSTEM_INDEX_NO_REQUEST = FreeIDsRes,
         UPDATE_MODULE_ID_AUTOMATIC = FreeIDsRes,
@@ -211,9 +212,11 @@ namespace Link.Cob.LinkInterfaces
         INPUTCHANNEL = INPUT_CHANNEL
     }
 
+    /// <summary>Object types as the program numbers them (Factory.ObjectType): 1 a module (its overview and the
+    /// module parameter table of a 0x1001 reply), 4 the CCB.</summary>
     public enum ObjectType
     {
-        Module = 0, Channel, CCB = 4, ChannelConfigurationOverview = 5,
+        Module = 1, Channel = Module, CCB = 4, ChannelConfigurationOverview = Module,
         MasterCCB = CCB
     }
 
@@ -294,9 +297,11 @@ namespace Link.Cob.LinkInterfaces
         CHANNEL0 = 0, CHANNEL1, CHANNEL2, CHANNEL3, CHANNEL4, CHANNEL5, CHANNEL9, INVALID
     }
 
+    /// <summary>Object types of the configuration jobs, numbered as Factory.ObjectType (1 module, 2 input channel,
+    /// 3 output channel, 5 PSU; see UICustomizationandStyling.GetObjectTypeForChannel).</summary>
     public enum LinkJobCommands
     {
-        INPUT = 0, MODULE, OUTPUT, PSU
+        MODULE = 1, INPUT = 2, OUTPUT = 3, PSU = 5
     }
 
     public enum DecimalPlaces

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using LICENSECOMPONENTLib2;
+using LinkConfiguration.Privirix.LicenseManagement;
 using Link.Cob.NonSafe.Utility;
 using Xunit;
 
@@ -51,34 +51,35 @@ namespace LinkConfiguration.Tests
         }
 
         [Fact]
-        public void LicenceServerReportsNoActiveLicenceAndNoTokens()
+        public void LicenceGateStaysClosedAfterInitialisation()
         {
-            LicenseManagerClass objLicence = new LicenseManagerClass();
-            objLicence.SetDateCheckLapse(5);
-            Assert.Equal(1, objLicence.Initialize("Company", "Product", "V5.0.0.0", "PCTOOL", 60, 1, 1));
-            Assert.Equal("NO_ACTIVE_LICENSES", objLicence.GetLicenseTokenStringEx(3));
-            Assert.Equal(string.Empty, objLicence.GetLicenseTokenStringEx(4));
+            LicenseManager objManager = LicenseManager.Instance;
+            objManager.SetDateLapse(5);
+            Assert.Equal(1, objManager.Initialize("Company", "Product", "V5.0.0.0", "PCTOOL", 60, 1, 1));
+            Assert.False(objManager.isLicenseActive());
+            Assert.Empty(objManager.GetLicenseToken());
+            Assert.Equal(int.MinValue, objManager.CheckAppRunningInGracePeriod());
         }
 
         [Fact]
         public void LicenceServerRefusesInstallTerminateAndHostId()
         {
-            LicenseManagerClass objLicence = new LicenseManagerClass();
-            objLicence.Initialize("Company", "Product", "V5.0.0.0", "PCTOOL", 60, 1, 1);
+            LicenseManager objManager = LicenseManager.Instance;
+            objManager.Initialize("Company", "Product", "V5.0.0.0", "PCTOOL", 60, 1, 1);
             string strCertificate = Path.GetTempFileName();
             try
             {
                 File.WriteAllText(strCertificate, "<certificate/>");
-                Assert.Equal(-7, objLicence.InstallExpirybyDateCertificate(strCertificate, Path.GetTempPath()));
+                Assert.Equal(-7, objManager.InstallCertificate(strCertificate, Path.GetTempPath()));
             }
             finally
             {
                 File.Delete(strCertificate);
             }
-            Assert.Equal(-1, objLicence.InstallExpirybyDateCertificate(strCertificate, Path.GetTempPath()));
-            Assert.Equal(-1, objLicence.TerminateCertificate(strCertificate, Path.GetTempPath()));
-            Assert.Equal(-1, objLicence.GetHostId(Path.Combine(Path.GetTempPath(), "host.hid")));
-            Assert.Equal("NO_ACTIVE_LICENSES", objLicence.GetLicenseTokenStringEx(3));
+            Assert.Equal(-1, objManager.InstallCertificate(strCertificate, Path.GetTempPath()));
+            Assert.Equal(-1, objManager.TerminateLicense(strCertificate, Path.GetTempPath()));
+            Assert.Equal(-1, objManager.GenerateHostID(Path.Combine(Path.GetTempPath(), "host.hid")));
+            Assert.False(objManager.isLicenseActive());
         }
     }
 }

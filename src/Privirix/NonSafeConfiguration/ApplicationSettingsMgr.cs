@@ -992,7 +992,10 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     Process.Start("explorer.exe", fileName);
                 }
                 else
+                {
+                    LicenseErrorHandling.Instance.assignParent(m_objParent);
                     LicenseErrorHandling.Instance.CheckLicnseHostID(m_objParent.hostIDResult);
+                }
 
                 // With no active licence, the licence screen is loaded instead of connecting.
                 m_objParent.LoadFunction("STR_LICENSE");

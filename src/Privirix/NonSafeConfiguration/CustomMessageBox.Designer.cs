@@ -83,14 +83,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.CancelButton = this.btnReject;
-            this.ClientSize = new System.Drawing.Size(404, 126);
-            this.ControlBox = false;
+            this.ClientSize = new System.Drawing.Size(404, 130);
             this.Controls.Add(this.pboxIcon);
             this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.btnAccept);
             this.Controls.Add(this.btnViewList);
             this.Controls.Add(this.btnReject);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "CustomMessageBox";

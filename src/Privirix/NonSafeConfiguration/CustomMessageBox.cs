@@ -6,8 +6,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
     /// <summary>
     /// Question asked during a network scan when a module that belongs to another system is found
     /// on the ring. The answer is the dialog result: Yes accepts the module into this system, OK
-    /// asks for the list of all foreign modules, No rejects it. The caller turns it into the
-    /// RING_INIT_REPLY value.
+    /// asks for the list of all foreign modules, No (or closing the box) rejects it. The caller
+    /// turns it into the RING_INIT_REPLY value.
     /// </summary>
     public partial class CustomMessageBox : Form
     {

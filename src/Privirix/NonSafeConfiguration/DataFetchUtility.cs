@@ -1149,13 +1149,13 @@ namespace LinkConfiguration.PRIVIRIX.NonSafeConfiguration
 
                     //To enter into config mode
                     case LinkCommandType.ENTER_CONFIG_MODE:
-                        // The whole queue is drained, and only the last CONFIG_STATE is kept as
-                        // MODULE_STATE.
+                        // The whole queue is drained, and only the last CONFIG_STATE (or the
+                        // STATE_CHANGE a state request queues) is kept as MODULE_STATE.
                         while (0 != Factory.queueRequest.Count)
                         {
                             objParam = Factory.queueRequest.Dequeue();
 
-                            if (PARAMETER_ID.CONFIG_STATE == objParam.eParam)
+                            if (PARAMETER_ID.CONFIG_STATE == objParam.eParam || PARAMETER_ID.STATE_CHANGE == objParam.eParam)
                             {
                                 objIDataProvider[CcbCommandParameters.MODULE_STATE] = objParam.objValue;
                             }

@@ -31,7 +31,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         private List<int> m_lstModuleIDs = new List<int>();
 
         /// <summary>
-        /// Raised with the module name ("M05") once the controller has taken the module ID.
+        /// Raised with the module ID digits ("05") once the controller has taken the module ID; the
+        /// tree puts them in place of the "--" of the module node ("M-- - ..." becomes "M05 - ...").
         /// </summary>
         public event UpdateTree eventUpdatedModuleName;
 
@@ -165,11 +166,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         objValue = Convert.ToByte(intModuleID),
                         blnFlag = true
                     });
+                    // The controller gives the ID to the module with this UDID.
+                    Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.MODULE_UDID, UICustomizationandStyling.GetModuleUDID(lblModuleUDID.Text)));
                     // The module parameters screen writes to this module and proposes a tag made
                     // from its ID; the tree node is renamed with ModuleID once the ID is taken.
                     Factory.WriteObjectIdentifier = Convert.ToByte(intModuleID);
-                    Factory.ModuleID = GetModuleName(intModuleID);
-                    lblModuleIDSent.Text = Factory.ModuleID;
+                    Factory.ModuleID = intModuleID.ToString().PadLeft(2, '0');
+                    lblModuleIDSent.Text = GetModuleName(intModuleID);
                 }
             }
             return blnReturn;
@@ -213,7 +216,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                 UICustomizationandStyling.setColor(lblModuleIDVerify, LINKPCConfigConstants.NORMAL);
                                 if (null != eventUpdatedModuleName)
                                 {
-                                    eventUpdatedModuleName(lblModuleIDVerify.Text);
+                                    eventUpdatedModuleName(Convert.ToInt32(objVal.objValue).ToString().PadLeft(2, '0'));
                                 }
                             }
                             break;

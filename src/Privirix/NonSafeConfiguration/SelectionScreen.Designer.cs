@@ -315,6 +315,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     UserRoles userAccess = (UserRoles)(Convert.ToInt32(drRow[columnCount]));
                     string strAccessLevel = UICustomizationandStyling.GetAccessLevel(userAccess);
                     dgEdit.Rows.Add(userName, strAccessLevel);
+                    m_lstUsers.Add(new Users() { strName = userName, eAccess = userAccess });
                 }                
             }
             catch (Exception exc)
@@ -322,7 +323,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 LogUtility.LogError(exc);
             }
             dgEdit.Dock = DockStyle.Fill;
-            dgEdit.FirstDisplayedCell = null;
             dgEdit.SelectionMode = DataGridViewSelectionMode.FullRowSelect;            
             try
             {
@@ -366,7 +366,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 dgEdit.Rows.Add(lstChnlContent.ToArray());
             }
             dgEdit.Dock = DockStyle.Fill;
-            dgEdit.FirstDisplayedCell = null;
             dgEdit.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
@@ -409,7 +408,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             }
             dgEdit.Dock = DockStyle.Fill;
             dgEdit.SelectionMode = DataGridViewSelectionMode.FullRowSelect;            
-            dgEdit.FirstDisplayedCell = null;
         }
 
         private void configiureToolStripMenuItem_Click(object sender, EventArgs e)
