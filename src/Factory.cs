@@ -1176,7 +1176,7 @@ namespace LinkConfiguration
 
         private static List<IoModule> m_lstModules;
 
-        private static List<Channel> m_lstChannelsRetreived;
+        private static List<Channel> m_lstChannelsRetreived = new List<Channel>();
 
         private static LinkCommandType m_eCommand = LinkCommandType.DEFAULT;
 

@@ -194,21 +194,30 @@ namespace LinkConfiguration
         }
 
         /// <summary>
-        /// Enter raises eventConnect; backspace in an empty box goes back to the previous one.
+        /// Backspace in an empty box goes back to the previous one.
         /// </summary>
         private void txtOctet_KeyDown(object sender, KeyEventArgs e)
         {
             TextBox txtOctet = (TextBox)sender;
-            if (Keys.Enter == e.KeyCode)
-            {
-                e.SuppressKeyPress = true;
-                if (eventConnect != null)
-                    eventConnect(this, EventArgs.Empty);
-            }
-            else if (Keys.Back == e.KeyCode && 0 == txtOctet.TextLength)
+            if (Keys.Back == e.KeyCode && 0 == txtOctet.TextLength)
             {
                 MoveToOctet(Array.IndexOf(m_arrOctets, txtOctet) - 1);
             }
+        }
+
+        /// <summary>
+        /// Enter raises eventConnect. It is taken here, where the boxes pass their dialog keys
+        /// first, so that no container further up uses it for anything else.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (Keys.Enter == keyData)
+            {
+                if (eventConnect != null)
+                    eventConnect(this, EventArgs.Empty);
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
         }
 
         /// <summary>

@@ -85,6 +85,7 @@ namespace LinkConfiguration.Privirix
                         // This assigns a reference, not a copy; the next page is imported into
                         // this same table.
                         this.userList1 = userList2;
+                        m_blnWait = true;
                         Factory.CurrentCommand = LinkCommandType.GET_USERS_NEXT;
 
                         deleCallRequestManager requestManager = new deleCallRequestManager(SendCommand);

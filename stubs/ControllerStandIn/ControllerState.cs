@@ -101,6 +101,9 @@ namespace ControllerStandIn
             m_objSystem.AddHandlers(this);
         }
 
+        /// <summary>Where each framed request and its result code are written (the console program sets it), or null.</summary>
+        public System.IO.TextWriter Log { get; set; }
+
         /// <summary>What the controller answers to message 203.</summary>
         public string SystemId { get; set; }
 
@@ -188,7 +191,11 @@ namespace ControllerStandIn
                     if (objClient != m_objConnectedPc)
                         return ErrorReply(usCommand, cob_resp_err.RESP_ERR_INVALID_SOURCE_ADD);
                     if (m_objSystem.IsDirectRequest(usCommand))
-                        return m_objSystem.AnswerDirectRequest(usCommand, lstApdu, SessionOf(objClient) != null);
+                    {
+                        List<byte> lstDirectReply = m_objSystem.AnswerDirectRequest(usCommand, lstApdu, SessionOf(objClient) != null);
+                        WriteLog(usCommand, (cob_resp_err)lstDirectReply[NonSafeApduFormatterEncoding.RESPONSE_CODE_OFFSET]);
+                        return lstDirectReply;
+                    }
 
                     CommandHandler objHandler;
                     if (!m_dictHandlers.TryGetValue(usCommand, out objHandler))
@@ -204,6 +211,7 @@ namespace ControllerStandIn
                     };
                     List<byte> lstData = new List<byte>();
                     cob_resp_err eResult = objHandler(objRequest, lstData);
+                    WriteLog(usCommand, eResult);
                     List<byte> lstReply = StartReply(usCommand);
                     lstReply.Add((byte)eResult);
                     if (eResult == 0)
@@ -219,6 +227,12 @@ namespace ControllerStandIn
             }
         }
 
+        private void WriteLog(ushort usCommand, cob_resp_err eResult)
+        {
+            if (Log != null)
+                Log.WriteLine(DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture) + " " + (LinkCommandType)usCommand + " (" + usCommand + "): " + (eResult == 0 ? "OK" : eResult.ToString()));
+        }
+
         private List<byte> StartReply(ushort usCommand)
         {
             return NonSafeApduFormatterEncoding.StartApdu(m_objSession == null ? (byte)0 : m_objSession.Id,
@@ -227,6 +241,7 @@ namespace ControllerStandIn
 
         private List<byte> ErrorReply(ushort usCommand, cob_resp_err eError)
         {
+            WriteLog(usCommand, eError);
             List<byte> lstReply = StartReply(usCommand);
             lstReply.Add((byte)eError);
             NonSafeApduFormatterEncoding.FinishApdu(lstReply);

@@ -25,12 +25,13 @@ namespace ControllerStandIn
                 return 2;
             }
 
+            objState.Log = Console.Out;
             Controller objController = new Controller(objState);
             objController.Start(intPort);
             Console.WriteLine("Controller stand-in listening on 127.0.0.1:" + objController.Port.ToString(CultureInfo.InvariantCulture));
             Console.WriteLine("System ID: " + objState.SystemId);
             Console.WriteLine("Administrator account: user name '" + ControllerState.ADMIN_NAME + "', password '" + ControllerState.ADMIN_PASSWORD + "'");
-            Console.WriteLine("Press Ctrl+C to stop.");
+            Console.WriteLine("Press Ctrl+C to stop. Each framed request is listed below with its result.");
 
             ManualResetEvent objStop = new ManualResetEvent(false);
             Console.CancelKeyPress += delegate (object sender, ConsoleCancelEventArgs e)

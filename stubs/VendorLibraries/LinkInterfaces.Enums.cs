@@ -4,7 +4,7 @@ namespace Link.Cob.LinkInterfaces
     /// <summary>Commands of the configuration protocol. Names the program uses for one command share one value.</summary>
     public enum LinkCommandType
     {
-        None = 0, ACTUAL_PARAM_SENT_10968, AUTHENTICATE_CRYPTO, AddUser, BLANK_CHANNEL, CLEAR_AUDIT_TRAIL,
+        None = 0, ACTUAL_PARAM_SENT_10968, AUTHENTICATE_CRYPTO, AddUser, CLEAR_AUDIT_TRAIL,
         CMD_ANSC_DISCON, CMD_ANSC_LOGIN, CMD_ANSC_QUIT, CMD_COMMIT, CMD_FETCH_CVAL, CMD_GET_CHANNELS,
         CMD_GET_DEFAULTS, CMD_GET_PIN, CMD_GET_UAR, CMD_GET_VAL_LIST, CMD_LOGIN, CMD_PREP_CVAL, CMD_PREP_VAL_LIST,
         CMD_SEND_DATA, CMD_SEND_LST, CMD_SET_CHANNELS, CMD_SET_DEFAULTS, CMD_SET_PIN, CMD_SET_UAR, CMD_SET_VAL_LIST,
@@ -15,11 +15,11 @@ namespace Link.Cob.LinkInterfaces
         FACTORY_AUTHENTICATE_NULL, FACTORY_AUTHENTICATE_PLAINTEXT, FACTORY_IMAGE_TRANSFER,
         FETCH_PRIVIRIX_REMOTE_BINARY_MV200, FETCH_PRIVIRIX_REMOTE_BINARY_MV200R, FetchWriteChannelIDs,
         FetchWriteChannelIDsReq, FetchWriteChannelIDsRes, FreeChannelIDsReq, FreeIDsReq, FreeIDsRes, GET_AUDIT_TRAIL,
-        GET_CHANNEL_INFO, GET_CHANNEL_STATUS, GET_CREDENTIAL_INFO, GET_DIAG_METRICS, GET_FIRMWARE_VERSION,
+        GET_CHANNEL_INFO, GET_CHANNEL_STATUS, GET_CREDENTIAL_INFO, GET_FIRMWARE_VERSION,
         GetCneChannelsForInputChannel, GetCompatibleModulesForReplace, GetForeignModuleList, GetModuleParams,
         GetParameterConsolidated, GetUsers, GetUsersListNext, ILI_Alive, ILI_Close, ILI_Command, ILI_Modify,
-        IMAGE_TRANSFER_WITHOUT_ERASE, LINK_CMD_READ, LINK_CMD_WRITE, LINK_CONFIG_WRITE_REQUEST,
-        LINK_LIST_MODELE_REQUEST, LNK_CMD_READ, LOGIN_BINARY_MV300, LocationTagRequest, Login,
+        IMAGE_TRANSFER_WITHOUT_ERASE, LINK_CMD_READ, LINK_CMD_WRITE,
+        LNK_CMD_READ, LOGIN_BINARY_MV300, LocationTagRequest, Login,
         MODULE_UPDATE_POINT_CONFIG_STATUS, NONSAFE_PROD_TEST, NextMsgReq, PING_LINK, PING_WITH_RING_BEGIN, READ,
         READ_CNE, READ_CREDENTIAL, READ_FREE_MODULES, READ_MODULES, READ_MODULE_PARAMS, READ_MODULE_PARAMS_IDS,
         READ_MULTIPLE_PARAMS, READ_PARAM, READ_PARAMS_BITS, READ_PARAMS_IDS, READ_PSU_DETAILS, RECEIVE,
@@ -50,6 +50,7 @@ namespace Link.Cob.LinkInterfaces
         LCT_PERFORM_UM_EERRORS_DIAGNOSTICS = DiagnosticsData, GET_MODULE_CHANNEL_STATUS = DiagnosticsData,
         RefreshEnabledChannelsRequest = ReadSystemSnapshot, REQUEST_ALL_MODULE_STATE = ReadSystemSnapshot,
         NON_SAFE_CONFIG_SHOW_TAG = ReadSystemSnapshot, READ_SYSTEM_STATUS = ReadSystemSnapshot,
+        BLANK_CHANNEL = ReadSystemSnapshot,
         GetEnabledChannelsRequest = ReadEnabledChannels,
         READ_CHANNELS = ReadModuleChannels,
         GetForeignModuleListRequest = GetForeignModuleList,
@@ -65,11 +66,11 @@ namespace Link.Cob.LinkInterfaces
         RESPONSE_NON_SAFE_CMD = ChangeStateFetch, ENTER_CONFIG_MODE = ChangeStateFetch,
         CHANGE_MODULE_STATE = ChangeStateFetch, ChangeControllerStateRequest = ChangeStateFetch,
         SET_CHANNEL_INFO = ChangeStateFetch,
-        BUILD_RS485_COMMISSIONING_REQUEST = FreeChannelIDsReq,
+        BUILD_RS485_COMMISSIONING_REQUEST = FreeChannelIDsReq, LINK_LIST_MODELE_REQUEST = FreeChannelIDsReq,
         BUILD_MODULE_COMMISSIONING_FROM_SYSTEM_INDEX_NO_REQUEST = FreeIDsRes,
         UPDATE_MODULE_ID_AUTOMATIC = FreeIDsRes,
         READ_ARCHIVES = SendModuleID, GET_MODULES_LIST = SendModuleID,
-        WRITE_CHANNELS = WriteChannelID, WRITE_CHANNEL_ID = WriteChannelID,
+        WRITE_CHANNELS = WriteChannelID, WRITE_CHANNEL_ID = WriteChannelID, LINK_CONFIG_WRITE_REQUEST = WriteChannelID,
         CHANNEL_ID_CONFIRM = WriteChannelIDsConfirm, RESET_INSTANCE = WriteChannelIDsConfirm,
         UPDATE_MODULE_ID = WriteChannelIDsConfirm,
         MODULE_ID_CONFIRM = WriteChannelIDs, RESET_INSTANCE_BROADCAST = WriteChannelIDs,
@@ -80,7 +81,7 @@ namespace Link.Cob.LinkInterfaces
         INTERACTION_RECORD = RemoveChannel, REMOVE_CHANNEL = RemoveChannel,
         INTERACTION_RECORD_CNE = RemoveModule, REMOVE_SENSOR = RemoveModule,
         REPLACE_MODULE = ReplaceModule, REPLACE_SENSOR = ReplaceModule,
-        GET_REPLACE_LIST = GetCompatibleModulesForReplace
+        GET_REPLACE_LIST = GetCompatibleModulesForReplace, GET_DIAG_METRICS = GetCompatibleModulesForReplace
     }
 
     /// <summary>User access levels; a lower value is a higher privilege.</summary>
@@ -324,9 +325,11 @@ namespace Link.Cob.LinkInterfaces
         GENERIC_CTPSU = 0
     }
 
+    /// <summary>Parameter commands, numbered as the LinkCommandType that carries them: the compatible-module read
+    /// of a replace (GET_REPLACE_LIST), which ReplaceModule.ReadQueue tells apart from the replace reply.</summary>
     public enum PARAMETER_COMMANDS
     {
-        COMMAND_READ_PARAMETER = 0
+        COMMAND_READ_PARAMETER = LinkCommandType.GetCompatibleModulesForReplace
     }
 
     public enum ChannelAttribFormat
@@ -345,16 +348,16 @@ namespace Link.Cob.LinkInterfaces
         AIMmA = 10241, AIMmV = 10242
     }
 
-    /// <summary>Further AIM module type codes (ModuleType numbering).</summary>
+    /// <summary>The input module types (ModuleType numbering): the system setup treats these as input modules.</summary>
     public enum AIMModuleType
     {
-        AIM_10_RS485 = 20736, AIM_10_TEL, LMM
+        AIM_10_RS485 = ModuleType.AIM_MA, AIM_10_TEL = ModuleType.AIM_MV, LMM = ModuleType.DIM
     }
 
-    /// <summary>Further I/O module type codes (ModuleType numbering).</summary>
+    /// <summary>The input module types (ModuleType numbering): the module tree names their channels "iNN".</summary>
     public enum IOModuleTypes
     {
-        ANSC_CTRMRK = 20800, ANSC_IM_16_4_20MA, ANSC_IM_16_4_20MA_NE
+        ANSC_IM_16_4_20MA = ModuleType.AIM_MA, ANSC_IM_16_4_20MA_NE = ModuleType.AIM_MV, ANSC_CTRMRK = ModuleType.DIM
     }
 
     /// <summary>Further module type codes (ModuleType numbering).</summary>

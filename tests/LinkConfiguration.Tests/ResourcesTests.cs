@@ -52,25 +52,33 @@ namespace LinkConfiguration.Tests
         public void MainWindowOpensOnApplicationSettings()
         {
             // The program loads .\Icons\... against the working directory.
+            string strPreviousDirectory = Environment.CurrentDirectory;
             Environment.CurrentDirectory = s_strOutput;
-            using (LINKPresentationMgr frmMain = new LINKPresentationMgr())
+            try
             {
-                frmMain.Show();
-                Application.DoEvents();
-                Assert.Equal(SCREENS.APP_SETTINGS, frmMain.eCurScreen);
-                Assert.NotNull(frmMain.BackgroundImage);
-                Control objContainer = frmMain.Controls.Find("panelContainer", true).Single();
-                ApplicationSettingsMgr objScreen = Assert.IsType<ApplicationSettingsMgr>(objContainer.Controls[0]);
+                using (LINKPresentationMgr frmMain = new LINKPresentationMgr())
+                {
+                    frmMain.Show();
+                    Application.DoEvents();
+                    Assert.Equal(SCREENS.APP_SETTINGS, frmMain.eCurScreen);
+                    Assert.NotNull(frmMain.BackgroundImage);
+                    Control objContainer = frmMain.Controls.Find("panelContainer", true).Single();
+                    ApplicationSettingsMgr objScreen = Assert.IsType<ApplicationSettingsMgr>(objContainer.Controls[0]);
 
-                Assert.Equal("Application Settings", objScreen.Controls.Find("lblCaption", true).Single().Text);
-                Control btnConnect = objScreen.Controls.Find("btnConnect", true).Single();
-                Assert.Equal("Connect", btnConnect.Text);
-                Assert.True(((RadioButton)objScreen.Controls.Find("radEthernet", true).Single()).Checked);
-                // The layout comes from the .resx: the Ethernet group lies inside the screen and holds
-                // the Connect button.
-                Control grpTCP = objScreen.Controls.Find("grpTCP", true).Single();
-                Assert.True(grpTCP.Visible && grpTCP.Width > btnConnect.Right && grpTCP.Bottom <= objScreen.Height);
-                Assert.False(objScreen.Controls.Find("grpLoginWindow", true).Single().Visible);
+                    Assert.Equal("Application Settings", objScreen.Controls.Find("lblCaption", true).Single().Text);
+                    Control btnConnect = objScreen.Controls.Find("btnConnect", true).Single();
+                    Assert.Equal("Connect", btnConnect.Text);
+                    Assert.True(((RadioButton)objScreen.Controls.Find("radEthernet", true).Single()).Checked);
+                    // The layout comes from the .resx: the Ethernet group lies inside the screen and
+                    // holds the Connect button; the login window waits for a connection.
+                    Control grpTCP = objScreen.Controls.Find("grpTCP", true).Single();
+                    Assert.True(grpTCP.Visible && grpTCP.Width > btnConnect.Right && grpTCP.Bottom <= objScreen.Height);
+                    Assert.False(objScreen.Controls.Find("grpLoginWindow", true).Single().Visible);
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = strPreviousDirectory;
             }
         }
     }

@@ -13,27 +13,29 @@ namespace LinkConfiguration.Tests
         public void Dbg()
         {
             var w = new StreamWriter("/tmp/ut/dbg.txt") { AutoFlush = true };
-            Console.SetError(w); Console.SetOut(w);
+            Console.SetError(w);
             using (TestSession s = new TestSession())
             {
-                for (int i = 2; i <= 12; i++)
-                {
-                    if (!(s.Screen is ToolsScreen)) s.Main.LoadHome();
-                    s.OpenFromTools("btnGlobalSettings", "btnUserManagement");
-                    s.WaitFor(() => s.Screen.Controls.Find("dgEdit", true).Length == 1, "list" + i);
-                    s.Click(s.Screen, "btnAddUser");
-                    var c = TestSession.Find<CreateUser>(s.Screen, "CreateUser");
-                    TestSession.Find<TextBox>(c, "txtName").Text = "user" + i.ToString("00");
-                    TestSession.Find<TextBox>(c, "txtPassword").Text = "Op#12345";
-                    TestSession.Find<TextBox>(c, "txtConfirmPswd").Text = "Op#12345";
-                    TestSession.Find<ComboBox>(c, "comboAccessLevel").SelectedIndex = 2;
-                    s.Click(s.Screen, "btnUsrMgmtSend");
-                    s.WaitFor(() => s.Messages.Count > 0, "msg");
-                    w.WriteLine("msgs " + string.Join("|", s.Messages) + " cmd " + Factory.CurrentCommand);
-                    s.Messages.Clear();
-                    for (int k = 0; k < 30; k++) { s.Pump(); System.Threading.Thread.Sleep(10); }
-                    w.WriteLine("screen " + s.Screen.GetType().Name + " grid " + s.Screen.Controls.Find("dgEdit", true).Length + " cmd " + Factory.CurrentCommand);
-                }
+                s.OpenFromTools("btnGlobalSettings", "btnUserManagement");
+                s.WaitFor(() => s.Screen.Controls.Find("dgEdit", true).Length == 1, "list");
+                s.Click(s.Screen, "btnAddUser");
+                var c = TestSession.Find<CreateUser>(s.Screen, "CreateUser");
+                TestSession.Find<TextBox>(c, "txtName").Text = "operator1";
+                TestSession.Find<TextBox>(c, "txtPassword").Text = "Op#12345";
+                TestSession.Find<TextBox>(c, "txtConfirmPswd").Text = "Op#12345";
+                TestSession.Find<ComboBox>(c, "comboAccessLevel").SelectedIndex = 2;
+                s.Click(s.Screen, "btnUsrMgmtSend");
+                s.WaitFor(() => s.Messages.Count > 0, "msg");
+                s.WaitFor(() => s.Screen.Controls.Find("dgEdit", true).Length == 1, "list");
+                DataGridView dg = TestSession.Find<DataGridView>(s.Screen, "dgEdit");
+                Action p = () => w.WriteLine("rows " + dg.Rows.Count + " sel " + string.Join(",", dg.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)) + " user " + Factory.SelectedUser.strName + " cur " + (dg.CurrentCell == null ? "null" : dg.CurrentCell.RowIndex.ToString()));
+                p();
+                dg.CurrentCell = dg.Rows[1].Cells[0];
+                s.Pump();
+                p();
+                dg.ClearSelection(); dg.Rows[1].Selected = true;
+                s.Pump();
+                p();
             }
         }
     }

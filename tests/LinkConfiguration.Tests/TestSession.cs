@@ -32,6 +32,9 @@ namespace LinkConfiguration.Tests
 
         private readonly Timer m_timerDialogs = new Timer { Interval = 50 };
 
+        /// <summary>Disconnections the main window has shown.</summary>
+        private int m_intDisconnections;
+
         /// <summary>Starts the stand-in and the main window, connects and, if asked, logs in as the seeded administrator.</summary>
         public TestSession(bool blnLogIn = true)
         {
@@ -44,6 +47,7 @@ namespace LinkConfiguration.Tests
                 m_timerDialogs.Tick += CloseDialogs;
                 m_timerDialogs.Start();
                 Main = new LINKPresentationMgr();
+                Main.eventDisconnection += delegate { m_intDisconnections++; };
                 Main.Show();
                 Pump();
                 if (blnLogIn)
@@ -83,7 +87,8 @@ namespace LinkConfiguration.Tests
             Find<IPTextBox>(objSettings, "iptxtAddress").Value = "127.0.0.1";
             Factory.CurrentCommand = LinkCommandType.Login;
             Main.ConnectToController("127.0.0.1", COMM_INTERFACE.ETHERNET);
-            WaitFor(() => Find<Control>(Screen, "grpLoginWindow").Visible, "the login box after connecting");
+            WaitFor(() => Factory.ConnectionExists && Find<Control>(Screen, "grpLoginWindow").Visible
+                && Find<Button>(Screen, "btnConnect").Text == Factory.GlobalString.GetI18NString("STR_DISCONNECT"), "the login box after connecting");
         }
 
         /// <summary>Types the credentials into the login box and presses its Login button; waits for the verify box.</summary>
@@ -108,8 +113,20 @@ namespace LinkConfiguration.Tests
         {
             if (!(Screen is ToolsScreen))
                 Main.LoadHome();
+            int intDisconnections = m_intDisconnections;
             Click(Screen, "btnLogout");
-            WaitFor(() => Screen is ApplicationSettingsMgr && !Factory.SessionExists && !Factory.ConnectionExists, "the logout");
+            WaitFor(() => IsLoggedOut(intDisconnections + 2), "the logout");
+        }
+
+        /// <summary>
+        /// Application Settings shows the closed session and connection. Closing the socket reports the disconnection
+        /// twice, the second time a second later (EthernetCommunication.CloseSocket); a connect before that one
+        /// would be reported as lost.
+        /// </summary>
+        private bool IsLoggedOut(int intDisconnections)
+        {
+            return Screen is ApplicationSettingsMgr && !Factory.SessionExists && !Factory.ConnectionExists
+                && m_intDisconnections >= intDisconnections;
         }
 
         /// <summary>From the Tools menu: shows the category, then presses the function's tile.</summary>
@@ -206,21 +223,15 @@ namespace LinkConfiguration.Tests
         {
             try
             {
-                if (Main != null && Factory.SessionExists)
-                {
-                    Main.LoadFunction(LINKPCConfigConstants.LOGOUT);
-                    DateTime dtEnd = DateTime.Now.AddMilliseconds(WAIT_MS);
-                    while ((Factory.SessionExists || Factory.ConnectionExists) && DateTime.Now < dtEnd)
-                    {
-                        Pump();
-                        System.Threading.Thread.Sleep(10);
-                    }
-                }
                 if (Main != null && Factory.ConnectionExists)
                 {
-                    Main.disconnectFromController();
+                    int intDisconnections = m_intDisconnections + (Factory.SessionExists ? 2 : 1);
+                    if (Factory.SessionExists)
+                        Main.LoadFunction(LINKPCConfigConstants.LOGOUT);
+                    else
+                        Main.disconnectFromController();
                     DateTime dtEnd = DateTime.Now.AddMilliseconds(WAIT_MS);
-                    while (Factory.ConnectionExists && DateTime.Now < dtEnd)
+                    while (!IsLoggedOut(intDisconnections) && DateTime.Now < dtEnd)
                     {
                         Pump();
                         System.Threading.Thread.Sleep(10);

@@ -54,8 +54,7 @@ namespace LinkConfiguration.Tests
         private static void SelectUser(TestSession objSession, string strName)
         {
             DataGridView dgUsers = TestSession.Find<DataGridView>(objSession.Screen, "dgEdit");
-            dgUsers.ClearSelection();
-            dgUsers.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == strName).Selected = true;
+            dgUsers.CurrentCell = dgUsers.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == strName).Cells[0];
             objSession.Pump();
         }
 

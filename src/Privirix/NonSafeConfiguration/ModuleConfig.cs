@@ -75,9 +75,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             }
             else
             {
-                // A configured module keeps its ID, which is the slot number of its node.
+                // A configured module keeps its ID, which is the slot number of its node; it is
+                // only shown.
                 UICustomizationandStyling.setControlVisibility(comboModuleID, false);
                 UICustomizationandStyling.setControlVisibility(lblModuleIDSent, true);
+                UICustomizationandStyling.setControlVisibility(lblModuleIDCurrent, false);
+                UICustomizationandStyling.setControlVisibility(lblModuleIDVerify, false);
+                lblModuleIDSet.Text = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_CURRENT_VALUE);
                 lblModuleIDSent.Text = GetModuleName(Factory.WriteObjectIdentifier);
             }
             EnableEdit(m_blnCommission);
@@ -249,10 +253,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         /// </summary>
         public void EnableEdit(bool blnEnable)
         {
-            // A configured module's ID is never edited here.
-            bool blnEditable = blnEnable && m_blnCommission;
-            UICustomizationandStyling.setControlState(comboModuleID, blnEditable);
-            if (blnEditable)
+            // A configured module's ID is never edited here, and its captions stay as set.
+            if (!m_blnCommission)
+            {
+                return;
+            }
+            UICustomizationandStyling.setControlState(comboModuleID, blnEnable);
+            if (blnEnable)
             {
                 lblModuleIDSet.Text = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_SET_VALUE);
                 lblModuleIDCurrent.Text = Factory.GlobalString.GetI18NString(LINKPCConfigConstants.KEY_STR_CURRENT_VALUE);
