@@ -645,6 +645,7 @@ namespace LinkConfiguration.Privirix
                             {
                                 Factory.PreviousForeignModuleUDID = UICustomizationandStyling.GetModuleUDIDfromByteArray(UDID.ToArray());
                                 Factory.ForeignModuleUDID = Factory.PreviousForeignModuleUDID;
+                                m_blnWait = false;
                             }
                             else
                             {

@@ -80,7 +80,8 @@ namespace LinkConfiguration.Privirix
                     {
                         objDataProvider[Link.Cob.NonSafe.Utility.CcbCommandParameters.RANDOM_KEY] = Factory.RandomSeed;
                     }
-                    else if (LinkCommandType.DOWNLOAD_CREDENTIAL == m_eCmd || LinkCommandType.SET_CHANNEL_INFO == m_eCmd || LinkCommandType.SET_CREDENTIAL_INFO == m_eCmd)
+                    else if (LinkCommandType.DOWNLOAD_CREDENTIAL == m_eCmd || LinkCommandType.SET_CHANNEL_INFO == m_eCmd || LinkCommandType.SET_CREDENTIAL_INFO == m_eCmd
+                        || LinkCommandType.RESPONSE_NON_SAFE_CMD == m_eCmd)
                     {
                         // Writes use WriteObjectIdentifier; the reads below use
                         // ReadObjectIdenitfier.

@@ -61,6 +61,8 @@ namespace ControllerStandIn
         private readonly List<StandInModule> m_lstModules = new List<StandInModule>();
         private readonly List<LocalPsu> m_lstPsuChannels = new List<LocalPsu>();
         private readonly List<byte[]> m_lstForeignModules = new List<byte[]>();
+        /// <summary>Foreign modules the user answered in the current scan (not accepted, or only listed).</summary>
+        private readonly List<byte[]> m_lstForeignAnswered = new List<byte[]>();
         /// <summary>Parameter values by object (type, ID), then by parameter ID, as the program sent them.</summary>
         private readonly Dictionary<long, SortedDictionary<int, object>> m_dictParameters = new Dictionary<long, SortedDictionary<int, object>>();
         private int m_intObjectType = PANEL_OBJECT_TYPE;
@@ -86,7 +88,7 @@ namespace ControllerStandIn
             AddModule(5, ModuleType.DIM, 0x15, 4);
             AddModule(0, ModuleType.AIM_MA, 0x16);
             m_lstModules[2].ErrorCount = 3;
-            m_lstForeignModules.Add(new byte[] { 0x0A, 0x11, 0x00, 0x17, 0x20, 0x31 });
+            m_lstForeignModules.Add(new byte[] { (byte)((int)ModuleType.AIM_MV >> 8), (byte)((int)ModuleType.AIM_MV & 0xFF), 0x00, 0x17, 0x20, 0x31 });
 
             ConfigCounter = 3;
             ConfigTime = new DateTime(2024, 3, 15, 10, 30, 0);
@@ -145,6 +147,8 @@ namespace ControllerStandIn
                 LinkCommandType.WriteChannelIDsConfirm, LinkCommandType.SendChanParamsConfirm);
             objState.Handle(ChangeState, LinkCommandType.ChangeStateFetch, LinkCommandType.RESPONSE_NON_SAFE_CMD,
                 LinkCommandType.ENTER_CONFIG_MODE);
+            objState.Handle(ReadRingStatus, LinkCommandType.RingComStatusReq, LinkCommandType.VERIFY);
+            objState.Handle(AnswerForeignModule, LinkCommandType.CheckRingAvailabilityRes, LinkCommandType.RING_INIT_REPLY);
         }
 
         #region Helpers
@@ -290,6 +294,65 @@ namespace ControllerStandIn
             return 0;
         }
 
+        /// <summary>
+        /// Ring scan status: while a foreign module on the ring has not been answered in this scan, the ring is still
+        /// being set up (RingNetworkStable) and the reply names that module; otherwise the scan is over
+        /// (RingNetworkConfigurationFail, which the program reads as initialised) and the next scan asks again.
+        /// </summary>
+        private cob_resp_err ReadRingStatus(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            int intInitialized = m_lstModules.Count;
+            byte[] arrForeign = m_lstForeignModules.Find(u => !m_lstForeignAnswered.Contains(u));
+            if (arrForeign != null)
+            {
+                NonSafeApduFormatterEncoding.WriteRingStatus(lstData, RingNetworkStatus.RingNetworkStable, intInitialized, arrForeign);
+                return 0;
+            }
+            m_lstForeignAnswered.Clear();
+            NonSafeApduFormatterEncoding.WriteRingStatus(lstData, RingNetworkStatus.RingNetworkConfigurationFail, intInitialized, null);
+            return 0;
+        }
+
+        /// <summary>
+        /// The user's answer about the foreign module last reported (RING_CONTINUE_OPTION): 1 accepts it into the
+        /// system as an uncommissioned module; 2 (view the list) and 3 (not accepted) leave it foreign.
+        /// </summary>
+        private cob_resp_err AnswerForeignModule(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
+            if (eResult != 0)
+                return eResult;
+            byte[] arrForeign = m_lstForeignModules.Find(u => !m_lstForeignAnswered.Contains(u));
+            object objOption = objRequest[CcbCommandParameters.RING_CONTINUE_OPTION];
+            if (arrForeign == null || objOption == null)
+                return cob_resp_err.RESP_ERR_INVALID_DATA;
+            if (Convert.ToInt32(objOption, CultureInfo.InvariantCulture) == 1)
+            {
+                m_lstForeignModules.Remove(arrForeign);
+                ModuleType eType = (ModuleType)((arrForeign[0] << 8) | arrForeign[1]);
+                m_lstModules.Add(new StandInModule
+                {
+                    Type = eType,
+                    State = ModuleState.UNCONFIGURED,
+                    Udid = arrForeign,
+                    FirmwareVersion = new byte[] { 2, 1, 0, arrForeign[5] },
+                    Channels = new List<StandInChannel>
+                    {
+                        new StandInChannel { Number = 1 }, new StandInChannel { Number = 2 },
+                        new StandInChannel { Number = 3 }, new StandInChannel { Number = 4 }
+                    }
+                });
+            }
+            else
+            {
+                m_lstForeignAnswered.Add(arrForeign);
+            }
+            return 0;
+        }
+
         private cob_resp_err ReadSnapshot(StandInRequest objRequest, List<byte> lstData)
         {
             cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
@@ -346,7 +409,7 @@ namespace ControllerStandIn
 
         /// <summary>
         /// With values (PARAMETER_ID_INFO) it stores them for the selected object and echoes them; with IDs only
-        /// (PARAMETER_IDs) it reports the stored values of those IDs.
+        /// (PARAMETER_IDs) it reports the stored values of those IDs; a read naming no IDs reports all of them.
         /// </summary>
         private cob_resp_err WriteOrReadParameters(StandInRequest objRequest, List<byte> lstData)
         {
@@ -376,7 +439,7 @@ namespace ControllerStandIn
             {
                 IList lstIds = objRequest[CcbCommandParameters.PARAMETER_IDs] as IList;
                 if (lstIds == null)
-                    return cob_resp_err.RESP_ERR_WRONG_NO_OF_PARAM_ID;
+                    lstIds = new List<int>(dictStore.Keys);
                 foreach (object objId in lstIds)
                 {
                     int intId = Convert.ToInt32(objId, CultureInfo.InvariantCulture);

@@ -15,19 +15,19 @@ namespace Link.Cob.LinkInterfaces
         FACTORY_AUTHENTICATE_NULL, FACTORY_AUTHENTICATE_PLAINTEXT, FACTORY_IMAGE_TRANSFER,
         FETCH_PRIVIRIX_REMOTE_BINARY_MV200, FETCH_PRIVIRIX_REMOTE_BINARY_MV200R, FetchWriteChannelIDs,
         FetchWriteChannelIDsReq, FetchWriteChannelIDsRes, FreeChannelIDsReq, FreeIDsReq, FreeIDsRes, GET_AUDIT_TRAIL,
-        GET_CHANNEL_INFO, GET_CHANNEL_STATUS, GET_CREDENTIAL_INFO, GET_FIRMWARE_VERSION,
+        GET_CHANNEL_INFO, GET_CHANNEL_STATUS, GET_FIRMWARE_VERSION,
         GetCneChannelsForInputChannel, GetCompatibleModulesForReplace, GetForeignModuleList, GetModuleParams,
         GetParameterConsolidated, GetUsers, GetUsersListNext, ILI_Alive, ILI_Close, ILI_Command, ILI_Modify,
         IMAGE_TRANSFER_WITHOUT_ERASE, LINK_CMD_READ, LINK_CMD_WRITE,
         LNK_CMD_READ, LOGIN_BINARY_MV300, LocationTagRequest, Login,
         MODULE_UPDATE_POINT_CONFIG_STATUS, NONSAFE_PROD_TEST, NextMsgReq, PING_LINK, PING_WITH_RING_BEGIN, READ,
-        READ_CNE, READ_CREDENTIAL, READ_FREE_MODULES, READ_MODULES, READ_MODULE_PARAMS, READ_MODULE_PARAMS_IDS,
+        READ_CNE, READ_CREDENTIAL, READ_FREE_MODULES, READ_MODULE_PARAMS, READ_MODULE_PARAMS_IDS,
         READ_MULTIPLE_PARAMS, READ_PARAM, READ_PARAMS_BITS, READ_PARAMS_IDS, READ_PSU_DETAILS, RECEIVE,
         REJECT_CHANNELS, REJECT_CHANNELS_MODULES_ARCHIVE, REJECT_MODULES, REJECT_PARAMETERS, REMOVE_FROM_RESOURCES,
         RESET_MODULE, RESPONSE_NON_SAFE_CONFIG_SHOW_TAG, RESTORE_DEFAULTS, RESTRICTED, RING_INIT, RING_INIT_RECOVERY,
         RING_REINIT, ReadChannelParams, ILI_Open = 112, ReadEnabledChannels, ReadEnabledChannelsRequest,
         ReadModuleChannels, ReadSystemSnapshot, RemoveChannel, RemoveModule, ReplaceModule, RequestCommand,
-        ResetTimers, RingComStatusReq, SEND_MODULE_PARAMETERS_COMMAND_TO_CCB, SET_ACCESS_CONTROL_TABLE,
+        ResetTimers, RingComStatusReq, SET_ACCESS_CONTROL_TABLE,
         SET_CCB_PARAMETERS, SET_CREDENTIAL_INFO, SET_DATE_TIME, SET_SYSTEM_ID, STANDARD_ALONE,
         SendChanParamsConfirm, SendChannelParams, SendModuleID, SessClose, SessKill, SessKillReq, SetCCBStatus,
         SetParameter, TrCloseReq, TrOpenReq, UNKNOWN, UPDATE_MODULE_PARAMS_NAME, U_CONFIGURE_INFORMATION,
@@ -55,7 +55,7 @@ namespace Link.Cob.LinkInterfaces
         READ_CHANNELS = ReadModuleChannels,
         GetForeignModuleListRequest = GetForeignModuleList,
         WRITE_PARAMS = SendChannelParams, FETCH = SendChannelParams, ReadParameterValues = SendChannelParams,
-        READ_CHANNEL_PARAMS = SendChannelParams,
+        READ_CHANNEL_PARAMS = SendChannelParams, SET_CHANNEL_INFO = SendChannelParams,
         GetLastValue = GetModuleParams, GET_MODULE_CHANNEL_INFO = GetModuleParams, EXPORT_TO_XML = GetModuleParams,
         REQUEST_GET_LOCATION_TAG = LocationTagRequest, GET_MODULE_CREDENTIAL_INFO = LocationTagRequest,
         GET_LOCATION_TAG = LocationTagRequest,
@@ -65,8 +65,8 @@ namespace Link.Cob.LinkInterfaces
         RING_INIT_REPLY = CheckRingAvailabilityRes, WRITE_CHANNEL_MCHID = CheckRingAvailabilityRes,
         RESPONSE_NON_SAFE_CMD = ChangeStateFetch, ENTER_CONFIG_MODE = ChangeStateFetch,
         CHANGE_MODULE_STATE = ChangeStateFetch, ChangeControllerStateRequest = ChangeStateFetch,
-        SET_CHANNEL_INFO = ChangeStateFetch,
         BUILD_RS485_COMMISSIONING_REQUEST = FreeChannelIDsReq, LINK_LIST_MODELE_REQUEST = FreeChannelIDsReq,
+        READ_MODULES = FreeChannelIDsReq,
         BUILD_MODULE_COMMISSIONING_FROM_SYSTEM_INDEX_NO_REQUEST = FreeIDsRes,
         UPDATE_MODULE_ID_AUTOMATIC = FreeIDsRes,
         READ_ARCHIVES = SendModuleID, GET_MODULES_LIST = SendModuleID,
@@ -77,7 +77,8 @@ namespace Link.Cob.LinkInterfaces
         UPDATE_MODULE_PARAMS = WriteChannelIDs,
         CHANNEL_PARAMS_CONFIRM = SendChanParamsConfirm, INSTANCE_ID_LOCATION = SendChanParamsConfirm,
         READ_PARAMS = ReadChannelParams, FETCH_BINARY_COMMAND_SET_MV200R = ReadChannelParams,
-        READ_CHANNEL_PARAMS_BY_IDS = ReadChannelParams,
+        READ_CHANNEL_PARAMS_BY_IDS = ReadChannelParams, SEND_MODULE_PARAMETERS_COMMAND_TO_CCB = ReadChannelParams,
+        GET_CREDENTIAL_INFO = ReadChannelParams,
         INTERACTION_RECORD = RemoveChannel, REMOVE_CHANNEL = RemoveChannel,
         INTERACTION_RECORD_CNE = RemoveModule, REMOVE_SENSOR = RemoveModule,
         REPLACE_MODULE = ReplaceModule, REPLACE_SENSOR = ReplaceModule,
@@ -360,10 +361,10 @@ namespace Link.Cob.LinkInterfaces
         ANSC_IM_16_4_20MA = ModuleType.AIM_MA, ANSC_IM_16_4_20MA_NE = ModuleType.AIM_MV, ANSC_CTRMRK = ModuleType.DIM
     }
 
-    /// <summary>Further module type codes (ModuleType numbering).</summary>
+    /// <summary>Input module type codes (ModuleType numbering): AIM mA, AIM bridge (mV) and the digital input module.</summary>
     public enum LinkModuleId
     {
-        ADAM = 20864, AIMA, AIMB
+        AIMA = ModuleType.AIM_MA, AIMB = ModuleType.AIM_MV, ADAM = ModuleType.DIM
     }
 
     public enum AUTO_GENERATED_IDs

@@ -94,11 +94,17 @@ namespace LinkConfiguration.Tests
         /// <summary>Types the credentials into the login box and presses its Login button; waits for the verify box.</summary>
         public void LogIn(string strUser, string strPassword)
         {
+            SubmitLogin(strUser, strPassword);
+            WaitFor(() => Find<Control>(Screen, "grpVerifyDevice").Visible, "the verify-device box after login");
+        }
+
+        /// <summary>Types the credentials into the login box and presses its Login button.</summary>
+        public void SubmitLogin(string strUser, string strPassword)
+        {
             Control objSettings = ScreenAs<ApplicationSettingsMgr>();
             Find<TextBox>(objSettings, "txtUsername").Text = strUser;
             Find<TextBox>(objSettings, "txtPassword").Text = strPassword;
             Click(objSettings, "btnLoginConfirm");
-            WaitFor(() => Find<Control>(Screen, "grpVerifyDevice").Visible, "the verify-device box after login");
         }
 
         /// <summary>Accepts the verified device: the Tools menu opens.</summary>

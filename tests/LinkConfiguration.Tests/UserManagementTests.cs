@@ -58,12 +58,12 @@ namespace LinkConfiguration.Tests
             objSession.Pump();
         }
 
-        /// <summary>Logs out, connects again and logs in with these credentials up to the verify box.</summary>
+        /// <summary>Logs out, connects again and submits these credentials.</summary>
         private static void LogInAgain(TestSession objSession, string strName, string strPassword)
         {
             objSession.LogOut();
             objSession.Connect();
-            objSession.LogIn(strName, strPassword);
+            objSession.SubmitLogin(strName, strPassword);
         }
 
         [Fact]
@@ -89,6 +89,7 @@ namespace LinkConfiguration.Tests
                 AddUser(objSession, "engineer1", 1);
                 Assert.Equal(new[] { "admin/Administrator", "engineer1/Maintenance Engineer" }, ListedUsers(objSession));
                 LogInAgain(objSession, "engineer1", PASSWORD);
+                objSession.WaitFor(() => TestSession.Find<Control>(objSession.Screen, "grpVerifyDevice").Visible, "the verify-device box");
                 objSession.Accept();
                 Assert.Equal("engineer1", Factory.ActiveUser.strName);
             }

@@ -364,7 +364,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                     // Dictionary.Add throws on a duplicate key, so a response
                                     // holding two MCHID entries ends the loop in the catch and the
                                     // update event is not raised.
-                                    blackBoxParam.Add(PARAMETER_ID.CHANNEL_MCHID, lblChannelIDVerify.Text);
+                                    blackBoxParam.Add(PARAMETER_ID.CHANNEL_UCHID, lblChannelIDVerify.Text);
 
                                     LinkConfiguration.Privirix.UICustomizationandStyling.setControlVisibility(lblCHIDVerify, true);
 

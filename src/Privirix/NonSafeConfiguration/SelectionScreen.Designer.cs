@@ -584,7 +584,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
         private void dgEdit_SelectionChanged(object sender, System.EventArgs e)
         {
-            if (DATA_LIST.USER_MGMT == m_eCurDataListType && dgEdit.SelectedRows.Count > 0)
+            // Mono rebinds the grid and selects its first row when the screen is taken off the form;
+            // only a selection made on the shown list picks the user.
+            if (DATA_LIST.USER_MGMT == m_eCurDataListType && dgEdit.SelectedRows.Count > 0 && null != dgEdit.FindForm())
             {
                 UpdateSelectedUser();
             }            
