@@ -124,6 +124,7 @@ namespace LinkConfiguration.Privirix
                                     this.ReadChannelParamsResponseHandler(ref strMessage, objDataProvider, ref paramValues);
                                     break;
 
+                                case LinkCommandType.EXECUTE_PARAMETER_READS:
                                 case LinkCommandType.SendChannelParams:
                                     this.SendChannelParamsResponseHandler(ref strMessage, objDataProvider, ref paramValues);
                                     Factory.ParamIdResponseValueList.Clear();

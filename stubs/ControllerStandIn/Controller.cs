@@ -123,7 +123,7 @@ namespace ControllerStandIn
     }
 
     /// <summary>One PC connected to the port.</summary>
-    public class ClientConnection
+    internal class ClientConnection
     {
         private static readonly Random s_objRandom = new Random();
         private const string SEED_CHARACTERS = "ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz23456789";

@@ -49,9 +49,14 @@ namespace ControllerStandIn
         private const int MAX_CHANNEL_ID = 128;
         /// <summary>Object type of the parameters that belong to the panel itself (panel settings, CCB management).</summary>
         private const int PANEL_OBJECT_TYPE = (int)ObjectType.CCB;
+        /// <summary>Object ID of the CCB's own parameters (CCB management); IDs as CcbParameters numbers them.</summary>
+        private const int CCB_OBJECT_ID = 252;
+        private const int CCB_BUZZER_ACTIVATION = 1, CCB_ACK_PASSWORD = 2, CCB_RESET_PASSWORD = 3, CCB_REDUNDANCY = 6, CCB_SAFE_INTERACTION = 8;
         /// <summary>Object types of input and output channels, as the program numbers them (Factory.ObjectType).</summary>
         private const int INPUT_CHANNEL_OBJECT = 2;
         private const int OUTPUT_CHANNEL_OBJECT = 3;
+        /// <summary>Object type of the PSU channels (LinkJobCommands.PSU).</summary>
+        private const int PSU_CHANNEL_OBJECT = (int)LinkJobCommands.PSU;
 
         private const ushort CCB_STATUS_REQUEST = 0x0802;
         private const ushort DIAGNOSTIC_STATUS_REQUEST = 0x0805;
@@ -67,6 +72,8 @@ namespace ControllerStandIn
         private readonly Dictionary<long, SortedDictionary<int, object>> m_dictParameters = new Dictionary<long, SortedDictionary<int, object>>();
         private int m_intObjectType = PANEL_OBJECT_TYPE;
         private int m_intObjectId;
+        /// <summary>CCB parameters before the last write to them, until it is accepted (kept) or discarded (restored).</summary>
+        private SortedDictionary<int, object> m_dictCcbBeforeWrite;
 
         internal ControllerSystem()
         {
@@ -90,6 +97,13 @@ namespace ControllerStandIn
             m_lstModules[2].ErrorCount = 3;
             m_lstForeignModules.Add(new byte[] { (byte)((int)ModuleType.AIM_MV >> 8), (byte)((int)ModuleType.AIM_MV & 0xFF), 0x00, 0x17, 0x20, 0x31 });
 
+            // The CCB's settings: buzzer on all events, ACK and Reset without password, single CCB, no safe interaction.
+            m_dictParameters[ObjectKey(PANEL_OBJECT_TYPE, CCB_OBJECT_ID)] = new SortedDictionary<int, object>
+            {
+                { CCB_BUZZER_ACTIVATION, (byte)3 }, { CCB_ACK_PASSWORD, BooleanResponseCodes.ACKButtonNotRequired },
+                { CCB_RESET_PASSWORD, BooleanResponseCodes.ResetButtonNotRequired }, { CCB_REDUNDANCY, false },
+                { CCB_SAFE_INTERACTION, BooleanResponseCodes.BOOLEAN_DISABLED }
+            };
             ConfigCounter = 3;
             ConfigTime = new DateTime(2024, 3, 15, 10, 30, 0);
             ConfigUserName = ControllerState.ADMIN_NAME;
@@ -142,9 +156,11 @@ namespace ControllerStandIn
             objState.Handle(RemoveChannel, LinkCommandType.RemoveChannel, LinkCommandType.REMOVE_CHANNEL);
             objState.Handle(RemoveModule, LinkCommandType.RemoveModule, LinkCommandType.REMOVE_SENSOR);
             objState.Handle(ReplaceModule, LinkCommandType.ReplaceModule, LinkCommandType.REPLACE_MODULE, LinkCommandType.REPLACE_SENSOR);
-            objState.Handle(Acknowledge, LinkCommandType.LCT_DIAGNOSTICS, LinkCommandType.FetchWriteChannelIDs,
+            objState.Handle(ReadCcbParameters, LinkCommandType.EXECUTE_PARAMETER_READS);
+            objState.Handle(ConfirmParameters, LinkCommandType.SendChanParamsConfirm);
+            objState.Handle(Acknowledge, LinkCommandType.FetchWriteChannelIDs,
                 LinkCommandType.FetchWriteChannelIDsReq, LinkCommandType.FetchWriteChannelIDsRes, LinkCommandType.WriteChannelIDs,
-                LinkCommandType.WriteChannelIDsConfirm, LinkCommandType.SendChanParamsConfirm);
+                LinkCommandType.WriteChannelIDsConfirm);
             objState.Handle(ChangeState, LinkCommandType.ChangeStateFetch, LinkCommandType.RESPONSE_NON_SAFE_CMD,
                 LinkCommandType.ENTER_CONFIG_MODE);
             objState.Handle(ReadRingStatus, LinkCommandType.RingComStatusReq, LinkCommandType.VERIFY);
@@ -263,6 +279,30 @@ namespace ControllerStandIn
             cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
             if (eResult == 0)
                 SelectObject(objRequest);
+            return eResult;
+        }
+
+        /// <summary>Reads the CCB's own parameters (PARAMETER_IDs); the request names no object.</summary>
+        private cob_resp_err ReadCcbParameters(StandInRequest objRequest, List<byte> lstData)
+        {
+            m_intObjectType = PANEL_OBJECT_TYPE;
+            m_intObjectId = CCB_OBJECT_ID;
+            return WriteOrReadParameters(objRequest, lstData);
+        }
+
+        /// <summary>
+        /// Confirms parameters sent before (DATA 0 accepts them); for the CCB's parameters, DATA 1 discards the last
+        /// write and restores the values before it.
+        /// </summary>
+        private cob_resp_err ConfirmParameters(StandInRequest objRequest, List<byte> lstData)
+        {
+            cob_resp_err eResult = Acknowledge(objRequest, lstData);
+            if (eResult == 0 && m_dictCcbBeforeWrite != null)
+            {
+                if (Convert.ToInt32(objRequest[CcbCommandParameters.DATA] ?? 0, CultureInfo.InvariantCulture) == 1)
+                    m_dictParameters[ObjectKey(PANEL_OBJECT_TYPE, CCB_OBJECT_ID)] = m_dictCcbBeforeWrite;
+                m_dictCcbBeforeWrite = null;
+            }
             return eResult;
         }
 
@@ -428,17 +468,29 @@ namespace ControllerStandIn
             IList lstWritten = objRequest[CcbCommandParameters.PARAMETER_ID_INFO] as IList;
             if (lstWritten != null && lstWritten.Count > 0)
             {
+                bool blnCcb = lngKey == ObjectKey(PANEL_OBJECT_TYPE, CCB_OBJECT_ID);
+                if (blnCcb)
+                    m_dictCcbBeforeWrite = new SortedDictionary<int, object>(dictStore);
                 foreach (ParameterIdValue objValue in lstWritten)
                 {
-                    dictStore[objValue.ParameterId] = objValue.Value;
-                    lstReply.Add(new ParameterIdValue { ParameterId = objValue.ParameterId, Value = objValue.Value });
+                    // The CCB keeps its password protections as response codes, whatever form the PC sends.
+                    object objStored = blnCcb && (objValue.ParameterId == CCB_ACK_PASSWORD || objValue.ParameterId == CCB_RESET_PASSWORD)
+                        ? (object)(Convert.ToBoolean(objValue.Value, CultureInfo.InvariantCulture) ? BooleanResponseCodes.BOOLEAN_TRUE : BooleanResponseCodes.BOOLEAN_DISABLED)
+                        : objValue.Value;
+                    dictStore[objValue.ParameterId] = objStored;
+                    lstReply.Add(new ParameterIdValue { ParameterId = objValue.ParameterId, Value = objStored });
                 }
+                // A PSU channel is commissioned by writing its configuration.
+                LocalPsu objPsu = m_intObjectType == PSU_CHANNEL_OBJECT ? m_lstPsuChannels.Find(p => p.PsuChannelId == m_intObjectId) : null;
+                if (objPsu != null)
+                    objPsu.PsuChannelState = ChannelStates.CONFIGURED;
                 ConfigurationChanged();
             }
             else
             {
                 IList lstIds = objRequest[CcbCommandParameters.PARAMETER_IDs] as IList;
-                if (lstIds == null)
+                // A PSU channel's module parameters read (edit PSU) is answered with the channel's configuration.
+                if (lstIds == null || m_intObjectType == PSU_CHANNEL_OBJECT)
                     lstIds = new List<int>(dictStore.Keys);
                 foreach (object objId in lstIds)
                 {
@@ -628,8 +680,10 @@ namespace ControllerStandIn
             cob_resp_err eResult = m_objState.CheckTransaction(objRequest);
             if (eResult != 0)
                 return eResult;
-            StandInModule objModule = FindModule(objRequest[CcbCommandParameters.MODULE_ID], objRequest[CcbCommandParameters.MODULE_UDID]);
             object objChannelId = objRequest[CcbCommandParameters.CHANNEL_ID];
+            if (objRequest[CcbCommandParameters.MODULE_ID] == null && objRequest[CcbCommandParameters.MODULE_UDID] == null)
+                return RemovePsuChannel(objChannelId, lstData);
+            StandInModule objModule = FindModule(objRequest[CcbCommandParameters.MODULE_ID], objRequest[CcbCommandParameters.MODULE_UDID]);
             StandInChannel objChannel = objModule == null || objChannelId == null ? null
                 : objModule.Channels.Find(c => c.ChannelId != 0 && c.ChannelId == Convert.ToInt32(objChannelId, CultureInfo.InvariantCulture));
             if (objChannel == null)
@@ -647,6 +701,23 @@ namespace ControllerStandIn
             objChannel.ChannelId = 0;
             ConfigurationChanged();
             NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, 0, objModule.ModuleId, bytChannelId, objModule.Udid);
+            return 0;
+        }
+
+        /// <summary>A removal naming only a channel (no module) decommissions that PSU channel.</summary>
+        private cob_resp_err RemovePsuChannel(object objChannelId, List<byte> lstData)
+        {
+            LocalPsu objPsu = objChannelId == null ? null
+                : m_lstPsuChannels.Find(p => p.PsuChannelId == Convert.ToInt32(objChannelId, CultureInfo.InvariantCulture));
+            if (objPsu == null || objPsu.PsuChannelState == ChannelStates.UNCONFIGURED)
+            {
+                NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, (int)cob_resp_err.RESP_ERR_INVALID_CH_ID, 0, 0, null);
+                return 0;
+            }
+            m_dictParameters.Remove(ObjectKey(PSU_CHANNEL_OBJECT, objPsu.PsuChannelId));
+            objPsu.PsuChannelState = ChannelStates.UNCONFIGURED;
+            ConfigurationChanged();
+            NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, 0, PsuId, objPsu.PsuChannelId, PsuUdid);
             return 0;
         }
 
@@ -860,6 +931,9 @@ namespace ControllerStandIn
             IList<byte> lstBytes = objValue as IList<byte>;
             if (lstBytes != null)
                 return new List<byte>(lstBytes).ToArray();
+            ShiftTime objShift = objValue as ShiftTime;
+            if (objShift != null)
+                return new byte[] { (byte)objShift.Hour, (byte)objShift.Minute };
             return null;
         }
 

@@ -20,15 +20,15 @@ namespace Link.Cob.LinkInterfaces
         GetParameterConsolidated, GetUsers, GetUsersListNext, ILI_Alive, ILI_Close, ILI_Command, ILI_Modify,
         IMAGE_TRANSFER_WITHOUT_ERASE, LINK_CMD_READ, LINK_CMD_WRITE,
         LNK_CMD_READ, LOGIN_BINARY_MV300, LocationTagRequest, Login,
-        MODULE_UPDATE_POINT_CONFIG_STATUS, NONSAFE_PROD_TEST, NextMsgReq, PING_LINK, PING_WITH_RING_BEGIN, READ,
+        NONSAFE_PROD_TEST, NextMsgReq, PING_LINK, PING_WITH_RING_BEGIN,
         READ_CNE, READ_CREDENTIAL, READ_FREE_MODULES, READ_MODULE_PARAMS, READ_MODULE_PARAMS_IDS,
         READ_MULTIPLE_PARAMS, READ_PARAM, READ_PARAMS_BITS, READ_PARAMS_IDS, READ_PSU_DETAILS, RECEIVE,
-        REJECT_CHANNELS, REJECT_CHANNELS_MODULES_ARCHIVE, REJECT_MODULES, REJECT_PARAMETERS, REMOVE_FROM_RESOURCES,
+        REJECT_CHANNELS, REJECT_CHANNELS_MODULES_ARCHIVE, REJECT_MODULES, REMOVE_FROM_RESOURCES,
         RESET_MODULE, RESPONSE_NON_SAFE_CONFIG_SHOW_TAG, RESTORE_DEFAULTS, RESTRICTED, RING_INIT, RING_INIT_RECOVERY,
         RING_REINIT, ReadChannelParams, ILI_Open = 112, ReadEnabledChannels, ReadEnabledChannelsRequest,
         ReadModuleChannels, ReadSystemSnapshot, RemoveChannel, RemoveModule, ReplaceModule, RequestCommand,
         ResetTimers, RingComStatusReq, SET_ACCESS_CONTROL_TABLE,
-        SET_CCB_PARAMETERS, SET_CREDENTIAL_INFO, SET_DATE_TIME, SET_SYSTEM_ID, STANDARD_ALONE,
+        SET_CREDENTIAL_INFO, SET_DATE_TIME, SET_SYSTEM_ID, STANDARD_ALONE,
         SendChanParamsConfirm, SendChannelParams, SendModuleID, SessClose, SessKill, SessKillReq, SetCCBStatus,
         SetParameter, TrCloseReq, TrOpenReq, UNKNOWN, UPDATE_MODULE_PARAMS_NAME, U_CONFIGURE_INFORMATION,
         VALIDATE_CREDENTIALS, VALIDATE_PARAMETERS, VERIFY_SEND_PARAM, WriteChannelID, WriteChannelIDs,
@@ -45,7 +45,7 @@ namespace Link.Cob.LinkInterfaces
         ADD_USER = AddUser,
         RemoveUser = DeleteUser, FIND_USER = DeleteUser,
         ModifyPassword = ChangePassword, CHANGE_PASSWORD = ChangePassword,
-        LCT_DIAGNOSTICS = FetchWriteChannelIDs,
+        LCT_DIAGNOSTICS = ReadSystemSnapshot,
         LCT_PERFORM_UM_CCBSTATUS_FETCH_COMMAND = CmdDiagCcbStatus, GET_MODULE_STATUS = CmdDiagCcbStatus,
         LCT_PERFORM_UM_EERRORS_DIAGNOSTICS = DiagnosticsData, GET_MODULE_CHANNEL_STATUS = DiagnosticsData,
         RefreshEnabledChannelsRequest = ReadSystemSnapshot, REQUEST_ALL_MODULE_STATE = ReadSystemSnapshot,
@@ -56,6 +56,7 @@ namespace Link.Cob.LinkInterfaces
         GetForeignModuleListRequest = GetForeignModuleList,
         WRITE_PARAMS = SendChannelParams, FETCH = SendChannelParams, ReadParameterValues = SendChannelParams,
         READ_CHANNEL_PARAMS = SendChannelParams, SET_CHANNEL_INFO = SendChannelParams,
+        MODULE_UPDATE_POINT_CONFIG_STATUS = SendChannelParams,
         GetLastValue = GetModuleParams, GET_MODULE_CHANNEL_INFO = GetModuleParams, EXPORT_TO_XML = GetModuleParams,
         REQUEST_GET_LOCATION_TAG = LocationTagRequest, GET_MODULE_CREDENTIAL_INFO = LocationTagRequest,
         GET_LOCATION_TAG = LocationTagRequest,
@@ -76,9 +77,10 @@ namespace Link.Cob.LinkInterfaces
         MODULE_ID_CONFIRM = WriteChannelIDs, RESET_INSTANCE_BROADCAST = WriteChannelIDs,
         UPDATE_MODULE_PARAMS = WriteChannelIDs,
         CHANNEL_PARAMS_CONFIRM = SendChanParamsConfirm, INSTANCE_ID_LOCATION = SendChanParamsConfirm,
+        SET_CCB_PARAMETERS = SendChannelParams, REJECT_PARAMETERS = SendChanParamsConfirm,
         READ_PARAMS = ReadChannelParams, FETCH_BINARY_COMMAND_SET_MV200R = ReadChannelParams,
         READ_CHANNEL_PARAMS_BY_IDS = ReadChannelParams, SEND_MODULE_PARAMETERS_COMMAND_TO_CCB = ReadChannelParams,
-        GET_CREDENTIAL_INFO = ReadChannelParams,
+        GET_CREDENTIAL_INFO = ReadChannelParams, READ = ReadChannelParams,
         INTERACTION_RECORD = RemoveChannel, REMOVE_CHANNEL = RemoveChannel,
         INTERACTION_RECORD_CNE = RemoveModule, REMOVE_SENSOR = RemoveModule,
         REPLACE_MODULE = ReplaceModule, REPLACE_SENSOR = ReplaceModule,
@@ -169,9 +171,11 @@ namespace Link.Cob.LinkInterfaces
         RemoteInteraction = REMOTE_INTERACTION, DIM_REMOTE_INTERACTION = REMOTE_INTERACTION
     }
 
+    /// <summary>PSU channel types. NORMAL to INHIBIT are numbered as the items of the PSU screen's channel type list
+    /// (PowerSupplyUnitParams picks its items by casting these values); NONE lies outside 0 to 3.</summary>
     public enum PsuChannelType
     {
-        NONE = 0, NORMAL, ACKNOWLEDGE, RESET, INHIBIT, AAC, CNE, MRDAS, PDM, PsuChannelTypeNonSafeLed,
+        NORMAL = 0, ACKNOWLEDGE, RESET, INHIBIT, NONE, AAC, CNE, MRDAS, PDM, PsuChannelTypeNonSafeLed,
         PsuChannelTypeSafeRelayCard, PsuChannelTypeSafeDigitalCard, PsuChannelTypeNonSafeDigitalOut,
         NORMAL_PSU = NORMAL, psuNormal = NORMAL,
         ACK_GLOBAL = ACKNOWLEDGE, psuAckGlobal = ACKNOWLEDGE,

@@ -119,7 +119,8 @@ namespace Link.Cob.NonSafe.NonSafeApduFormatter
             if (IsOneOf(eCmd, LinkCommandType.ReadEnabledChannels, LinkCommandType.GetEnabledChannelsRequest))
                 return NonSafeReplyContent.EnabledChannels;
             if (IsOneOf(eCmd, LinkCommandType.ReadModuleChannels, LinkCommandType.READ_CHANNELS, LinkCommandType.SendChannelParams,
-                LinkCommandType.FETCH, LinkCommandType.WRITE_PARAMS, LinkCommandType.ReadParameterValues, LinkCommandType.ReadChannelParams))
+                LinkCommandType.FETCH, LinkCommandType.WRITE_PARAMS, LinkCommandType.ReadParameterValues, LinkCommandType.ReadChannelParams,
+                LinkCommandType.EXECUTE_PARAMETER_READS))
                 return NonSafeReplyContent.ParameterValues;
             if (IsOneOf(eCmd, LinkCommandType.GetForeignModuleList, LinkCommandType.GetForeignModuleListRequest))
                 return NonSafeReplyContent.ForeignModules;
@@ -185,18 +186,6 @@ namespace Link.Cob.NonSafe.NonSafeApduFormatter
             ushort usValue = BitConverter.ToUInt16(lstApdu.GetRange(intPos, 2).ToArray(), 0);
             intPos += 2;
             return usValue;
-        }
-
-        public static void WriteInt32(List<byte> lstApdu, int intValue)
-        {
-            lstApdu.AddRange(BitConverter.GetBytes(intValue));
-        }
-
-        public static int ReadInt32(List<byte> lstApdu, ref int intPos)
-        {
-            int intValue = BitConverter.ToInt32(lstApdu.GetRange(intPos, 4).ToArray(), 0);
-            intPos += 4;
-            return intValue;
         }
 
         /// <summary>A string as [byte count u8][UTF-16LE].</summary>
@@ -265,6 +254,13 @@ namespace Link.Cob.NonSafe.NonSafeApduFormatter
             if (objEncoded != null)
             {
                 lstApdu.AddRange(objEncoded.Bytes);
+                return;
+            }
+            if (objValue is TimeSpan)
+            {
+                // A time of day (the start of shift) goes to the controller as its hour and minute.
+                TimeSpan tsValue = (TimeSpan)objValue;
+                WriteValue(lstApdu, new ShiftTime { Hour = tsValue.Hours, Minute = tsValue.Minutes });
                 return;
             }
             Type type = objValue.GetType();

@@ -1,10 +1,14 @@
 // Diagnostics, CCB management, panel settings, the licence screen and the header dialogs from the Tools menu (issue 13):
 // the screens' own code and ApplicationLogic against the controller and licence stand-ins.
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LinkConfiguration.Privirix.DiagnosticsScreen;
+using LinkConfiguration.Privirix.LicenseManagement;
 using LinkConfiguration.Privirix.NonSafeConfiguration;
+using LinkConfiguration.PRIVIRIX.CCB_Configuration;
+using Link.Cob.LinkInterfaces;
 using Xunit;
 
 namespace LinkConfiguration.Tests
@@ -24,10 +28,131 @@ namespace LinkConfiguration.Tests
             using (TestSession objSession = new TestSession())
             {
                 objSession.OpenFromTools("btnDiagnostics", null);
-                LinkDiagnosticsData objScreen = objSession.ScreenAs<LinkDiagnosticsData>();
-                DataGridView dgDiagnostics = TestSession.Find<DataGridView>(objScreen, "dgDiagnostics");
+                DataGridView dgDiagnostics = TestSession.Find<DataGridView>(objSession.ScreenAs<LinkDiagnosticsData>(), "dgDiagnostics");
                 objSession.WaitFor(() => dgDiagnostics.Rows.Count > 2, "the diagnostics rows");
-                Assert.Equal(new string[0], Rows(dgDiagnostics));
+                List<string> lstRows = Rows(dgDiagnostics);
+                // The stand-in runs a single CCB, so the redundant one shows no state or firmware.
+                Assert.Equal("Master CCB|CCB|Normal|5.0.2.11|", lstRows[0]);
+                Assert.Equal("Redundant CCB|CCB||---|", lstRows[1]);
+                // Then the modules by ID: type and state from the system snapshot, firmware (0x0805 filter 1) and
+                // error count (filter 2).
+                Assert.Equal(new[] { "M01", "M02", "M03", "M04", "M05" }, lstRows.Skip(2).Select(r => r.Split('|')[0]));
+                Assert.Equal("M01|AIM mA|Normal|2.1.0.17|0", lstRows[2]);
+                Assert.Equal("M02|AIM mV|Normal|2.1.0.18|0", lstRows[3]);
+                Assert.EndsWith("|Normal|2.1.0.19|3", lstRows[4]);
+            }
+        }
+
+        /// <summary>Tools menu → System Configuration → CCB Management; waits for the CCB's settings.</summary>
+        private static CcbConfiguration OpenCcbManagement(TestSession objSession)
+        {
+            if (!(objSession.Screen is ToolsScreen))
+                objSession.Main.LoadHome();
+            objSession.OpenFromTools("btnSystemConfig", "btnCcbManagement");
+            CcbConfiguration objScreen = objSession.ScreenAs<CcbConfiguration>();
+            objSession.WaitFor(() => TestSession.Find<Label>(objScreen, "lblBuzzerAcivation").Text.Length > 0 && Factory.CurrentCommand != LinkCommandType.EXECUTE_PARAMETER_READS, "the CCB settings");
+            return objScreen;
+        }
+
+        /// <summary>Changes the buzzer activation and sends it; waits for the verification.</summary>
+        private static void SendBuzzerActivation(TestSession objSession, CcbConfiguration objScreen, int intIndex)
+        {
+            TestSession.Find<ComboBox>(objScreen, "comboBuzzerActivation").SelectedIndex = intIndex;
+            objSession.Click(objScreen, "btnSend");
+            objSession.WaitFor(() => TestSession.Find<Button>(objScreen, "btnAccept").Enabled, "the verification of the sent settings");
+        }
+
+        [Fact]
+        public void CcbManagementReadsSendsAndAcceptsSettings()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                CcbConfiguration objScreen = OpenCcbManagement(objSession);
+                Assert.Equal(3, TestSession.Find<ComboBox>(objScreen, "comboBuzzerActivation").SelectedIndex);
+                Assert.Equal("All Events", TestSession.Find<Label>(objScreen, "lblBuzzerAcivation").Text);
+                Assert.False(TestSession.Find<CheckBox>(objScreen, "chkAcceptBtnPwdProtected").Checked);
+                Assert.False(TestSession.Find<CheckBox>(objScreen, "chkResetBtnPwdProtected").Checked);
+                Assert.True(TestSession.Find<RadioButton>(objScreen, "radSingle").Checked);
+                Assert.False(TestSession.Find<Button>(objScreen, "btnSend").Enabled);
+
+                SendBuzzerActivation(objSession, objScreen, 1);
+                Assert.Equal("Threshold Alarms Only", TestSession.Find<Label>(objScreen, "lblBuzzerAcivation").Text);
+                objSession.Click(objScreen, "btnAccept");
+                objSession.WaitFor(() => objSession.Screen is ToolsScreen, "the Tools menu");
+
+                objScreen = OpenCcbManagement(objSession);
+                Assert.Equal(1, TestSession.Find<ComboBox>(objScreen, "comboBuzzerActivation").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void CcbManagementDiscardRestoresTheSettings()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                CcbConfiguration objScreen = OpenCcbManagement(objSession);
+                SendBuzzerActivation(objSession, objScreen, 0);
+                objSession.Answer = DialogResult.Yes;
+                objSession.Click(objScreen, "btnReject");
+                objSession.WaitForMessage("Do you want to discard the changes?");
+                objSession.WaitFor(() => objSession.Screen is ToolsScreen, "the Tools menu");
+
+                objScreen = OpenCcbManagement(objSession);
+                Assert.Equal(3, TestSession.Find<ComboBox>(objScreen, "comboBuzzerActivation").SelectedIndex);
+            }
+        }
+
+        /// <summary>Presses Install with this path in the certificate box.</summary>
+        private static void InstallCertificate(TestSession objSession, string strPath)
+        {
+            TestSession.Find<TextBox>(objSession.Screen, "txtCertificatePath").Text = strPath;
+            objSession.Click(objSession.Screen, "btnInstallLicense");
+        }
+
+        [Fact]
+        public void LicenceScreenShowsNoLicenceAndRefusesCertificates()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                objSession.OpenFromTools("btnGlobalSettings", "btnLicense");
+                LicenseManagement objScreen = objSession.ScreenAs<LicenseManagement>();
+                Assert.Equal("Inactive", TestSession.Find<Label>(objScreen, "lblLicenseStateValue").Text);
+                Assert.Equal("Not Available", TestSession.Find<Label>(objScreen, "lblVoucherIDValue").Text);
+                Assert.Equal("Not Available", TestSession.Find<Label>(objScreen, "lblExpiryOnValue").Text);
+
+                InstallCertificate(objSession, " ");
+                objSession.WaitForMessage("Please enter a valid file path.");
+                objSession.Messages.Clear();
+                InstallCertificate(objSession, Path.Combine(Path.GetTempPath(), "missing.cert"));
+                objSession.WaitForMessage("Please enter a valid file path.");
+                string strCertificate = Path.Combine(Path.GetTempPath(), "site.cert");
+                File.WriteAllText(strCertificate, "certificate");
+                try
+                {
+                    InstallCertificate(objSession, strCertificate);
+                    objSession.WaitForMessage("The certificate content is not valid.");
+                }
+                finally
+                {
+                    File.Delete(strCertificate);
+                }
+                Assert.Equal("Inactive", TestSession.Find<Label>(objScreen, "lblLicenseStateValue").Text);
+            }
+        }
+
+        [Fact]
+        public void ConnectWithoutLicenceShowsHostIdMessageAndLicenceScreen()
+        {
+            using (TestSession objSession = new TestSession(false))
+            {
+                TestSession.Find<IPTextBox>(objSession.Screen, "iptxtAddress").Value = "127.0.0.1";
+                objSession.Click(objSession.Screen, "btnConnect");
+                objSession.WaitFor(() => objSession.Screen is LicenseManagement, "the licence screen");
+                Assert.Equal(new[] { "The host ID file is not valid." }, objSession.Messages);
+                Assert.False(Factory.ConnectionExists);
+
+                objSession.Click(objSession.Screen, "btnHome");
+                objSession.WaitFor(() => objSession.Screen is ApplicationSettingsMgr, "Application Settings");
             }
         }
     }

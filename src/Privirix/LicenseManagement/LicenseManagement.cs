@@ -582,8 +582,10 @@ namespace LinkConfiguration.Privirix.LicenseManagement
             Application.DoEvents();
             // Both paths must be set before InitializeTerminationFilePath and any install, since
             // those build on them.
-            FileInfo programfilepath = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles));
-            softKey2Path = programfilepath.FullName + "\\Honeywell\\Softkey2\\";
+            // GetFolderPath gives a full path, or "" where there is no Program Files folder (Mono
+            // on Linux); FileInfo rejects "", which left the processing overlay on this screen.
+            string programfilepath = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+            softKey2Path = programfilepath + "\\Honeywell\\Softkey2\\";
             defaultDirectory = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\License";
             EnableControls();
             InitializeTerminationFilePath();

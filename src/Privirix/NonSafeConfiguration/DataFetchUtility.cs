@@ -936,6 +936,7 @@ namespace LinkConfiguration.PRIVIRIX.NonSafeConfiguration
                     // All three binary fetch variants share one way of building the request.
                     case LinkCommandType.FETCH_PRIVIRIX_REMOTE_BINARY_MV200R:
                     case LinkCommandType.FETCH_PRIVIRIX_REMOTE_BINARY_MV200:
+                    case LinkCommandType.EXECUTE_PARAMETER_READS:
                        // This inner catch logs the error and ends only this branch, so the
                        // provider keeps whatever was set before the failure.
                        try

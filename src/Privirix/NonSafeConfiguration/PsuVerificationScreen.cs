@@ -149,7 +149,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             Factory.queueRequest.Clear();
             Factory.queueRequest.Enqueue(new ParameterValueSet()
             {
-                eParam = PARAMETER_ID.PARENT_OBJECT_INSTANCE_ID,
+                eParam = PARAMETER_ID.CHANNEL_UCHID,
                 objValue = m_bytPsuID,
                 blnFlag = true
             });
