@@ -497,7 +497,7 @@ namespace ControllerStandIn
                     int intId = Convert.ToInt32(objId, CultureInfo.InvariantCulture);
                     object objValue;
                     if (dictStore.TryGetValue(intId, out objValue))
-                        lstReply.Add(new ParameterIdValue { ParameterId = intId, Value = objValue });
+                        lstReply.Add(new ParameterIdValue { ParameterId = intId, Value = ReportedValue(objValue) });
                 }
             }
             NonSafeApduFormatterEncoding.WriteParameterValues(lstData, lstReply);
@@ -585,7 +585,18 @@ namespace ControllerStandIn
             return lstOutputs;
         }
 
-        private static bool Names(object objValue, int intId)
+        /// <summary>A read reports flags and small numbers as the controller holds them, as Int32 codes (a written true
+        /// reads back as 1); other values as they were written.</summary>
+        private static object ReportedValue(object objValue)
+        {
+            if (objValue is bool)
+                return (bool)objValue ? 1 : 0;
+            if (objValue is byte || objValue is sbyte || objValue is short || objValue is ushort)
+                return Convert.ToInt32(objValue, CultureInfo.InvariantCulture);
+            return objValue;
+        }
+
+                private static bool Names(object objValue, int intId)
         {
             IEnumerable lstValues = objValue as IEnumerable;
             if (lstValues == null || objValue is string)

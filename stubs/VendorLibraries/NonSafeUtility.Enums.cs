@@ -128,8 +128,10 @@ namespace Link.Cob.NonSafe.Utility
         CHANNEL_ENABLE = (int)ChannelParams.CHANNEL_ENABLE, CHANNEL_TAG = (int)ChannelParams.TAG,
         CUSTOM_CHANNEL_ID = (int)ChannelParams.CHANNEL_CUSTOM_ID,
         CHANNEL_TYPE_INDEX = (int)ChannelParams.CHANNEL_TYPE, MODULE_TAG = (int)ChannelParams.TagMD,
-        ACCEPT_PASSWORD_PROTECTED = 200, AIM_DEFAULT_GAS_SPAN_CONC = 201, BUZZER_ACTIVATION = 202,
-        CCB_REDUNDANT = 203, RESET_PASSWORD_PROTECTED = 204, SAFE_INTERACTION = 205
+        AIM_DEFAULT_GAS_SPAN_CONC = 201,
+        // The CCB's own settings, numbered as the program reads them back (CcbParameters).
+        BUZZER_ACTIVATION = 1, ACCEPT_PASSWORD_PROTECTED = 2, RESET_PASSWORD_PROTECTED = 3, CCB_REDUNDANT = 6,
+        SAFE_INTERACTION = 8
     }
 
     /// <summary>Controller error codes (CMD_RESPONSE_CODE / CMD_ERROR_CODE); 0 is success.</summary>

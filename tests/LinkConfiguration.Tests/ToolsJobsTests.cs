@@ -1,5 +1,6 @@
 // Diagnostics, CCB management, panel settings, the licence screen and the header dialogs from the Tools menu (issue 13):
 // the screens' own code and ApplicationLogic against the controller and licence stand-ins.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -99,6 +100,64 @@ namespace LinkConfiguration.Tests
 
                 objScreen = OpenCcbManagement(objSession);
                 Assert.Equal(3, TestSession.Find<ComboBox>(objScreen, "comboBuzzerActivation").SelectedIndex);
+            }
+        }
+
+        /// <summary>
+        /// Help hands the help file to the help viewer (on Mono the program MONO_HELP_VIEWER names; here a script that
+        /// records what it was asked to show); About and user info open their dialogs.
+        /// </summary>
+        private static void CheckHeaderDialogs(TestSession objSession, string strViewerOutput, bool blnUserInfo)
+        {
+            objSession.Messages.Clear();
+            File.Delete(strViewerOutput);
+            objSession.Click(objSession.Screen, "btnHelp");
+            objSession.WaitFor(() => File.Exists(strViewerOutput) && File.ReadAllText(strViewerOutput).Trim() == Factory.GetHelpFileStringname(), "the help viewer");
+            objSession.Click(objSession.Screen, "btnAbout");
+            objSession.WaitForMessage("LINKAboutBox");
+            if (blnUserInfo)
+            {
+                objSession.Click(objSession.Screen, "btnUserInfo");
+                objSession.WaitForMessage("frmUserInfo");
+            }
+            Assert.True((blnUserInfo ? 2 : 1) == objSession.Messages.Count, string.Join(" | ", objSession.Messages));
+        }
+
+        [Fact]
+        public void HelpAboutAndUserInfoOpenFromTheToolsScreens()
+        {
+            string strViewer = Path.Combine(Path.GetTempPath(), "help-viewer.sh");
+            string strViewerOutput = Path.Combine(Path.GetTempPath(), "help-viewer.txt");
+            File.WriteAllText(strViewer, "#!/bin/sh\necho \"$1\" > " + strViewerOutput + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + strViewer).WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", strViewer);
+            try
+            {
+                using (TestSession objSession = new TestSession())
+                {
+                    Assert.True(File.Exists(Factory.GetHelpFileStringname()));
+                    CheckHeaderDialogs(objSession, strViewerOutput, true);
+                    objSession.OpenFromTools("btnDiagnostics", null);
+                    CheckHeaderDialogs(objSession, strViewerOutput, true);
+                    objSession.Main.LoadHome();
+                    OpenCcbManagement(objSession);
+                    CheckHeaderDialogs(objSession, strViewerOutput, true);
+                    objSession.Main.LoadHome();
+                    objSession.OpenFromTools("btnGlobalSettings", "btnUserManagement");
+                    objSession.WaitFor(() => objSession.Screen.Controls.Find("dgEdit", true).Length == 1, "the user list");
+                    CheckHeaderDialogs(objSession, strViewerOutput, true);
+                    objSession.Main.LoadHome();
+                    // Without an active licence the licence screen keeps its user info button disabled.
+                    objSession.OpenFromTools("btnGlobalSettings", "btnLicense");
+                    Assert.False(TestSession.Find<Button>(objSession.Screen, "btnUserInfo").Enabled);
+                    CheckHeaderDialogs(objSession, strViewerOutput, false);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+                File.Delete(strViewer);
+                File.Delete(strViewerOutput);
             }
         }
 

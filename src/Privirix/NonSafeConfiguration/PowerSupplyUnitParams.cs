@@ -554,7 +554,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                 (new ParameterValueSet()
                                 {
                                     eParam = PARAMETER_ID.PSU_STATE,
-                                    objValue = Convert.ToByte(radNO.Checked),
+                                    objValue = Convert.ToByte(radNC.Checked),
                                     blnFlag = true
                                 });
                             break;
@@ -1091,7 +1091,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     Factory.ParamIdValueList.Add(new ParameterValueSet()
                     {
                         eParam = PARAMETER_ID.PSU_STATE,
-                        objValue = Convert.ToByte(radNO.Checked),
+                        objValue = Convert.ToByte(radNC.Checked),
                         blnFlag = true
                     });
 
