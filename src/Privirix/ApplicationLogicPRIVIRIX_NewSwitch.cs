@@ -41,7 +41,11 @@ namespace LinkConfiguration.Privirix
 
                         // A nonzero bridge value can only come from the fallback above, so every
                         // ID that converts normally goes to the general handler.
-                        if (enumMmVParam == (AIMmVBridgeParams)(0))
+                        if (Enum.IsDefined(typeof(ChannelParams), lstParameterIDValues[cintPos].ParameterId))
+                        {
+                            returnString = ProcessChannelDetails(lstParameterIDValues.GetRange(cintPos, 1));
+                        }
+                        else if (enumMmVParam == (AIMmVBridgeParams)(0))
                         {
                             returnString = GetAIMGeneralResponse(enumConfigParam, lstParameterIDValues[cintPos].Value);
                         }
@@ -131,7 +135,11 @@ namespace LinkConfiguration.Privirix
                             enumMmAParam = (AIMmAParams)Convert.ToInt32(lstParameterIDValues[cintPos].ParameterId);
                         }
 
-                        if (enumMmAParam == (AIMmAParams)(0))
+                        if (Enum.IsDefined(typeof(ChannelParams), lstParameterIDValues[cintPos].ParameterId))
+                        {
+                            returnString = ProcessChannelDetails(lstParameterIDValues.GetRange(cintPos, 1));
+                        }
+                        else if (enumMmAParam == (AIMmAParams)(0))
                         {
                             returnString = GetAIMGeneralResponse(enumConfigParam, lstParameterIDValues[cintPos].Value);
                         }

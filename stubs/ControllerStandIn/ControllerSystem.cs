@@ -246,7 +246,7 @@ namespace ControllerStandIn
             {
                 module.PhysicalChannels.Add(new IoModulePhysicalChannel
                 {
-                    PhysicalChannelID = objChannel.Number,
+                    PhysicalChannelID = objChannel.ChannelId,
                     ChannelState = objChannel.ChannelId == 0 ? ChannelStates.UNCONFIGURED : ChannelStates.CONFIGURED
                 });
             }
@@ -703,10 +703,7 @@ namespace ControllerStandIn
                 return 0;
             }
             if (!objModule.IsOutput && CneOutputsUsing(objChannel.ChannelId).Count > 0)
-            {
-                NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, (int)cob_resp_err.RESP_ERR_CHANNEL_USED_IN_CNE, objModule.ModuleId, objChannel.ChannelId, objModule.Udid);
-                return 0;
-            }
+                return cob_resp_err.RESP_ERR_CHANNEL_USED_IN_CNE;
             byte bytChannelId = objChannel.ChannelId;
             m_dictParameters.Remove(ObjectKey(ChannelObject(objModule), bytChannelId));
             objChannel.ChannelId = 0;

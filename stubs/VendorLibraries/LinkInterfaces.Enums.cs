@@ -11,7 +11,7 @@ namespace Link.Cob.LinkInterfaces
         CONFIGURE_NVM_INPUT_CHANNEL, ChangePassword, ChangeStateFetch,
         ChangeStateRequest, CheckRingAvailabilityReq, CheckRingAvailabilityRes, Close, CmdDiagCcbStatus,
         DOWNLOAD_CREDENTIAL, DeleteUser, DiagnosticsData, DiscoverNetworkStatus, ERASE_IMAGE_TRANSFER,
-        EVENT_USER_LIST, EXECUTE_PARAMETER_READS, ExtractSummaryParamsByModel, FACTORY_AUTHENTICATE_CRYPTO,
+        EVENT_USER_LIST, EXECUTE_PARAMETER_READS, FACTORY_AUTHENTICATE_CRYPTO,
         FACTORY_AUTHENTICATE_NULL, FACTORY_AUTHENTICATE_PLAINTEXT, FACTORY_IMAGE_TRANSFER,
         FETCH_PRIVIRIX_REMOTE_BINARY_MV200, FETCH_PRIVIRIX_REMOTE_BINARY_MV200R, FetchWriteChannelIDs,
         FetchWriteChannelIDsReq, FetchWriteChannelIDsRes, FreeChannelIDsReq, FreeIDsReq, FreeIDsRes, GET_AUDIT_TRAIL,
@@ -23,8 +23,8 @@ namespace Link.Cob.LinkInterfaces
         NONSAFE_PROD_TEST, NextMsgReq, PING_LINK, PING_WITH_RING_BEGIN,
         READ_CREDENTIAL, READ_FREE_MODULES, READ_MODULE_PARAMS, READ_MODULE_PARAMS_IDS,
         READ_MULTIPLE_PARAMS, READ_PARAM, READ_PARAMS_IDS, READ_PSU_DETAILS, RECEIVE,
-        REJECT_CHANNELS, REJECT_CHANNELS_MODULES_ARCHIVE, REJECT_MODULES, REMOVE_FROM_RESOURCES,
-        RESET_MODULE, RESPONSE_NON_SAFE_CONFIG_SHOW_TAG, RESTORE_DEFAULTS, RESTRICTED, RING_INIT, RING_INIT_RECOVERY,
+        REJECT_CHANNELS, REJECT_CHANNELS_MODULES_ARCHIVE, REJECT_MODULES,
+        RESET_MODULE, RESPONSE_NON_SAFE_CONFIG_SHOW_TAG, RESTORE_DEFAULTS, RESTRICTED, RING_INIT_RECOVERY,
         RING_REINIT, ReadChannelParams, ILI_Open = 112, ReadEnabledChannels, ReadEnabledChannelsRequest,
         ReadModuleChannels, ReadSystemSnapshot, RemoveChannel, RemoveModule, ReplaceModule, RequestCommand,
         ResetTimers, RingComStatusReq, SET_ACCESS_CONTROL_TABLE,
@@ -57,7 +57,6 @@ namespace Link.Cob.LinkInterfaces
         GetForeignModuleListRequest = GetForeignModuleList,
         WRITE_PARAMS = SendChannelParams, FETCH = SendChannelParams, ReadParameterValues = SendChannelParams,
         GetParameterConsolidated = SendChannelParams, SET_CHANNEL_INFO = SendChannelParams,
-        MODULE_UPDATE_POINT_CONFIG_STATUS = SendChannelParams,
         GetLastValue = GetModuleParams, GET_MODULE_CHANNEL_INFO = GetModuleParams, EXPORT_TO_XML = GetModuleParams,
         REQUEST_GET_LOCATION_TAG = LocationTagRequest, GET_MODULE_CREDENTIAL_INFO = LocationTagRequest,
         GET_LOCATION_TAG = LocationTagRequest,
@@ -78,12 +77,14 @@ namespace Link.Cob.LinkInterfaces
         MODULE_ID_CONFIRM = WriteChannelIDs, RESET_INSTANCE_BROADCAST = WriteChannelIDs,
         UPDATE_MODULE_PARAMS = WriteChannelIDs,
         CHANNEL_PARAMS_CONFIRM = SendChanParamsConfirm, INSTANCE_ID_LOCATION = SendChanParamsConfirm,
-        READ_CHANNEL_PARAMS = SendChanParamsConfirm,
+        READ_CHANNEL_PARAMS = SendChanParamsConfirm, MODULE_UPDATE_POINT_CONFIG_STATUS = SendChanParamsConfirm,
         SET_CCB_PARAMETERS = SendChannelParams, REJECT_PARAMETERS = SendChanParamsConfirm,
         READ_PARAMS = ReadChannelParams, FETCH_BINARY_COMMAND_SET_MV200R = ReadChannelParams,
+        ExtractSummaryParamsByModel = ReadChannelParams,
         READ_CHANNEL_PARAMS_BY_IDS = ReadChannelParams, SEND_MODULE_PARAMETERS_COMMAND_TO_CCB = ReadChannelParams,
         GET_CREDENTIAL_INFO = ReadChannelParams, READ = ReadChannelParams,
-        INTERACTION_RECORD = RemoveChannel, REMOVE_CHANNEL = RemoveChannel,
+        INTERACTION_RECORD = RemoveChannel, REMOVE_CHANNEL = RemoveChannel, REMOVE_FROM_RESOURCES = RemoveChannel,
+        RING_INIT = RemoveChannel,
         INTERACTION_RECORD_CNE = RemoveModule, REMOVE_SENSOR = RemoveModule,
         REPLACE_MODULE = ReplaceModule, REPLACE_SENSOR = ReplaceModule,
         GET_REPLACE_LIST = GetCompatibleModulesForReplace, GET_DIAG_METRICS = GetCompatibleModulesForReplace
@@ -104,7 +105,7 @@ namespace Link.Cob.LinkInterfaces
     public enum ModuleType
     {
         ANSC_CTRMRK = 20480, All, BIOMETRIC, CNE_MASTER, EDGE, INFLIGHT, IO_32_CHANNEL_MODULE, IO_6_CHANNEL_MODULE,
-        IO_8_CHANNEL_MODULE, IO_OUTPUT_MODULE, IP_COMM, ME, MV200, MV200R, PDP, RS485_COMM, SWIPE_SINGLE_DOOR_1CH,
+        IO_8_CHANNEL_MODULE, IO_OUTPUT_MODULE, IP_COMM, ME, PDP, RS485_COMM, SWIPE_SINGLE_DOOR_1CH,
         SWIPE_SINGLE_DOOR_2CH, None = 0, ChannelAIM = 1, DIM = 8200, AIM_MA = 10241, AIM_MV = 10242, ROM = 16385,
         AOM = 16386, DOM = 16387, PSU = 16640,
         AIMMA = AIM_MA, AIMM_A = AIM_MA, INPUTAIM = AIM_MA, AIMA = AIM_MA, AIMT = AIM_MA, AIMM_GAS = AIM_MA,
@@ -112,7 +113,7 @@ namespace Link.Cob.LinkInterfaces
         AIMMV = AIM_MV, AIMM_V = AIM_MV, INPUTAIMMV = AIM_MV, AIMV = AIM_MV, AIMM_VOC = AIM_MV, AIM_DUAL = AIM_MV,
         AI_mV = AIM_MV, BCU_2_BRIDGE = AIM_MV, BRIDGE_INDEX = AIM_MV,
         DIM_16DI = DIM, INPUTDIM = DIM, DIN = DIM,
-        clsROM = ROM, RIN = ROM, CNEX = ROM, IIM = ROM,
+        clsROM = ROM, RIN = ROM, CNEX = ROM, IIM = ROM, MV200R = ROM, MV200 = AOM,
         AINSTG = AOM, AOMV = AOM,
         DOUT = DOM,
         clsPSU = PSU,
@@ -233,25 +234,30 @@ namespace Link.Cob.LinkInterfaces
         UNCONFIGURED = 0, INCONFIGURATION, CONFIGURED
     }
 
-    /// <summary>General AIM channel parameter IDs (1-69).</summary>
+    /// <summary>General AIM channel parameter IDs 10-68, as the program reads them back (ChannelParameters.fillAIMmAParameters;
+    /// fillAIMmVParameters leaves out 39-46, the TWA settings). 48, the default span gas, is read apart (CalibrationScreen);
+    /// the eCal* names are never written.</summary>
     public enum AIChannelConfigParams
     {
-        eAlarm1Enable = 1, eAlarm1Latch, eAlarm1Level, eAlarm1Trigger, eAlarm2Enable, eAlarm2Latch, eAlarm2Level,
-        eAlarm2Trigger, eAlarm3Enable, eAlarm3Latch, eAlarm3Level, eAlarm3Trigger, eAlarmHysterisis, eCalInterval,
-        eCalMaxSpanSignal, eCalMaxZeroOffset, eCalMinSpanSignal, eCalMinZeroOffset, eDecimalPlaces,
-        eEnableCalReminder, eFaultOnInhibitEnable, eFieldDeviceName, eFourHourShift, eGasName, eGasOrLatch,
-        eGasOrLimit, eGasRangeMax, eGasRangeMin, eGasURLatch, eGasURLimit, eGasUnit, eInhibitWarmUpDelay,
-        eLTELEnable, eLTELLatch, eLTELLevel, eMaxGasSpanConc, eMaxSpanSignal, eMaxZeroOffset, eMinGasSpanConc,
-        eMinSpanSignal, eMinZeroOffset, ePeakHoldEnable, ePeakHoldLevel, ePowerOnInhibitEnable, eRateEnable,
-        eRateInterval, eRateLatch, eRateLevel, eRateTrigger, eSTELEnable, eSTELInterval, eSTELLatch, eSTELLevel,
-        eSensorName, eSetDefaults, eSignalOrLatch, eSignalOrLimit, eSignalRangeMax, eSignalRangeMin, eSignalURLatch,
-        eSignalURLimit, eZeroSuppressionMax, eZeroSuppressionMin
+        eAlarm1Enable = 10, eAlarm1Latch = 11, eAlarm1Level = 12, eAlarm1Trigger = 13, eAlarm2Enable = 14,
+        eAlarm2Latch = 15, eAlarm2Level = 16, eAlarm2Trigger = 17, eAlarm3Enable = 18, eAlarm3Latch = 19,
+        eAlarm3Level = 20, eAlarm3Trigger = 21, eAlarmHysterisis = 22, eCalInterval = 23, eCalMaxSpanSignal = 200,
+        eCalMaxZeroOffset = 201, eCalMinSpanSignal = 202, eCalMinZeroOffset = 203, eDecimalPlaces = 24,
+        eEnableCalReminder = 25, eFaultOnInhibitEnable = 26, eFieldDeviceName = 27, eFourHourShift = 46,
+        eGasName = 28, eGasOrLatch = 29, eGasOrLimit = 30, eGasRangeMax = 31, eGasRangeMin = 32, eGasURLatch = 33,
+        eGasURLimit = 34, eGasUnit = 35, eInhibitWarmUpDelay = 36, eLTELEnable = 43, eLTELLatch = 44, eLTELLevel = 45,
+        eMaxGasSpanConc = 37, eMaxSpanSignal = 38, eMaxZeroOffset = 47, eMinGasSpanConc = 49, eMinSpanSignal = 50,
+        eMinZeroOffset = 51, ePeakHoldEnable = 52, ePeakHoldLevel = 53, ePowerOnInhibitEnable = 54, eRateEnable = 55,
+        eRateInterval = 56, eRateLatch = 57, eRateLevel = 58, eRateTrigger = 59, eSTELEnable = 39, eSTELInterval = 40,
+        eSTELLatch = 41, eSTELLevel = 42, eSensorName = 60, eSetDefaults = 48, eSignalOrLatch = 61,
+        eSignalOrLimit = 62, eSignalRangeMax = 63, eSignalRangeMin = 64, eSignalURLatch = 65, eSignalURLimit = 66,
+        eZeroSuppressionMax = 67, eZeroSuppressionMin = 68
     }
 
-    /// <summary>AIM mA parameter IDs (70 and above).</summary>
+    /// <summary>AIM mA parameter IDs 86-118 (fillAIMmAParameters), and the current direction after them.</summary>
     public enum AIMmAParams
     {
-        CUSTOM_FLT1_DEFINITION = 70, CUSTOM_FLT1_ENABLE, CUSTOM_FLT1_LATCH, CUSTOM_FLT1_LEVEL_MAX,
+        CUSTOM_FLT1_DEFINITION = 86, CUSTOM_FLT1_ENABLE, CUSTOM_FLT1_LATCH, CUSTOM_FLT1_LEVEL_MAX,
         CUSTOM_FLT1_LEVEL_MIN, CUSTOM_FLT1_NAME, CUSTOM_FLT2_DEFINITION, CUSTOM_FLT2_ENABLE, CUSTOM_FLT2_LATCH,
         CUSTOM_FLT2_LEVEL_MAX, CUSTOM_FLT2_LEVEL_MIN, CUSTOM_FLT2_NAME, CUSTOM_FLT3_DEFINITION, CUSTOM_FLT3_ENABLE,
         CUSTOM_FLT3_LATCH, CUSTOM_FLT3_LEVEL_MAX, CUSTOM_FLT3_LEVEL_MIN, CUSTOM_FLT3_NAME, CUSTOM_FLT4_DEFINITION,
@@ -265,15 +271,17 @@ namespace Link.Cob.LinkInterfaces
 
     }
 
+    /// <summary>ROM channel parameter IDs 10-25, as the program reads them back (ChannelParameters.fillROMParameters).</summary>
     public enum ROMChannelConfigParams
     {
-        ActionNewEvent = 110, AlarmUpdateTrigger, AuxiliaryOut, CNEA1Input, CNEA2Input, CNEA3Input, CNEFaultInput,
+        ActionNewEvent = 10, AlarmUpdateTrigger, AuxiliaryOut, CNEA1Input, CNEA2Input, CNEA3Input, CNEFaultInput,
         CNEInhibitInput, CNEType, CNEVoteCount, CNEVoteCountType, CNEWarnInput, Delay, Hold, NormalState, RomLatch
     }
 
+    /// <summary>DIM channel parameter IDs 10-19, as the program reads them back (ChannelParameters.fillDIMParameters).</summary>
     public enum DIMConfigParams
     {
-        DimEventType = 130, DimInput, DimLatch, DimState, RemoteAckEnable, RemoteAckSelection, RemoteInhibitEnable,
+        DimEventType = 10, DimInput, DimLatch, DimState, RemoteAckEnable, RemoteAckSelection, RemoteInhibitEnable,
         RemoteInhibitSelection, RemoteResetEnable, RemoteResetSelection
     }
 
@@ -288,9 +296,12 @@ namespace Link.Cob.LinkInterfaces
         PsuEventType = 150, PsuLatch, PsuState
     }
 
+    /// <summary>Channel parameter IDs: tag 5 and custom ID 6 head every channel read list (ChannelParameters), the PSU
+    /// reads its channel type as 4.</summary>
     public enum ChannelParams
     {
-        CHANNEL_CUSTOM_ID = 160, CHANNEL_ENABLE, CHANNEL_STATUS, CHANNEL_TYPE, ModuleChannelID, TAG, TagMD
+        CHANNEL_CUSTOM_ID = 6, CHANNEL_ENABLE = 7, CHANNEL_STATUS = 9, CHANNEL_TYPE = 4, ModuleChannelID = 164, TAG = 5,
+        TagMD = 166
     }
 
     public enum ResponseCodes

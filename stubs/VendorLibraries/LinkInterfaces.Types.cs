@@ -64,11 +64,12 @@ namespace Link.Cob.LinkInterfaces
         public ChannelStates PsuChannelState { get; set; }
     }
 
-    /// <summary>Module types of other product lines, numbered as ModuleType.</summary>
+    /// <summary>Module types by product code, numbered as ModuleType. FSZX331D and FSZX340C are the output modules
+    /// (relay and analogue), whose channel IDs have three digits (o005); the others are of other product lines.</summary>
     public static class LINK_MODULE_TYPE
     {
-        public const ModuleType FSZX331D = (ModuleType)20992;
-        public const ModuleType FSZX340C = (ModuleType)20993;
+        public const ModuleType FSZX331D = ModuleType.ROM;
+        public const ModuleType FSZX340C = ModuleType.AOM;
         public const ModuleType FSZX340H = (ModuleType)20994;
         public const ModuleType FSZX_CONTACT_MULTIPLIER = (ModuleType)20995;
     }

@@ -30,6 +30,9 @@ namespace LinkConfiguration.Tests
         /// <summary>The button "pressed" on each message box the program shows.</summary>
         public DialogResult Answer = DialogResult.OK;
 
+        /// <summary>The result given to each other dialog the program opens (e.g. the foreign-module prompt).</summary>
+        public DialogResult DialogAnswer = DialogResult.Cancel;
+
         private readonly Timer m_timerDialogs = new Timer { Interval = 50 };
 
         /// <summary>Disconnections the main window has shown.</summary>
@@ -192,7 +195,7 @@ namespace LinkConfiguration.Tests
 
         /// <summary>
         /// Closes each dialog the program opens modally (this timer runs in its modal loop): a message box with Answer,
-        /// recording its text; any other dialog with Cancel, recording its type name.
+        /// recording its text; any other dialog with DialogAnswer, recording its type name.
         /// </summary>
         private void CloseDialogs(object sender, EventArgs e)
         {
@@ -211,7 +214,7 @@ namespace LinkConfiguration.Tests
                     else
                     {
                         Messages.Add(frmOpen.GetType().Name);
-                        frmOpen.DialogResult = DialogResult.Cancel;
+                        frmOpen.DialogResult = DialogAnswer;
                     }
                 }
             }

@@ -105,8 +105,8 @@ namespace LinkConfiguration.Tests
                 CreateUser(objSession, "operator1", PASSWORD, "Op#54321", 2);
                 objSession.WaitForMessage("The passwords do not match.");
                 CreateUser(objSession, "operator1", "Op#1", "Op#1", 2);
-                objSession.WaitForMessage("The password must not be empty.");
-                CreateUser(objSession, "ADMIN", PASSWORD, PASSWORD, 2);
+                objSession.WaitForMessage(Factory.GlobalString.GetI18NString("MSG_PSWD_EMPTY_VALIDATION"));
+                CreateUser(objSession, ControllerState.ADMIN_NAME, PASSWORD, PASSWORD, 2);
                 objSession.WaitForMessage("The user already exists.");
                 // Only after the controller's refusal does the program go back to the user list.
                 objSession.WaitFor(() => objSession.Screen.Controls.Find("dgEdit", true).Length == 1, "the user list");
@@ -195,7 +195,8 @@ namespace LinkConfiguration.Tests
                 SelectUser(objSession, ControllerState.ADMIN_NAME);
                 objSession.Click(objSession.Screen, "btnRemoveUser");
                 objSession.WaitForMessage("The logged-in user cannot be removed.");
-                Assert.IsType<UserMgmtMain>(TestSession.Find<UserMgmtMain>(objSession.Screen, "UserMgmtMain"));
+                Assert.Empty(objSession.Screen.Controls.Find("RemoveUser", true));
+                Assert.Equal(new[] { "admin/Administrator" }, ListedUsers(objSession));
             }
         }
     }
