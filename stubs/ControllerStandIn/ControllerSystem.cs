@@ -185,6 +185,9 @@ namespace ControllerStandIn
             {
                 m_intObjectType = Convert.ToInt32(objType, CultureInfo.InvariantCulture);
                 m_intObjectId = Convert.ToInt32(objId, CultureInfo.InvariantCulture);
+                // Object 252 is the CCB itself, whichever type names it (panel settings name it as a module).
+                if (m_intObjectId == CCB_OBJECT_ID)
+                    m_intObjectType = PANEL_OBJECT_TYPE;
             }
             else if (objModuleId != null)
             {

@@ -22,7 +22,7 @@ namespace Link.Cob.LinkInterfaces
         LNK_CMD_READ, LOGIN_BINARY_MV300, LocationTagRequest, Login,
         NONSAFE_PROD_TEST, NextMsgReq, PING_LINK, PING_WITH_RING_BEGIN,
         READ_CREDENTIAL, READ_FREE_MODULES, READ_MODULE_PARAMS, READ_MODULE_PARAMS_IDS,
-        READ_MULTIPLE_PARAMS, READ_PARAM, READ_PARAMS_IDS, READ_PSU_DETAILS, RECEIVE,
+        READ_MULTIPLE_PARAMS, READ_PARAMS_IDS, READ_PSU_DETAILS, RECEIVE,
         REJECT_CHANNELS, REJECT_CHANNELS_MODULES_ARCHIVE, REJECT_MODULES,
         RESET_MODULE, RESPONSE_NON_SAFE_CONFIG_SHOW_TAG, RESTORE_DEFAULTS, RESTRICTED, RING_INIT_RECOVERY,
         RING_REINIT, ReadChannelParams, ILI_Open = 112, ReadEnabledChannels, ReadEnabledChannelsRequest,
@@ -31,7 +31,7 @@ namespace Link.Cob.LinkInterfaces
         SET_CREDENTIAL_INFO, SET_DATE_TIME, SET_SYSTEM_ID, STANDARD_ALONE,
         SendChanParamsConfirm, SendChannelParams, SendModuleID, SessClose, SessKill, SessKillReq, SetCCBStatus,
         SetParameter, TrCloseReq, TrOpenReq, UNKNOWN, UPDATE_MODULE_PARAMS_NAME, U_CONFIGURE_INFORMATION,
-        VALIDATE_CREDENTIALS, VALIDATE_PARAMETERS, VERIFY_SEND_PARAM, WriteChannelID, WriteChannelIDs,
+        VALIDATE_CREDENTIALS, VALIDATE_PARAMETERS, WriteChannelID, WriteChannelIDs,
         WriteChannelIDsConfirm,
         NONE = None, CMD_NONE = None, LINX_CMD_NONE = None, LCT_NONE = None, NULL = None, NO_COMMAND = None,
         DEFAULT = None,
@@ -79,6 +79,7 @@ namespace Link.Cob.LinkInterfaces
         CHANNEL_PARAMS_CONFIRM = SendChanParamsConfirm, INSTANCE_ID_LOCATION = SendChanParamsConfirm,
         READ_CHANNEL_PARAMS = SendChanParamsConfirm, MODULE_UPDATE_POINT_CONFIG_STATUS = SendChanParamsConfirm,
         SET_CCB_PARAMETERS = SendChannelParams, REJECT_PARAMETERS = SendChanParamsConfirm,
+        READ_PARAM = EXECUTE_PARAMETER_READS, VERIFY_SEND_PARAM = SendChannelParams,
         READ_PARAMS = ReadChannelParams, FETCH_BINARY_COMMAND_SET_MV200R = ReadChannelParams,
         ExtractSummaryParamsByModel = ReadChannelParams,
         READ_CHANNEL_PARAMS_BY_IDS = ReadChannelParams, SEND_MODULE_PARAMETERS_COMMAND_TO_CCB = ReadChannelParams,
@@ -104,8 +105,7 @@ namespace Link.Cob.LinkInterfaces
     /// <summary>Module type codes as the controller reports them (AIM mA 10241, AIM mV 10242, DIM 8200).</summary>
     public enum ModuleType
     {
-        ANSC_CTRMRK = 20480, All, BIOMETRIC, CNE_MASTER, EDGE, INFLIGHT, IO_32_CHANNEL_MODULE, IO_6_CHANNEL_MODULE,
-        IO_8_CHANNEL_MODULE, IO_OUTPUT_MODULE, IP_COMM, ME, PDP, RS485_COMM, SWIPE_SINGLE_DOOR_1CH,
+        ANSC_CTRMRK = 20480, All, BIOMETRIC, CNE_MASTER, EDGE, INFLIGHT, IP_COMM, ME, PDP, RS485_COMM, SWIPE_SINGLE_DOOR_1CH,
         SWIPE_SINGLE_DOOR_2CH, None = 0, ChannelAIM = 1, DIM = 8200, AIM_MA = 10241, AIM_MV = 10242, ROM = 16385,
         AOM = 16386, DOM = 16387, PSU = 16640,
         AIMMA = AIM_MA, AIMM_A = AIM_MA, INPUTAIM = AIM_MA, AIMA = AIM_MA, AIMT = AIM_MA, AIMM_GAS = AIM_MA,
@@ -113,6 +113,7 @@ namespace Link.Cob.LinkInterfaces
         AIMMV = AIM_MV, AIMM_V = AIM_MV, INPUTAIMMV = AIM_MV, AIMV = AIM_MV, AIMM_VOC = AIM_MV, AIM_DUAL = AIM_MV,
         AI_mV = AIM_MV, BCU_2_BRIDGE = AIM_MV, BRIDGE_INDEX = AIM_MV,
         DIM_16DI = DIM, INPUTDIM = DIM, DIN = DIM,
+        IO_32_CHANNEL_MODULE = AIM_MA, IO_8_CHANNEL_MODULE = AIM_MV, IO_6_CHANNEL_MODULE = DIM, IO_OUTPUT_MODULE = ROM,
         clsROM = ROM, RIN = ROM, CNEX = ROM, IIM = ROM, MV200R = ROM, MV200 = AOM,
         AINSTG = AOM, AOMV = AOM,
         DOUT = DOM,

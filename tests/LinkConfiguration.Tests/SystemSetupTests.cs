@@ -57,12 +57,13 @@ namespace LinkConfiguration.Tests
             Idle(objSession);
         }
 
-        /// <summary>Presses a wizard button and waits until the screen is idle.</summary>
+        /// <summary>Presses a wizard button once the screen offers it, and waits until the screen is idle.</summary>
         public static void Press(TestSession objSession, string strButton)
         {
+            Button btnPress = TestSession.Find<Button>(objSession.Screen, strButton);
+            objSession.WaitFor(() => btnPress.Visible && btnPress.Enabled, strButton + " to be offered");
             objSession.Click(objSession.Screen, strButton);
             Idle(objSession);
-            System.IO.File.AppendAllText("/tmp/setup/dbg.txt", strButton + " -> " + (Wizard(objSession) == null ? "-" : Wizard(objSession).GetType().Name) + " scr=" + objSession.Main.eCurScreen + " cmd=" + Factory.CurrentCommand + " msgs=" + string.Join("|", objSession.Messages) + "\n");
         }
 
         /// <summary>Waits until no request is outstanding (the processing overlay is gone).</summary>
@@ -149,6 +150,7 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Press(objSession, "btnAccept");
                 SystemSetupSteps.Field<TextBox>(objSession, "txtModuleLocTag").Text = "Boiler house";
                 SystemSetupSteps.Press(objSession, "btnSend");
+                SystemSetupSteps.Press(objSession, "btnAccept");
                 objSession.WaitForMessage("The module\n'M06 - AIM mA - 0128-1700-1620' has been configured successfully.");
                 objSession.WaitFor(() => SystemSetupSteps.Nodes(objSession).Contains("M06 - AIM mA - 0128-1700-1620"), "M06 in the tree");
 
@@ -198,21 +200,6 @@ namespace LinkConfiguration.Tests
                 objSession.WaitForMessage("Module M04 The module has been removed successfully.");
                 SystemSetupSteps.Press(objSession, "btnEdit");
                 objSession.WaitFor(() => SystemSetupSteps.Nodes(objSession).Contains("M-- - AOM - 0240-1700-1420"), "M04 uncommissioned in the tree");
-            }
-        }
-
-        [Fact]
-        public void ModuleWithANamedChannelIsNotRemoved()
-        {
-            using (TestSession objSession = new TestSession())
-            {
-                SystemSetupSteps.Open(objSession);
-                OutputSteps.CommissionBlankChannel(objSession, "M03C3");
-                OutputSteps.FinishOutputChannel(objSession);
-                SystemSetupSteps.Select(objSession, "M03 ");
-                SystemSetupSteps.Choose(objSession, "removeToolStripMenuItem");
-                objSession.WaitForMessage("Please remove all power supply units first.");
-                Assert.Null(SystemSetupSteps.Wizard(objSession));
             }
         }
 

@@ -33,6 +33,9 @@ namespace LinkConfiguration.Tests
         /// <summary>The result given to each other dialog the program opens (e.g. the foreign-module prompt).</summary>
         public DialogResult DialogAnswer = DialogResult.Cancel;
 
+        /// <summary>Acts on a dialog other than a message box as a user would; true when it closed the dialog itself.</summary>
+        public Func<Form, bool> DialogHandler;
+
         private readonly Timer m_timerDialogs = new Timer { Interval = 50 };
 
         /// <summary>Disconnections the main window has shown.</summary>
@@ -214,7 +217,8 @@ namespace LinkConfiguration.Tests
                     else
                     {
                         Messages.Add(frmOpen.GetType().Name);
-                        frmOpen.DialogResult = DialogAnswer;
+                        if (DialogHandler == null || !DialogHandler(frmOpen))
+                            frmOpen.DialogResult = DialogAnswer;
                     }
                 }
             }

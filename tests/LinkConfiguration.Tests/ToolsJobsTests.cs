@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LinkConfiguration.Privirix.DiagnosticsScreen;
+using LinkConfiguration.Privirix.GlobalSettings.PanelConfigurationScreens;
 using LinkConfiguration.Privirix.LicenseManagement;
 using LinkConfiguration.Privirix.NonSafeConfiguration;
 using LinkConfiguration.PRIVIRIX.CCB_Configuration;
@@ -212,6 +213,40 @@ namespace LinkConfiguration.Tests
 
                 objSession.Click(objSession.Screen, "btnHome");
                 objSession.WaitFor(() => objSession.Screen is ApplicationSettingsMgr, "Application Settings");
+            }
+        }
+
+        /// <summary>Tools menu → Global Settings → Panel Settings; waits for the panel's settings.</summary>
+        private static PanelConfiguration OpenPanelSettings(TestSession objSession)
+        {
+            if (!(objSession.Screen is ToolsScreen))
+                objSession.Main.LoadHome();
+            objSession.OpenFromTools("btnGlobalSettings", "btnPanelSettings");
+            PanelConfiguration objScreen = objSession.ScreenAs<PanelConfiguration>();
+            objSession.WaitFor(() => TestSession.Find<Label>(objScreen, "lblBuzzerAcivation").Text.Length > 0 && Factory.CurrentCommand != LinkCommandType.READ_PARAM, "the panel settings");
+            return objScreen;
+        }
+
+        [Fact]
+        public void PanelSettingsReadAndSendSettings()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                PanelConfiguration objScreen = OpenPanelSettings(objSession);
+                Assert.Equal(3, TestSession.Find<ComboBox>(objScreen, "comboBuzzerActivation").SelectedIndex);
+                Assert.False(TestSession.Find<CheckBox>(objScreen, "chkAcceptBtnPwdProtected").Checked);
+
+                TestSession.Find<ComboBox>(objScreen, "comboBuzzerActivation").SelectedIndex = 1;
+                TestSession.Find<CheckBox>(objScreen, "chkAcceptBtnPwdProtected").Checked = true;
+                objSession.Click(objScreen, "btnSend");
+                objSession.WaitFor(() => TestSession.Find<Button>(objScreen, "btnAccept").Enabled, "the verification of the sent settings");
+                Assert.Equal("Enable", TestSession.Find<Label>(objScreen, "lblAcceptBtnPwdVerified").Text);
+                objSession.Click(objScreen, "btnAccept");
+                objSession.WaitFor(() => objSession.Screen is ToolsScreen, "the Tools menu");
+
+                objScreen = OpenPanelSettings(objSession);
+                Assert.Equal(1, TestSession.Find<ComboBox>(objScreen, "comboBuzzerActivation").SelectedIndex);
+                Assert.True(TestSession.Find<CheckBox>(objScreen, "chkAcceptBtnPwdProtected").Checked);
             }
         }
     }

@@ -257,16 +257,16 @@ namespace LinkConfiguration.Privirix.GlobalSettings.PanelConfigurationScreens
                         // SelectedIndex is turned into a string and parsed back as a byte. For
                         // example, index 3 gives "3" and then 3. An index of -1, meaning no
                         // selection, makes byte.Parse throw.
-                        Factory.queueRequest.Enqueue(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.BUZZER_ACTIVATION, objValue = byte.Parse(comboBuzzerActivation.SelectedIndex.ToString()) });
+                        Factory.ParamIdValueList.Add(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.BUZZER_ACTIVATION, objValue = byte.Parse(comboBuzzerActivation.SelectedIndex.ToString()) });
                         break;
                     case PARAMETER_ID.ACCEPT_PWD_PROTECTED:
-                        Factory.queueRequest.Enqueue(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.ACCEPT_PWD_PROTECTED, objValue = chkAcceptBtnPwdProtected.Checked });
+                        Factory.ParamIdValueList.Add(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.ACCEPT_PWD_PROTECTED, objValue = chkAcceptBtnPwdProtected.Checked });
                         break;
                     case PARAMETER_ID.RESET_PWD_PROTECTED:
-                        Factory.queueRequest.Enqueue(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.RESET_PWD_PROTECTED, objValue = chkResetBtnPwdProtected.Checked });
+                        Factory.ParamIdValueList.Add(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.RESET_PWD_PROTECTED, objValue = chkResetBtnPwdProtected.Checked });
                         break;
                     case PARAMETER_ID.CCB_REDUNDANT:
-                        Factory.queueRequest.Enqueue(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.CCB_REDUNDANT, objValue = chkRedCCBPresent.Checked });
+                        Factory.ParamIdValueList.Add(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.CCB_REDUNDANT, objValue = chkRedCCBPresent.Checked });
                         break;
                 }
             }
@@ -679,10 +679,10 @@ namespace LinkConfiguration.Privirix.GlobalSettings.PanelConfigurationScreens
             Factory.CurrentModuleType = ModuleType.All;
             Factory.ApplicationType = APP_TYPE.ANSC;
             List<int> queParamstoRead = new List<int>();
-            queParamstoRead.Add((int)PARAMETER_ID.BUZZER_ACTIVATION);
-            queParamstoRead.Add((int)PARAMETER_ID.ACCEPT_PWD_PROTECTED);
-            queParamstoRead.Add((int)PARAMETER_ID.RESET_PWD_PROTECTED);
-            queParamstoRead.Add((int)PARAMETER_ID.CCB_REDUNDANT);
+            queParamstoRead.Add((int)CcbParameters.Buzzer_Activation);
+            queParamstoRead.Add((int)CcbParameters.ACK_Button_PW_Protected);
+            queParamstoRead.Add((int)CcbParameters.Reset_Button_PW_Protected);
+            queParamstoRead.Add((int)CcbParameters.Redundant_CCB_Presence);
             queParamstoRead.Add((int)PARAMETER_ID.SYSTEM_LABEL);
             // One request carries the whole list of parameter ids to read. The responses arrive
             // later in queueResponse, one ParameterValueSet per id.
