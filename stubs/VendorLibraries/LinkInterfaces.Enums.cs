@@ -105,18 +105,20 @@ namespace Link.Cob.LinkInterfaces
     /// <summary>Module type codes as the controller reports them (AIM mA 10241, AIM mV 10242, DIM 8200).</summary>
     public enum ModuleType
     {
+        // ToString() of a value with several names gives the name declared at the place the runtime's lookup
+        // lands on; ROM, DIM, AOM and DOM stand there, as the screens show them (Diagnostics, Replace Module).
         ANSC_CTRMRK = 20480, All, BIOMETRIC, CNE_MASTER, EDGE, INFLIGHT, IP_COMM, ME, PDP, RS485_COMM, SWIPE_SINGLE_DOOR_1CH,
-        SWIPE_SINGLE_DOOR_2CH, None = 0, ChannelAIM = 1, DIM = 8200, AIM_MA = 10241, AIM_MV = 10242, ROM = 16385,
-        AOM = 16386, DOM = 16387, PSU = 16640,
+        SWIPE_SINGLE_DOOR_2CH, None = 0, ChannelAIM = 1, IO_6_CHANNEL_MODULE = DIM, AIM_MA = 10241, AIM_MV = 10242, MV200R = ROM,
+        AINSTG = AOM, DOUT = DOM, PSU = 16640,
         AIMMA = AIM_MA, AIMM_A = AIM_MA, INPUTAIM = AIM_MA, AIMA = AIM_MA, AIMT = AIM_MA, AIMM_GAS = AIM_MA,
         AIM = AIM_MA, ANSC = AIM_MA, ELECTROCHEM_420mA_INDEX = AIM_MA,
         AIMMV = AIM_MV, AIMM_V = AIM_MV, INPUTAIMMV = AIM_MV, AIMV = AIM_MV, AIMM_VOC = AIM_MV, AIM_DUAL = AIM_MV,
         AI_mV = AIM_MV, BCU_2_BRIDGE = AIM_MV, BRIDGE_INDEX = AIM_MV,
         DIM_16DI = DIM, INPUTDIM = DIM, DIN = DIM,
-        IO_32_CHANNEL_MODULE = AIM_MA, IO_8_CHANNEL_MODULE = AIM_MV, IO_6_CHANNEL_MODULE = DIM, IO_OUTPUT_MODULE = ROM,
-        clsROM = ROM, RIN = ROM, CNEX = ROM, IIM = ROM, MV200R = ROM, MV200 = AOM,
-        AINSTG = AOM, AOMV = AOM,
-        DOUT = DOM,
+        IO_32_CHANNEL_MODULE = AIM_MA, IO_8_CHANNEL_MODULE = AIM_MV, DIM = 8200, IO_OUTPUT_MODULE = ROM,
+        clsROM = ROM, RIN = ROM, CNEX = ROM, IIM = ROM, ROM = 16385, MV200 = AOM,
+        AOM = 16386, AOMV = AOM,
+        DOM = 16387,
         clsPSU = PSU,
         MODULE_TYPE_NONE = None, NONE0 = None, NO_MODULE = None, NotKnown = None
     }
@@ -297,11 +299,11 @@ namespace Link.Cob.LinkInterfaces
         PsuEventType = 150, PsuLatch, PsuState
     }
 
-    /// <summary>Channel parameter IDs: tag 5 and custom ID 6 head every channel read list (ChannelParameters), the PSU
-    /// reads its channel type as 4.</summary>
+    /// <summary>Channel parameter IDs: enable 5 and the module channel ID 6 head the channel read lists (ChannelParameters),
+    /// where the PSU reads its channel type 4 instead of 6; tags and custom IDs are read apart (location tags).</summary>
     public enum ChannelParams
     {
-        CHANNEL_CUSTOM_ID = 6, CHANNEL_ENABLE = 7, CHANNEL_STATUS = 9, CHANNEL_TYPE = 4, ModuleChannelID = 164, TAG = 5,
+        CHANNEL_TYPE = 4, CHANNEL_ENABLE = 5, ModuleChannelID = 6, CHANNEL_CUSTOM_ID = 160, CHANNEL_STATUS = 162, TAG = 165,
         TagMD = 166
     }
 

@@ -24,6 +24,34 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Press(objSession, "btnAccept");
         }
 
+
+        [Fact]
+        public void ProbeRom()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                SystemSetupSteps.Select(objSession, "M03C3");
+                System.Text.StringBuilder log = new System.Text.StringBuilder();
+                objSession.Main.eventPopulateScreen += delegate(bool b) { Control w = SystemSetupSteps.Wizard(objSession); log.Append("populate " + b + " cmd=" + Factory.CurrentCommand + " thread=" + System.Threading.Thread.CurrentThread.ManagedThreadId + " wiz=" + (w == null ? "-" : w.GetType().Name + " created=" + w.Created) + " q=" + Factory.queueResponse.Count + "\n"); };
+                SystemSetupSteps.Choose(objSession, "configureBlankChannelToolStripMenuItem");
+                System.IO.File.WriteAllText("/tmp/outputs/probe.txt", log + Dump(objSession));
+            }
+        }
+
+        private static string Dump(TestSession objSession)
+        {
+            Control w = SystemSetupSteps.Wizard(objSession);
+            if (w == null) return "no wizard";
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(w.GetType().Name + " cmd=" + Factory.CurrentCommand + "\n");
+            System.Collections.Generic.Stack<Control> st = new System.Collections.Generic.Stack<Control>(); st.Push(objSession.Screen);
+            while (st.Count > 0) { Control c = st.Pop(); foreach (Control k in c.Controls) st.Push(k);
+                if (c is ComboBox) sb.Append(c.Name + " items=" + ((ComboBox)c).Items.Count + " text=" + c.Text + "\n");
+                if (c is Button && c.Visible) sb.Append(c.Name + " en=" + c.Enabled + "\n"); }
+            sb.Append(string.Join(" | ", objSession.Messages));
+            return sb.ToString();
+        }
+
         [Fact]
         public void PowerSupplyUnitSettingsAreStoredAndReadBackOnEdit()
         {

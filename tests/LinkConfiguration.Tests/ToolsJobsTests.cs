@@ -41,7 +41,9 @@ namespace LinkConfiguration.Tests
                 Assert.Equal(new[] { "M01", "M02", "M03", "M04", "M05" }, lstRows.Skip(2).Select(r => r.Split('|')[0]));
                 Assert.Equal("M01|AIM mA|Normal|2.1.0.17|0", lstRows[2]);
                 Assert.Equal("M02|AIM mV|Normal|2.1.0.18|0", lstRows[3]);
-                Assert.EndsWith("|Normal|2.1.0.19|3", lstRows[4]);
+                Assert.Equal("M03|ROM|Normal|2.1.0.19|3", lstRows[4]);
+                Assert.StartsWith("M04|AOM|", lstRows[5]);
+                Assert.StartsWith("M05|DIM|", lstRows[6]);
             }
         }
 
