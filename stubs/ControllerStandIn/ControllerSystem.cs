@@ -95,6 +95,7 @@ namespace ControllerStandIn
             AddModule(5, ModuleType.DIM, 0x15, 4);
             AddModule(0, ModuleType.AIM_MA, 0x16);
             m_lstModules[2].ErrorCount = 3;
+            m_dictParameters[ObjectKey((int)ObjectType.Module, 1)] = new SortedDictionary<int, object> { { (int)CcbParameterResponseIndex.MODULE_TAG, "Compressor hall" } };
             m_lstForeignModules.Add(new byte[] { (byte)((int)ModuleType.AIM_MV >> 8), (byte)((int)ModuleType.AIM_MV & 0xFF), 0x00, 0x17, 0x20, 0x31 });
 
             // The CCB's settings: buzzer on all events, ACK and Reset without password, single CCB, no safe interaction.
@@ -897,9 +898,15 @@ namespace ControllerStandIn
             }
         }
 
+        /// <summary>Parameter IDs of a 0x1001 reply as the program's reader numbers them (PARAMETER_ID), each with a fixed size.</summary>
+        private const byte READ_MODULE_ID = 6, READ_MODULE_UDID = 8, READ_CHANNEL_UCHID = 15, READ_CUSTOM_ID = 16, READ_CHANNEL_TAG = 17,
+            READ_INPUT = 106, READ_STATE = 107, READ_LATCH = 108, READ_MODULE_TAG = 188, READ_DIM_EVENT_TYPE = 193;
+        private const int READ_TAG_LENGTH = 62, READ_CUSTOM_ID_LENGTH = 42;
+
         /// <summary>
-        /// Request: [object type][object ID]. Reply: [count][object type][count][each: parameter ID, value], the object's
-        /// stored values in device form: numbers little-endian in their own width, flags and codes one byte, text UTF-16LE.
+        /// Request: [object type][object ID]. Reply: [count][object type][count][each: parameter ID, value in its fixed size]:
+        /// a module (object type 1) gives its ID, UDID and tag; a channel its ID, tag and custom ID, and a DIM or PSU channel
+        /// also its event type, input, state and latch, one byte each. Text is UTF-16LE padded with spaces.
         /// </summary>
         private void AnswerParameterRead(byte bytObjectType, byte bytObjectId, List<byte> lstReply)
         {
@@ -908,19 +915,63 @@ namespace ControllerStandIn
                 dictStore = new SortedDictionary<int, object>();
             List<byte> lstItems = new List<byte>();
             int intCount = 0;
-            foreach (KeyValuePair<int, object> kvp in dictStore)
+            if (bytObjectType == (int)ObjectType.Module)
             {
-                byte[] arrValue = DeviceBytes(kvp.Value);
-                if (arrValue == null)
-                    continue;
-                lstItems.Add((byte)kvp.Key);
-                lstItems.AddRange(arrValue);
-                intCount++;
+                StandInModule objModule = m_lstModules.Find(m => m.ModuleId != 0 && m.ModuleId == bytObjectId);
+                if (objModule != null)
+                {
+                    AddReadItem(lstItems, ref intCount, READ_MODULE_ID, new byte[] { objModule.ModuleId }, 1);
+                    AddReadItem(lstItems, ref intCount, READ_MODULE_UDID, objModule.Udid, objModule.Udid.Length);
+                }
+                AddReadItem(lstItems, ref intCount, READ_MODULE_TAG, dictStore, (int)CcbParameterResponseIndex.MODULE_TAG, READ_TAG_LENGTH);
+                FinishParameterRead(bytObjectType, intCount, lstItems, lstReply);
+                return;
             }
+            AddReadItem(lstItems, ref intCount, READ_CHANNEL_UCHID, new byte[] { bytObjectId }, 1);
+            AddReadItem(lstItems, ref intCount, READ_CHANNEL_TAG, dictStore, (int)CcbParameterResponseIndex.CHANNEL_TAG, READ_TAG_LENGTH);
+            AddReadItem(lstItems, ref intCount, READ_CUSTOM_ID, dictStore, (int)CcbParameterResponseIndex.CUSTOM_CHANNEL_ID, READ_CUSTOM_ID_LENGTH);
+            if (bytObjectType == PSU_CHANNEL_OBJECT)
+            {
+                AddReadItem(lstItems, ref intCount, READ_INPUT, dictStore, (int)CcbParameterResponseIndex.PSU_EVENT, 1);
+                AddReadItem(lstItems, ref intCount, READ_STATE, dictStore, (int)CcbParameterResponseIndex.PSU_STATE, 1);
+                AddReadItem(lstItems, ref intCount, READ_LATCH, dictStore, (int)CcbParameterResponseIndex.PSU_LATCH, 1);
+            }
+            else if (m_lstModules.Exists(m => m.Type == ModuleType.DIM && m.Channels.Exists(c => c.ChannelId != 0 && c.ChannelId == bytObjectId)))
+            {
+                AddReadItem(lstItems, ref intCount, READ_DIM_EVENT_TYPE, dictStore, (int)CcbParameterResponseIndex.DIM_EVENT_TYPE, 1);
+                AddReadItem(lstItems, ref intCount, READ_INPUT, dictStore, (int)CcbParameterResponseIndex.DIM_INPUT, 1);
+                AddReadItem(lstItems, ref intCount, READ_STATE, dictStore, (int)CcbParameterResponseIndex.DIM_STATE, 1);
+                AddReadItem(lstItems, ref intCount, READ_LATCH, dictStore, (int)CcbParameterResponseIndex.DIM_LATCH, 1);
+            }
+            FinishParameterRead(bytObjectType, intCount, lstItems, lstReply);
+        }
+
+        private static void FinishParameterRead(byte bytObjectType, int intCount, List<byte> lstItems, List<byte> lstReply)
+        {
             lstReply.Add((byte)intCount);
             lstReply.Add(bytObjectType);
             lstReply.Add((byte)intCount);
             lstReply.AddRange(lstItems);
+        }
+
+        /// <summary>Adds the stored value of a parameter, if any, in the reader's fixed size.</summary>
+        private static void AddReadItem(List<byte> lstItems, ref int intCount, byte bytReadId, SortedDictionary<int, object> dictStore, int intStoredId, int intSize)
+        {
+            object objValue;
+            if (dictStore.TryGetValue(intStoredId, out objValue))
+                AddReadItem(lstItems, ref intCount, bytReadId, DeviceBytes(objValue), intSize);
+        }
+
+        /// <summary>[ID][value cut or padded to the size: text with spaces, a one-byte value with a zero].</summary>
+        private static void AddReadItem(List<byte> lstItems, ref int intCount, byte bytReadId, byte[] arrValue, int intSize)
+        {
+            if (arrValue == null)
+                return;
+            byte[] arrPadding = intSize > 1 ? Encoding.Unicode.GetBytes(new string(' ', intSize / 2)) : new byte[1];
+            lstItems.Add(bytReadId);
+            for (int i = 0; i < intSize; i++)
+                lstItems.Add(i < arrValue.Length ? arrValue[i] : arrPadding[i]);
+            intCount++;
         }
 
         private static byte[] DeviceBytes(object objValue)

@@ -176,6 +176,20 @@ namespace LinkConfiguration.Tests
         }
 
         [Fact]
+        public void ViewModuleConfigurationShowsTheUdidAndTagTheControllerKeeps()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                SystemSetupSteps.Select(objSession, "M01");
+                SystemSetupSteps.Choose(objSession, "ViewModuleConfigurationToolStripMenuItem");
+                ListViewItem[] arrRows = SystemSetupSteps.Field<ListView>(objSession, "lvwParametersView").Items.Cast<ListViewItem>().ToArray();
+                Assert.Equal("0128-1700-1120", arrRows.Single(i => i.Name == "STR_MODULE_UDID").SubItems[1].Text);
+                Assert.Equal("Compressor hall", arrRows.Single(i => i.Name == "STR_MODULE_LOCATION_TAG").SubItems[1].Text);
+            }
+        }
+
+        [Fact]
         public void NormalStateIsReportedForTheModule()
         {
             using (TestSession objSession = new TestSession())
