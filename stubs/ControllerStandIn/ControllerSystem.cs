@@ -602,6 +602,10 @@ namespace ControllerStandIn
 
                 private static bool Names(object objValue, int intId)
         {
+            // Cause-and-effect inputs are channel bit sets: bit (ID - 1) of word (ID - 1) / 32 (CauseandEffect.GetEventValue).
+            uint[] arrBits = objValue as uint[];
+            if (arrBits != null)
+                return intId > 0 && (intId - 1) / 32 < arrBits.Length && 0 != (arrBits[(intId - 1) / 32] & (1u << ((intId - 1) % 32)));
             IEnumerable lstValues = objValue as IEnumerable;
             if (lstValues == null || objValue is string)
                 return objValue != null && !(objValue is NonSafeEncodedValue) && !(objValue is string) && Convert.ToInt64(objValue, CultureInfo.InvariantCulture) == intId;

@@ -161,10 +161,13 @@ namespace Link.Cob.LinkInterfaces
         PULSE = 1, PULSED = 1, PsuLatch = 1, PsuNormallyClosed = 1, Pulse = 1, RemAckInputEnabled = 1,
         RemInhInputEnabled = 1, RemRstInputEnabled = 1, ResetButtonPasswordProtected = 1, RisingSelection = 1,
         RomContactNC = 1, RomLatchNonSilenceable = 1, SUPERVISED_OC = 1, SupervisedOC = 1, TRUE = 1, TRUE_VALUE = 1,
-        TrueSelection = 1, VALID_RESPONSE = 1, WARNING = 1, Warning = 1, YES = 1, e0_20mA = 1, eEnable = 1,
+        TrueSelection = 1, VALID_RESPONSE = 1, WARNING = 1, Warning = 1, e0_20mA = 1, eEnable = 1,
         eLatch = 1, eRateTriggerInc = 1,
         DIM_INPUT_LATCH_LO = 2, DIM_INPUT_SUPERVISED_OC_SC = 2, DimTerminal2Selected = 2, SUPERVISED_OC_SC = 2,
-        SupervisedOCSC = 2
+        SupervisedOCSC = 2,
+        // The summary's master/normal check passes YES as the state of a false (normal) value and then tests the
+        // result against HL_RESP_TYPE_MASTER_SELECTED: the two must differ.
+        YES = 2
     }
 
     public enum PsuEventType

@@ -25,31 +25,148 @@ namespace LinkConfiguration.Tests
         }
 
 
+        /// <summary>
+        /// Configure Blank Channel on the node, then each wizard screen in turn: onScreen sets its values (false stops
+        /// the walk there), then Send and Accept, or Next, or Skip (the forward button of the selection screens).
+        /// </summary>
+        private static void ConfigureChannel(TestSession objSession, string strNode, System.Func<Control, bool> onScreen)
+        {
+            SystemSetupSteps.Select(objSession, strNode);
+            SystemSetupSteps.Choose(objSession, "configureBlankChannelToolStripMenuItem");
+            for (Control objWizard = SystemSetupSteps.Wizard(objSession); objWizard != null; objWizard = SystemSetupSteps.Wizard(objSession))
+            {
+                if (onScreen != null && !onScreen(objWizard))
+                    return;
+                string strForward = new[] { "btnSend", "btnAccept", "btnNext", "btnSkip" }.First(b =>
+                {
+                    Button btnForward = TestSession.Find<Button>(objSession.Screen, b);
+                    return btnForward.Visible && btnForward.Enabled;
+                });
+                SystemSetupSteps.Press(objSession, strForward);
+            }
+            SystemSetupSteps.Idle(objSession);
+        }
+
+        /// <summary>Edit Channel Configuration on the node: "row: value" of the summary read from the controller.</summary>
+        private static string[] EditChannel(TestSession objSession, string strNode)
+        {
+            SystemSetupSteps.Select(objSession, strNode);
+            SystemSetupSteps.Choose(objSession, "editTToolStripMenuItem");
+            ListView lvwSummary = SystemSetupSteps.Field<ListView>(objSession, "lvwSummaryParametersView");
+            return lvwSummary.Items.Cast<ListViewItem>().Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+        }
+
+        /// <summary>A DIM channel on M05C2 (i05), the input the output channels below take.</summary>
+        private static void ConfigureDigitalInput(TestSession objSession)
+        {
+            ConfigureChannel(objSession, "M05C2", null);
+        }
+
+        /// <summary>The relay output M03C3 up to the given cause and effect screen, with the DIM input ticked or not.</summary>
+        private static void RelayOutputUpTo<T>(TestSession objSession, bool blnInputSelected) where T : Control
+        {
+            ConfigureChannel(objSession, "M03C3", w =>
+            {
+                if (w is InputSelect)
+                    SystemSetupSteps.Field<DataGridView>(objSession, "dgInputs")[0, 0].Value = blnInputSelected;
+                return !(w is T);
+            });
+        }
+
         [Fact]
-        public void ProbeRom()
+        public void RelayOutputWithCauseAndEffectIsStoredAndReadBackOnEdit()
         {
             using (TestSession objSession = new TestSession())
             {
                 SystemSetupSteps.Open(objSession);
-                SystemSetupSteps.Select(objSession, "M03C3");
-                System.Text.StringBuilder log = new System.Text.StringBuilder();
-                objSession.Main.eventPopulateScreen += delegate(bool b) { Control w = SystemSetupSteps.Wizard(objSession); log.Append("populate " + b + " cmd=" + Factory.CurrentCommand + " thread=" + System.Threading.Thread.CurrentThread.ManagedThreadId + " wiz=" + (w == null ? "-" : w.GetType().Name + " created=" + w.Created) + " q=" + Factory.queueResponse.Count + "\n"); };
-                SystemSetupSteps.Choose(objSession, "configureBlankChannelToolStripMenuItem");
-                System.IO.File.WriteAllText("/tmp/outputs/probe.txt", log + Dump(objSession));
+                ConfigureDigitalInput(objSession);
+                ConfigureChannel(objSession, "M03C3", w =>
+                {
+                    if (w is ROMHWScreen)
+                    {
+                        SystemSetupSteps.Field<RadioButton>(objSession, "radEnergize").Checked = true;
+                        SystemSetupSteps.Field<CheckBox>(objSession, "chkAlarmEnable").Checked = false;
+                        SystemSetupSteps.Field<CheckBox>(objSession, "chkLatch").Checked = true;
+                    }
+                    if (w is InputSelect)
+                        SystemSetupSteps.Field<DataGridView>(objSession, "dgInputs")[0, 0].Value = true;
+                    if (w is CauseandEffect)
+                        SystemSetupSteps.Field<DataGridView>(objSession, "dgCnE")[1, 0].Value = true;
+                    return true;
+                });
+                objSession.WaitForMessage("The channel\n'M03C3 - o006 - Channel o006 - Channel o006'\nhas been configured successfully.");
+
+                string[] arrRead = EditChannel(objSession, "M03C3");
+                Assert.Contains("Default State: Energised", arrRead);
+                Assert.Contains("ROM Latch: Latching", arrRead);
+                Assert.Contains("Cause and Effect Type Selection: Normal", arrRead);
+                Assert.Contains("Cause and Effect Alarm 1 Input: i05", arrRead);
             }
         }
 
-        private static string Dump(TestSession objSession)
+        [Fact]
+        public void CauseAndEffectWithoutAnInputAsksBeforeGoingOn()
         {
-            Control w = SystemSetupSteps.Wizard(objSession);
-            if (w == null) return "no wizard";
-            System.Text.StringBuilder sb = new System.Text.StringBuilder(w.GetType().Name + " cmd=" + Factory.CurrentCommand + "\n");
-            System.Collections.Generic.Stack<Control> st = new System.Collections.Generic.Stack<Control>(); st.Push(objSession.Screen);
-            while (st.Count > 0) { Control c = st.Pop(); foreach (Control k in c.Controls) st.Push(k);
-                if (c is ComboBox) sb.Append(c.Name + " items=" + ((ComboBox)c).Items.Count + " text=" + c.Text + "\n");
-                if (c is Button && c.Visible) sb.Append(c.Name + " en=" + c.Enabled + "\n"); }
-            sb.Append(string.Join(" | ", objSession.Messages));
-            return sb.ToString();
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                ConfigureDigitalInput(objSession);
+                RelayOutputUpTo<InputSelect>(objSession, false);
+                objSession.Answer = DialogResult.No;
+                SystemSetupSteps.Press(objSession, "btnSkip");
+                objSession.WaitForMessage("No input channel is selected. Do you want to continue?");
+                Assert.IsType<InputSelect>(SystemSetupSteps.Wizard(objSession));
+            }
+        }
+
+        [Fact]
+        public void CauseAndEffectWithoutAnAlarmIsRefused()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                ConfigureDigitalInput(objSession);
+                RelayOutputUpTo<CauseandEffect>(objSession, true);
+                SystemSetupSteps.Press(objSession, "btnNext");
+                objSession.WaitForMessage("Please select at least one alarm.");
+                Assert.IsType<CauseandEffect>(SystemSetupSteps.Wizard(objSession));
+            }
+        }
+
+        [Fact]
+        public void DigitalInputWithRemoteResetGroupIsStoredAndReadBackOnEdit()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                ConfigureDigitalInput(objSession);
+                ConfigureChannel(objSession, "M05C3", w =>
+                {
+                    if (w is DIMParams)
+                    {
+                        SystemSetupSteps.Field<RadioButton>(objSession, "radNC").Checked = true;
+                        SystemSetupSteps.Field<CheckBox>(objSession, "chkLatch").Checked = false;
+                        SystemSetupSteps.Field<ComboBox>(objSession, "comboEventType").SelectedIndex = 1;
+                    }
+                    if (w is RemoteInteraction)
+                        SystemSetupSteps.Field<CheckBox>(objSession, "chkReset").Checked = true;
+                    if (w is RemoteInteractionGrouping)
+                    {
+                        DataGridView dgGroup = SystemSetupSteps.Field<DataGridView>(objSession, "dgInteraction");
+                        DataGridViewRow objRow = dgGroup.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colSelectChannel"].Value.ToString().StartsWith("M05C2"));
+                        objRow.Cells["colValue"].Value = true;
+                    }
+                    return true;
+                });
+                objSession.WaitForMessage("The channel\n'M05C3 - i06 - Channel i06 - Channel i06'\nhas been configured successfully.");
+
+                string[] arrRead = EditChannel(objSession, "M05C3");
+                Assert.Contains("Default State: NC", arrRead);
+                Assert.Contains("Alarm Latch: Non-latching", arrRead);
+                Assert.Contains("Event Type: Fault", arrRead);
+                Assert.Contains("Remote Reset Enable: Enable", arrRead);
+                Assert.Contains("Remote Reset: i05", arrRead);
+            }
         }
 
         [Fact]

@@ -702,14 +702,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         objScreen = m_objParent.getFirstScreen(Factory.ConfigurationEditType,
                             "Channel", Factory.CurrentModuleType, m_blnInitial);
 
-                        // Repair channels set the initial flag but are excluded here, so the RS485
-                        // commissioning request goes out only for first-time channels.
-                        if (m_blnInitial && ((byte)FIELD_DEVICE_STATUS.FAULT != (byte)tvwModuleTree.SelectedNode.ImageIndex))
-                        {
-                            Factory.CurrentCommand = LinkCommandType.BUILD_RS485_COMMISSIONING_REQUEST;
-                            Factory.ApplicationType = APP_TYPE.ANSC;
-                            SendCommand(LinkCommandType.BUILD_RS485_COMMISSIONING_REQUEST);
-                        }
                     }//end of "channel" section
 
                     #endregion
@@ -781,6 +773,16 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         //show screen id
                         this.lblScreenID.Text = "Screen ID: " + QueryMgr.ScreenIdentifier(
                             m_objParent.eCurScreen, Factory.CurrentModuleType);
+
+                        // Repair channels set the initial flag but are excluded here, so the RS485
+                        // commissioning request goes out only for first-time channels. It goes out once the
+                        // channel ID screen is loaded: its Load resets CurrentCommand, which routes the reply.
+                        if (m_blnInitial && SCREENS.CHANNEL_ID == m_objParent.eCurScreen && ((byte)FIELD_DEVICE_STATUS.FAULT != (byte)tvwModuleTree.SelectedNode.ImageIndex))
+                        {
+                            Factory.CurrentCommand = LinkCommandType.BUILD_RS485_COMMISSIONING_REQUEST;
+                            Factory.ApplicationType = APP_TYPE.ANSC;
+                            SendCommand(LinkCommandType.BUILD_RS485_COMMISSIONING_REQUEST);
+                        }
 
                     }
 
