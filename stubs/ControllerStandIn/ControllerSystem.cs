@@ -904,13 +904,15 @@ namespace ControllerStandIn
 
         /// <summary>Parameter IDs of a 0x1001 reply as the program's reader numbers them (PARAMETER_ID), each with a fixed size.</summary>
         private const byte READ_MODULE_ID = 6, READ_MODULE_UDID = 8, READ_CHANNEL_UCHID = 15, READ_CUSTOM_ID = 16, READ_CHANNEL_TAG = 17,
-            READ_INPUT = 106, READ_STATE = 107, READ_LATCH = 108, READ_MODULE_TAG = 188, READ_DIM_EVENT_TYPE = 193;
+            READ_INPUT = 106, READ_STATE = 107, READ_LATCH = 108, READ_MODULE_TAG = 188, READ_DIM_EVENT_TYPE = 193,
+            READ_BRIDGE_CURRENT = 57, READ_CUSTOM_FLT1_ENABLE = 121;
         private const int READ_TAG_LENGTH = 62, READ_CUSTOM_ID_LENGTH = 42;
 
         /// <summary>
         /// Request: [object type][object ID]. Reply: [count][object type][count][each: parameter ID, value in its fixed size]:
         /// a module (object type 1) gives its ID, UDID and tag; a channel its ID, tag and custom ID, and a DIM or PSU channel
-        /// also its event type, input, state and latch, one byte each. Text is UTF-16LE padded with spaces.
+        /// also its event type, input, state and latch, one byte each, an AIM or ROM channel its stored parameters
+        /// (AIM_READ_ITEMS, ROM_READ_ITEMS). Text is UTF-16LE padded with spaces.
         /// </summary>
         private void AnswerParameterRead(byte bytObjectType, byte bytObjectId, List<byte> lstReply)
         {
@@ -934,20 +936,114 @@ namespace ControllerStandIn
             AddReadItem(lstItems, ref intCount, READ_CHANNEL_UCHID, new byte[] { bytObjectId }, 1);
             AddReadItem(lstItems, ref intCount, READ_CHANNEL_TAG, dictStore, (int)CcbParameterResponseIndex.CHANNEL_TAG, READ_TAG_LENGTH);
             AddReadItem(lstItems, ref intCount, READ_CUSTOM_ID, dictStore, (int)CcbParameterResponseIndex.CUSTOM_CHANNEL_ID, READ_CUSTOM_ID_LENGTH);
+            StandInModule objOwner = m_lstModules.Find(m => ChannelObject(m) == bytObjectType && m.Channels.Exists(c => c.ChannelId != 0 && c.ChannelId == bytObjectId));
+            ModuleType eOwner = objOwner != null ? objOwner.Type : ModuleType.None;
             if (bytObjectType == PSU_CHANNEL_OBJECT)
             {
                 AddReadItem(lstItems, ref intCount, READ_INPUT, dictStore, (int)CcbParameterResponseIndex.PSU_EVENT, 1);
                 AddReadItem(lstItems, ref intCount, READ_STATE, dictStore, (int)CcbParameterResponseIndex.PSU_STATE, 1);
                 AddReadItem(lstItems, ref intCount, READ_LATCH, dictStore, (int)CcbParameterResponseIndex.PSU_LATCH, 1);
             }
-            else if (m_lstModules.Exists(m => m.Type == ModuleType.DIM && m.Channels.Exists(c => c.ChannelId != 0 && c.ChannelId == bytObjectId)))
+            else if (eOwner == ModuleType.DIM)
             {
                 AddReadItem(lstItems, ref intCount, READ_DIM_EVENT_TYPE, dictStore, (int)CcbParameterResponseIndex.DIM_EVENT_TYPE, 1);
                 AddReadItem(lstItems, ref intCount, READ_INPUT, dictStore, (int)CcbParameterResponseIndex.DIM_INPUT, 1);
                 AddReadItem(lstItems, ref intCount, READ_STATE, dictStore, (int)CcbParameterResponseIndex.DIM_STATE, 1);
                 AddReadItem(lstItems, ref intCount, READ_LATCH, dictStore, (int)CcbParameterResponseIndex.DIM_LATCH, 1);
             }
+            else if (eOwner == ModuleType.AIM_MA || eOwner == ModuleType.AIM_MV)
+            {
+                AddReadItems(lstItems, ref intCount, dictStore, AIM_READ_ITEMS);
+                if (eOwner == ModuleType.AIM_MV)
+                    AddReadItem(lstItems, ref intCount, READ_BRIDGE_CURRENT, dictStore, (int)CcbParameterResponseIndex.AIMM_BRIDGE_CURRENT, 4);
+                // Custom faults 1-5, six parameters each: stored from 86 as definition, enable, latch, level maximum,
+                // level minimum, name; read from 121 as enable, name, level minimum, level maximum, latch, definition.
+                for (int i = 0; i < 5; i++)
+                {
+                    int intStored = (int)CcbParameterResponseIndex.AIMM_CUSTOM_FLT1_DEFINITION + 6 * i;
+                    byte bytRead = (byte)(READ_CUSTOM_FLT1_ENABLE + 6 * i);
+                    AddReadItem(lstItems, ref intCount, bytRead, dictStore, intStored + 1, 1);
+                    AddReadItem(lstItems, ref intCount, (byte)(bytRead + 1), dictStore, intStored + 5, READ_CUSTOM_ID_LENGTH);
+                    AddReadItem(lstItems, ref intCount, (byte)(bytRead + 2), dictStore, intStored + 4, 4);
+                    AddReadItem(lstItems, ref intCount, (byte)(bytRead + 3), dictStore, intStored + 3, 4);
+                    AddReadItem(lstItems, ref intCount, (byte)(bytRead + 4), dictStore, intStored + 2, 1);
+                    AddReadItem(lstItems, ref intCount, (byte)(bytRead + 5), dictStore, intStored, 1);
+                }
+            }
+            else if (eOwner == ModuleType.ROM)
+            {
+                AddReadItems(lstItems, ref intCount, dictStore, ROM_READ_ITEMS);
+            }
             FinishParameterRead(bytObjectType, intCount, lstItems, lstReply);
+        }
+
+        /// <summary>
+        /// Channel parameters of an AIM (mA or mV) in a 0x1001 reply: { ID the reader takes it by, stored ID, size }. The
+        /// reader sizes some IDs by module type and names them by another type's parameter (on an AIM 107 is the field
+        /// device, 106 the sensor, 108 the gas name, 163 the gas unit, 153 the decimal places, 164/154 the gas range,
+        /// 165/152 the signal range, 193 the zero suppression maximum). The unit and the decimal places come first: the
+        /// view shows the levels with them.
+        /// </summary>
+        private static readonly int[,] AIM_READ_ITEMS =
+        {
+            { 107, (int)CcbParameterResponseIndex.AIM_FIELD_DEVICE_NAME, READ_TAG_LENGTH }, { 106, (int)CcbParameterResponseIndex.AIM_SENSOR_NAME, READ_TAG_LENGTH },
+            { 108, (int)CcbParameterResponseIndex.AIM_GAS_NAME, 22 }, { 163, (int)CcbParameterResponseIndex.AIM_GAS_UNIT, 12 },
+            { 153, (int)CcbParameterResponseIndex.AIM_DEC_PLACES, 1 },
+            { 164, (int)CcbParameterResponseIndex.AIM_GAS_RANGE_MAX, 4 }, { 154, (int)CcbParameterResponseIndex.AIM_GAS_RANGE_MIN, 4 },
+            { 165, (int)CcbParameterResponseIndex.AIM_SIGNAL_RANGE_MAX, 4 }, { 152, (int)CcbParameterResponseIndex.AIM_SIGNAL_RANGE_MIN, 4 },
+            { 19, (int)CcbParameterResponseIndex.AIM_ALARM1_ENABLE, 1 }, { 20, (int)CcbParameterResponseIndex.AIM_ALARM1_LEVEL, 4 },
+            { 21, (int)CcbParameterResponseIndex.AIM_ALARM1_TRIGGER, 1 }, { 22, (int)CcbParameterResponseIndex.AIM_ALARM1_LATCH, 1 },
+            { 23, (int)CcbParameterResponseIndex.AIM_ALARM2_ENABLE, 1 }, { 24, (int)CcbParameterResponseIndex.AIM_ALARM2_LEVEL, 4 },
+            { 25, (int)CcbParameterResponseIndex.AIM_ALARM2_TRIGGER, 1 }, { 26, (int)CcbParameterResponseIndex.AIM_ALARM2_LATCH, 1 },
+            { 27, (int)CcbParameterResponseIndex.AIM_ALARM3_ENABLE, 1 }, { 28, (int)CcbParameterResponseIndex.AIM_ALARM3_LEVEL, 4 },
+            { 29, (int)CcbParameterResponseIndex.AIM_ALARM3_TRIGGER, 1 }, { 30, (int)CcbParameterResponseIndex.AIM_ALARM3_LATCH, 1 },
+            { 31, (int)CcbParameterResponseIndex.AIM_ALARM_HYSTERISIS, 4 },
+            { 32, (int)CcbParameterResponseIndex.AIM_RATE_ENABLE, 1 }, { 33, (int)CcbParameterResponseIndex.AIM_RATE_LEVEL, 4 },
+            { 34, (int)CcbParameterResponseIndex.AIM_RATE_TRIGGER, 1 }, { 35, (int)CcbParameterResponseIndex.AIM_RATE_LATCH, 1 },
+            { 155, (int)CcbParameterResponseIndex.AIM_RATE_INTERVAL, 2 },
+            { 36, (int)CcbParameterResponseIndex.AIM_STEL_ENABLE, 1 }, { 37, (int)CcbParameterResponseIndex.AIM_STEL_LEVEL, 4 },
+            { 38, (int)CcbParameterResponseIndex.AIM_STEL_LATCH, 1 }, { 156, (int)CcbParameterResponseIndex.AIM_STEL_INTERVAL, 1 },
+            { 39, (int)CcbParameterResponseIndex.AIM_LTEL_ENABLE, 1 }, { 40, (int)CcbParameterResponseIndex.AIM_LTEL_LEVEL, 4 },
+            { 41, (int)CcbParameterResponseIndex.AIM_LTEL_LATCH, 1 }, { 157, (int)CcbParameterResponseIndex.AIM_START_SHIFT, 2 },
+            { 42, (int)CcbParameterResponseIndex.AIM_GAS_UR_LIMIT, 4 }, { 43, (int)CcbParameterResponseIndex.AIM_GAS_UR_LATCH, 1 },
+            { 44, (int)CcbParameterResponseIndex.AIM_GAS_OR_LIMIT, 4 }, { 45, (int)CcbParameterResponseIndex.AIM_GAS_OR_LATCH, 1 },
+            { 46, (int)CcbParameterResponseIndex.AIM_SIGNAL_UR_LIMIT, 4 }, { 47, (int)CcbParameterResponseIndex.AIM_SIGNAL_UR_LATCH, 1 },
+            { 48, (int)CcbParameterResponseIndex.AIM_SIGNAL_OR_LIMIT, 4 }, { 49, (int)CcbParameterResponseIndex.AIM_SIGNAL_OR_LATCH, 1 },
+            { 50, (int)CcbParameterResponseIndex.AIM_PWR_ON_INHIBIT_ENABLE, 1 }, { 51, (int)CcbParameterResponseIndex.AIM_INHIBIT_DELAY, 2 },
+            { 52, (int)CcbParameterResponseIndex.AIM_FLT_ON_INHIBIT_ENABLE, 1 },
+            { 193, (int)CcbParameterResponseIndex.AIM_ZERO_SUPPRESSION_MAX, 4 }, { 55, (int)CcbParameterResponseIndex.AIM_ZERO_SUPPRESSION_MIN, 4 },
+            { 72, (int)CcbParameterResponseIndex.AIM_CAL_REMINDER, 1 }, { 73, (int)CcbParameterResponseIndex.AIM_CAL_INTERVAL, 1 },
+            { 74, (int)CcbParameterResponseIndex.AIM_MAX_ZERO_OFFSET, 4 }, { 75, (int)CcbParameterResponseIndex.AIM_MIN_ZERO_OFFSET, 4 },
+            { 76, (int)CcbParameterResponseIndex.AIM_MAX_SPAN_SIGNAL, 4 }, { 77, (int)CcbParameterResponseIndex.AIM_MIN_SPAN_SIGNAL, 4 },
+            { 78, (int)CcbParameterResponseIndex.AIM_MAX_GAS_SPAN_CONC, 4 }, { 79, (int)CcbParameterResponseIndex.AIM_MIN_GAS_SPAN_CONC, 4 },
+            { 80, (int)CcbParameterResponseIndex.AIM_DEFAULT_GAS_SPAN_CONC, 4 },
+            { 158, (int)CcbParameterResponseIndex.AIM_PEAK_HOLD_ENABLE, 1 }, { 159, (int)CcbParameterResponseIndex.AIM_PEAK_HOLD_LEVEL, 4 },
+            { 160, (int)CcbParameterResponseIndex.AIMM_INH_SIGNAL_ENABLE, 1 }, { 161, (int)CcbParameterResponseIndex.AIMM_INH_SIGNAL_LEVEL_MAX, 4 },
+            { 162, (int)CcbParameterResponseIndex.AIMM_INH_SIGNAL_LEVEL_MIN, 4 }
+        };
+
+        /// <summary>
+        /// Channel parameters of a ROM in a 0x1001 reply, as AIM_READ_ITEMS: on a ROM the reader takes 108 as the normal
+        /// state, 107 the latch, 106 the delay, 163 the hold time, 152 the alarm update, 19-23 the vote count, cause and
+        /// effect type, vote count type, auxiliary output and action on a new event, and 165, 154, 164, 153, 193, 55 the
+        /// cause and effect inputs of alarms 1-3, fault, inhibit and warning (two 32-bit channel masks each).
+        /// </summary>
+        private static readonly int[,] ROM_READ_ITEMS =
+        {
+            { 108, (int)CcbParameterResponseIndex.ROM_NORMAL_STATE, 1 }, { 107, (int)CcbParameterResponseIndex.ROM_LATCH, 1 },
+            { 106, (int)CcbParameterResponseIndex.ROM_DELAY_TIME, 2 }, { 163, (int)CcbParameterResponseIndex.ROM_HOLD_TIME, 2 },
+            { 152, (int)CcbParameterResponseIndex.ROM_ALARM_UPDATE, 1 }, { 19, (int)CcbParameterResponseIndex.ROM_CNE_VOTE_COUNT, 1 },
+            { 20, (int)CcbParameterResponseIndex.ROM_CNE_TYPE_SELECTION, 1 }, { 21, (int)CcbParameterResponseIndex.ROM_CNE_VOTE_COUNT_TYPE_SELECTION, 1 },
+            { 22, (int)CcbParameterResponseIndex.ROM_AUXILIARY_OUTPUT, 1 }, { 23, (int)CcbParameterResponseIndex.ROM_ACTION_ON_NEW_EVENT, 1 },
+            { 165, (int)CcbParameterResponseIndex.ROM_CNE_A1_INPUT, 8 }, { 154, (int)CcbParameterResponseIndex.ROM_CNE_A2_INPUT, 8 },
+            { 164, (int)CcbParameterResponseIndex.ROM_CNE_A3_INPUT, 8 }, { 153, (int)CcbParameterResponseIndex.ROM_CNE_FLT_INPUT, 8 },
+            { 193, (int)CcbParameterResponseIndex.ROM_CNE_INH_INPUT, 8 }, { 55, (int)CcbParameterResponseIndex.ROM_CNE_WRN_INPUT, 8 }
+        };
+
+        private static void AddReadItems(List<byte> lstItems, ref int intCount, SortedDictionary<int, object> dictStore, int[,] arrItems)
+        {
+            for (int i = 0; i < arrItems.GetLength(0); i++)
+                AddReadItem(lstItems, ref intCount, (byte)arrItems[i, 0], dictStore, arrItems[i, 1], arrItems[i, 2]);
         }
 
         private static void FinishParameterRead(byte bytObjectType, int intCount, List<byte> lstItems, List<byte> lstReply)
@@ -962,8 +1058,13 @@ namespace ControllerStandIn
         private static void AddReadItem(List<byte> lstItems, ref int intCount, byte bytReadId, SortedDictionary<int, object> dictStore, int intStoredId, int intSize)
         {
             object objValue;
-            if (dictStore.TryGetValue(intStoredId, out objValue))
-                AddReadItem(lstItems, ref intCount, bytReadId, DeviceBytes(objValue), intSize);
+            if (!dictStore.TryGetValue(intStoredId, out objValue))
+                return;
+            byte[] arrValue = DeviceBytes(objValue);
+            // A number shorter than its field is widened with zeros; only text is padded with spaces.
+            if (arrValue != null && !(objValue is string) && arrValue.Length < intSize)
+                Array.Resize(ref arrValue, intSize);
+            AddReadItem(lstItems, ref intCount, bytReadId, arrValue, intSize);
         }
 
         /// <summary>[ID][value cut or padded to the size: text with spaces, a one-byte value with a zero].</summary>
@@ -997,6 +1098,14 @@ namespace ControllerStandIn
             IList<byte> lstBytes = objValue as IList<byte>;
             if (lstBytes != null)
                 return new List<byte>(lstBytes).ToArray();
+            uint[] arrMasks = objValue as uint[];
+            if (arrMasks != null)
+            {
+                List<byte> lstMasks = new List<byte>();
+                foreach (uint uintMask in arrMasks)
+                    lstMasks.AddRange(BitConverter.GetBytes(uintMask));
+                return lstMasks.ToArray();
+            }
             ShiftTime objShift = objValue as ShiftTime;
             if (objShift != null)
                 return new byte[] { (byte)objShift.Hour, (byte)objShift.Minute };

@@ -124,21 +124,25 @@ namespace Link.Cob.LinkInterfaces
     }
 
     /// <summary>Parameter value codes read back from the controller. 0 = off/false/disabled/non-latching,
-    /// 1 = on/true/enabled/latching; three-way choices count 0, 1, 2; DEFAULT (-1) = no value.</summary>
+    /// 1 = on/true/enabled/latching; three-way choices count 0, 1, 2; DEFAULT (-1) = no value. The raw read
+    /// (FetchParameterValues) gives a set enable bit as CHANNEL_ENABLE_OFF and the views take that as enabled (GE_1_ON,
+    /// ENABLE): so CHANNEL_ENABLE_OFF is 1 and CHANNEL_ENABLE_ON 0. A set trigger bit (falling, as the wizard writes
+    /// it) reads as ALARM_TRIGGER_UP, which the view shows as falling (GE_1_LOW): so GE_1_LOW is 1. A set cause and
+    /// effect type (master) reads as CHANNEL_TYPE_1, which the view shows as master (Pulse): so CHANNEL_TYPE_1 is 1.</summary>
     public enum BooleanResponseCodes
     {
         DEFAULT = -1, Dummy = -1,
         ACKButtonNotRequired = 0, ALARM_DISABLE = 0, ALARM_LATCH_OFF = 0, ALARM_TRIGGER_DOWN = 0,
         AOMClippingDisabled = 0, AOMClippingOFF = 0, AOMFaultDisable = 0, AOMInhibitDisable = 0,
         AT_LEAST_ONE_IN_ALARM_DISABLE = 0, AUX_OUTPUT_ERROR_DISABLE = 0, AlarmUpdatedByCne_False = 0,
-        AuxiliaryOutputFalse = 0, BOOLEAN_DISABLED = 0, CHANNEL_ENABLE_OFF = 0, CHANNEL_TYPE_1 = 0, CNE_NORMAL = 0,
+        AuxiliaryOutputFalse = 0, BOOLEAN_DISABLED = 0, CHANNEL_ENABLE_ON = 0, CHANNEL_TYPE_2 = 0, CNE_NORMAL = 0,
         CUST_FLT_DISPLAY_LATCH_DISABLE = 0, CUST_FLT_ISOLATE_DISABLE = 0, DEENERGIZE = 0, DE_ENERGIZED = 0,
         DIM_DO_NOT_ENTER_LATCH_STATE = 0, DIM_INPUT_NOT_LATCH = 0, DIM_INPUT_UNSUPERVISED = 0, DIM_LATCH_DISABLE = 0,
         DIM_STATE_NOT_ACTIVE = 0, DISABLED = 0, DimHeartbeat = 0, DimNoTerminalSelected = 0, DimNonLatch = 0,
         Disable = 0, Disable_FaultOnInhibit = 0, Disable_GasORCLatch = 0, Disable_GasURCLatch = 0,
         Disable_PowerOnInhibit = 0, Disable_SignalORCLatch = 0, Disable_SignalURCLatch = 0, DisregardNewEvent = 0,
         FALSE = 0, FALSE_CODE = 0, FALSE_VALUE = 0, FLAG_LVL = 0, FLT_CUST_TYPE_STD = 0, FallingSelection = 0,
-        False = 0, FalseSelection = 0, Fault = 0, GE_1_LOW = 0, INVALID_RESPONSE = 0,
+        False = 0, FalseSelection = 0, Fault = 0, INVALID_RESPONSE = 0,
         MinorVotingCountTypeSelected = 0, MinorVotingSelected = 0, NO = 0, NON_LATCH = 0, NON_LATCHING = 0,
         NonLatching = 0, NonLatchingSelection = 0, Non_Latching = 0, ON_STEADY = 0, OperationMode4To20Ma = 0,
         PEAK_MODE_DIS = 0, PSU_STATE_DRY_CONTACT_NO = 0, PSU_STATE_OFF = 0, PsuHeartbeat = 0, PsuNonLatch = 0,
@@ -148,13 +152,13 @@ namespace Link.Cob.LinkInterfaces
         ACKButtonPasswordProtected = 1, ALARM_ENABLE = 1, ALARM_LATCH_ON = 1, ALARM_TRIGGER_UP = 1,
         AOMClippingEnabled = 1, AOMClippingON = 1, AOMFaultEnable = 1, AOMInhibitEnable = 1, AOM_0TO20 = 1,
         AT_LEAST_ONE_IN_ALARM_ENABLE = 1, AUX_OUTPUT_ERROR_ENABLE = 1, AlarmUpdatedByCne_True = 1,
-        AuxiliaryOutputTrue = 1, BOOLEAN_ENABLED = 1, BOOLEAN_TRUE = 1, CHANNEL_ENABLE_ON = 1, CHANNEL_TYPE_2 = 1,
+        AuxiliaryOutputTrue = 1, BOOLEAN_ENABLED = 1, BOOLEAN_TRUE = 1, CHANNEL_ENABLE_OFF = 1, CHANNEL_TYPE_1 = 1,
         CNE_MASTER = 1, CUST_FLT_DISPLAY_LATCH_ENABLE = 1, CUST_FLT_ISOLATE_ENABLE = 1, ContinueTiming = 1,
         DIM_ENTER_LATCH_STATE = 1, DIM_INPUT_LATCH_HI = 1, DIM_INPUT_SUPERVISED_OC = 1, DIM_LATCH_ENABLE = 1,
         DIM_STATE_ACTIVE = 1, DimLatch = 1, DimNormallyClosed = 1, DimTerminal1Selected = 1, ENABLE = 1, ENABLED = 1,
         ENERGIZE = 1, ENERGIZED = 1, Enable = 1, Enable_FaultOnInhibit = 1, Enable_GasORCLatch = 1,
         Enable_GasURCLatch = 1, Enable_PowerOnInhibit = 1, Enable_SignalORCLatch = 1, Enable_SignalURCLatch = 1,
-        Energized = 1, FLT_CUST_TYPE_MINWIDE = 1, GE_1_LATCH = 1, GE_1_ON = 1, HL_RESP_TYPE_MASTER_SELECTED = 1,
+        Energized = 1, FLT_CUST_TYPE_MINWIDE = 1, GE_1_LATCH = 1, GE_1_LOW = 1, GE_1_ON = 1, HL_RESP_TYPE_MASTER_SELECTED = 1,
         INHIB_LVL = 1, LATCH = 1, LATCHED = 1, LATCHING = 1, Latching = 1, LatchingSelection = 1, MASTER = 1,
         MajorVotingCountTypeSelected = 1, MajorVotingSelected = 1, NC = 1, NORMALLY_CLOSED = 1, NormallyClosed = 1,
         OK = 1, OperationMode0To20Ma = 1, PASS = 1, PEAK_MODE_ET = 1, PSU_STATE_DRY_CONTACT_NC = 1, PSU_STATE_ON = 1,
@@ -291,10 +295,11 @@ namespace Link.Cob.LinkInterfaces
         RemoteInhibitSelection, RemoteResetEnable, RemoteResetSelection
     }
 
+    /// <summary>AOM channel parameter IDs 10-16, as the program reads them back (AOMHWParams, SummaryChannelDataView.GetAOMParameters).</summary>
     public enum AOMParams
     {
-        AOMChannelSelected = 140, AOMClipping, AOMFaultEnable, AOMFaultLevel, AOMInhibitEnable, AOMInhibitLevel,
-        AOMOperatingMode
+        AOMChannelSelected = 10, AOMOperatingMode, AOMClipping, AOMFaultEnable, AOMFaultLevel, AOMInhibitEnable,
+        AOMInhibitLevel
     }
 
     public enum LocalPSUConfigParams

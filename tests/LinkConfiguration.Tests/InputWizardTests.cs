@@ -216,6 +216,8 @@ namespace LinkConfiguration.Tests
                 InputWizard.Field<NumericUpDown>(objSession, "numupInhDelay").Value = 20;
 
                 InputWizard.Next<CalibrationScreen>(objSession);
+                // The catalogue's gas limits lie within its signal limits: no range warning.
+                Assert.False(InputWizard.Said(objSession, "outside the sensor range."));
                 Assert.Equal("5", InputWizard.Field<TextBox>(objSession, "txtDefSpanGasConc").Text);
                 InputWizard.Field<CheckBox>(objSession, "chkReminder").Checked = true;
                 InputWizard.Field<NumericUpDown>(objSession, "numupInterval").Value = 12;
@@ -274,7 +276,7 @@ namespace LinkConfiguration.Tests
                 InputWizard.ToThresholdAlarms(objSession, "M01C3");
                 InputWizard.Next<TWAAlarms>(objSession);
                 InputWizard.Next<SignalRangeLimitsandInhibitSettings>(objSession);
-                // 12 ppm is beyond what the 21 mA signal limit stands for on a 0-10 ppm, 4-20 mA sensor.
+                // 12 ppm is beyond what the 22 mA signal limit stands for on a 0-10 ppm, 4-20 mA sensor.
                 InputWizard.Field<NumericUpDown>(objSession, "numupGasOverRange").Value = 12;
                 objSession.Answer = DialogResult.No;
                 InputWizard.Press(objSession, "btnNext");
@@ -531,6 +533,7 @@ namespace LinkConfiguration.Tests
                 InputWizard.Next<TWAAlarms>(objSession);
                 InputWizard.Next<SignalRangeLimitsandInhibitSettings>(objSession);
                 InputWizard.Next<CalibrationScreen>(objSession);
+                Assert.False(InputWizard.Said(objSession, "outside the sensor range."));
                 InputWizard.Next<SummaryChannelDataView>(objSession);
                 InputWizard.Finish(objSession);
 

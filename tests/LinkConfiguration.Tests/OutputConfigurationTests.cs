@@ -105,6 +105,34 @@ namespace LinkConfiguration.Tests
         }
 
         [Fact]
+        public void AnalogueOutputFollowingAnInputIsStoredAndReadBackOnEdit()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                ConfigureDigitalInput(objSession);
+                ConfigureChannel(objSession, "M04C1", w =>
+                {
+                    if (w is AOMHWParams)
+                    {
+                        ComboBox comboInput = SystemSetupSteps.Field<ComboBox>(objSession, "comboInput");
+                        Assert.Equal(new object[] { "M05C2 - i05 - Channel i05 - Channel i05" }, comboInput.Items.Cast<object>());
+                        comboInput.SelectedIndex = 0;
+                        SystemSetupSteps.Field<RadioButton>(objSession, "rad0to20mA").Checked = true;
+                        SystemSetupSteps.Field<CheckBox>(objSession, "chkClipped").Checked = true;
+                    }
+                    return true;
+                });
+                objSession.WaitForMessage("The channel\n'M04C1 - o006 - Channel o006 - Channel o006'\nhas been configured successfully.");
+
+                string[] arrRead = EditChannel(objSession, "M04C1");
+                Assert.Contains("AOM Input Selected: 0", arrRead);
+                Assert.Contains("AOM Output Mode: 0 - 20 mA", arrRead);
+                Assert.Contains("AOM Clipping: Enable", arrRead);
+            }
+        }
+
+        [Fact]
         public void CauseAndEffectWithoutAnInputAsksBeforeGoingOn()
         {
             using (TestSession objSession = new TestSession())

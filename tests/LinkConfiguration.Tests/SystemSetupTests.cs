@@ -190,6 +190,27 @@ namespace LinkConfiguration.Tests
         }
 
         [Fact]
+        public void ViewChannelConfigurationShowsTheSettingsTheControllerKeeps()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                InputWizard.Open(objSession);
+                InputWizard.ToThresholdAlarms(objSession, "M01C3");
+                InputWizard.Field<NumericUpDown>(objSession, "numupA1Level").Value = 3;
+                InputWizard.Finish(objSession);
+                // The view reads the channel from the controller (the EXPORT_TO_XML request).
+                InputWizard.Choose(objSession, "M01C3", "viewToolStripMenuItem");
+                string[] arrRows = SystemSetupSteps.Field<ListView>(objSession, "lvwParametersView").Items.Cast<ListViewItem>()
+                    .Where(i => i.SubItems.Count > 1).Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+                Assert.Contains("Channel ID: i05", arrRows);
+                Assert.Contains("Gas Name: Cl2", arrRows);
+                Assert.Contains("Alarm 1 Level: 3 ppm", arrRows);
+                Assert.Contains("Alarm 1 Enable: Enable", arrRows);
+                Assert.Contains("Alarm 1 Trigger: Rising", arrRows);
+            }
+        }
+
+        [Fact]
         public void NormalStateIsReportedForTheModule()
         {
             using (TestSession objSession = new TestSession())
@@ -214,6 +235,22 @@ namespace LinkConfiguration.Tests
                 objSession.WaitForMessage("Module M04 The module has been removed successfully.");
                 SystemSetupSteps.Press(objSession, "btnEdit");
                 objSession.WaitFor(() => SystemSetupSteps.Nodes(objSession).Contains("M-- - AOM - 0240-1700-1420"), "M04 uncommissioned in the tree");
+            }
+        }
+
+        [Fact]
+        public void RemoveIsRefusedWhileAChannelOfTheModuleIsNamed()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                InputWizard.Open(objSession);
+                InputWizard.ToThresholdAlarms(objSession, "M01C3");
+                InputWizard.Finish(objSession);
+                SystemSetupSteps.Select(objSession, "M01");
+                SystemSetupSteps.Choose(objSession, "removeToolStripMenuItem");
+                objSession.WaitForMessage("The module cannot be removed while it has configured channels. Please decommission its channels first.");
+                Assert.Null(SystemSetupSteps.Wizard(objSession));
+                Assert.Contains("M01 - AIM mA - 0128-1700-1120", SystemSetupSteps.Nodes(objSession));
             }
         }
 

@@ -69,6 +69,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         
         private void PopulateInputChannels()
         {
+            // The enabled input channels as the controller last listed them; the input is sent as
+            // the index into this list.
+            comboInput.Items.Clear();
+            foreach (Channel objChannel in Factory.Channels.InputChannels.Values)
+            {
+                comboInput.Items.Add(objChannel.strChannel);
+            }
         }
 
         #endregion
@@ -329,6 +336,12 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 LogUtility.LogError(e);
             }
             
+
+            // The input list is filled once the enabled channels have been read for this screen.
+            if (0 == comboInput.Items.Count)
+            {
+                PopulateInputChannels();
+            }
 
             // The whole response queue is drained, and IDs this screen does not own are discarded
             // by the default case.

@@ -1299,8 +1299,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         private void getScreenAfterHWParamsBasedOnModuleType(ref UserControl udtActiveCtrl)
         {
 
-            // After HW parameters, IIM goes to cause-and-effect type selection and AIM to
-            // threshold alarms. Every other type ends the wizard.
+            // After HW parameters, IIM goes to cause-and-effect type selection, AIM to
+            // threshold alarms and AOM to the summary. Every other type ends the wizard.
             switch (objCurModuleType)
             {
                 case ModuleType.IIM:
@@ -1319,6 +1319,12 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
                     if (eventSetLabel != null)
                         eventSetLabel(Factory.GlobalString.GetI18NString("STR_THRESHOLD_ALARM"));
+                    break;
+
+                case ModuleType.AOM:
+                    // The AOM screen queues its values; the summary sends Factory.ParamIdValueList.
+                    Factory.ParamIdValueList.AddRange(Factory.queueRequest);
+                    udtActiveCtrl = DisplaySummaryDataViewScreen(udtActiveCtrl);
                     break;
                 
                 default:

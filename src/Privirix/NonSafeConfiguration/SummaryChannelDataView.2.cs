@@ -282,6 +282,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     case PARAMETER_ID.AOM_CLIPPING:
                         {
                             var listViewItem = new ListViewItem(Factory.GlobalString.GetI18NString("STR_AOM_CLIPPING"), lvwSummaryParametersView.Groups["STR_AOM_SETTINGS"]);
+                            this.AddListViewItemToListViewControl(listViewItem);
                             ParameterValueSet updParam = Factory.ResponseCodeParser(objParam, BooleanResponseCodes.AOMClippingEnabled, BooleanResponseCodes.AOMClippingDisabled);
                             if ((BooleanResponseCodes)updParam.objValue == BooleanResponseCodes.AOMClippingEnabled)
                             {
@@ -298,6 +299,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     case PARAMETER_ID.AOM_FLT_ENABLE:
                         {
                             var listViewItem = new ListViewItem(Factory.GlobalString.GetI18NString("STR_AOM_FLT_ENABLE"), lvwSummaryParametersView.Groups["STR_AOM_SETTINGS"]);
+                            this.AddListViewItemToListViewControl(listViewItem);
                             ParameterValueSet updParam = Factory.ResponseCodeParser(objParam, BooleanResponseCodes.AOMClippingEnabled, BooleanResponseCodes.AOMClippingDisabled);
                             if ((BooleanResponseCodes)updParam.objValue == BooleanResponseCodes.AOMClippingEnabled)
                             {
@@ -318,6 +320,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             // converted skips the inner handler, reaches the outer catch, and adds
                             // no row.
                             decimal dObjValue = (decimal)Convert.ToDecimal(objParam.objValue);
+                            this.AddListViewItemToListViewControl(listViewItem);
                             try
                             {
                                 UpdateToListViewBasedOnIndex(objParam, listViewItem, intColumnIndex, NumberFormatting.GetFormattedNumberString(dObjValue, 1), string.Empty);
@@ -334,6 +337,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     case PARAMETER_ID.AOM_INH_ENABLE:
                         {
                             var listViewItem = new ListViewItem(Factory.GlobalString.GetI18NString("STR_AOM_INH_ENABLE"), lvwSummaryParametersView.Groups["STR_AOM_SETTINGS"]);
+                            this.AddListViewItemToListViewControl(listViewItem);
                             ParameterValueSet updParam = Factory.ResponseCodeParser(objParam, BooleanResponseCodes.AOMClippingEnabled, BooleanResponseCodes.AOMClippingDisabled);
                             if ((BooleanResponseCodes)updParam.objValue == BooleanResponseCodes.AOMClippingEnabled)
                             {
@@ -353,6 +357,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
                             // Here only the exception itself is logged, not its InnerException.
                             decimal dObjValue = (decimal)Convert.ToDecimal(objParam.objValue);
+                            this.AddListViewItemToListViewControl(listViewItem);
                             try
                             {
                                 UpdateToListViewBasedOnIndex(objParam, listViewItem, intColumnIndex, NumberFormatting.GetFormattedNumberString(dObjValue, 1), string.Empty);

@@ -664,7 +664,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             {
                 if (SCREENS.CNE_INPUT == m_objParent.eCurScreen ||
                     SCREENS.INTERACTION_SELECTION == m_objParent.eCurScreen ||
-                    SCREENS.DIM_INPUT_PARAMS == m_objParent.eCurScreen)
+                    SCREENS.DIM_INPUT_PARAMS == m_objParent.eCurScreen ||
+                    splitWizardPanel.Panel1.Controls[0] is AOMHWParams)
                 {
                     try
                     {

@@ -410,7 +410,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     }
                 }
             }
-            else if (SCREENS.INTERACTION_SELECTION == m_objParent.eCurScreen || SCREENS.CNE_INPUT == m_objParent.eCurScreen)
+            else if (SCREENS.INTERACTION_SELECTION == m_objParent.eCurScreen || SCREENS.CNE_INPUT == m_objParent.eCurScreen
+                || udtCurChildScreen is AOMHWParams)
             {
                 Factory.ApplicationType = APP_TYPE.ANSC;
                 SendCommand(LinkCommandType.READ_PARAMS_BITS);                
