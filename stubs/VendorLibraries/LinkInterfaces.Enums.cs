@@ -107,18 +107,18 @@ namespace Link.Cob.LinkInterfaces
     {
         // ToString() of a value with several names gives the name declared at the place the runtime's lookup
         // lands on; ROM, DIM, AOM and DOM stand there, as the screens show them (Diagnostics, Replace Module).
-        ANSC_CTRMRK = 20480, All, BIOMETRIC, CNE_MASTER, EDGE, INFLIGHT, IP_COMM, ME, PDP, RS485_COMM, SWIPE_SINGLE_DOOR_1CH,
+        ANSC_CTRMRK = 20480, All, BIOMETRIC, CNE_MASTER, EDGE, INFLIGHT, IP_COMM, ME, RS485_COMM, SWIPE_SINGLE_DOOR_1CH,
         SWIPE_SINGLE_DOOR_2CH, None = 0, ChannelAIM = 1, IO_6_CHANNEL_MODULE = DIM, AIM_MA = 10241, AIM_MV = 10242, MV200R = ROM,
-        AINSTG = AOM, DOUT = DOM, PSU = 16640,
+        AOM = 16386, DOM = 16387, PSU = 16640,
         AIMMA = AIM_MA, AIMM_A = AIM_MA, INPUTAIM = AIM_MA, AIMA = AIM_MA, AIMT = AIM_MA, AIMM_GAS = AIM_MA,
-        AIM = AIM_MA, ANSC = AIM_MA, ELECTROCHEM_420mA_INDEX = AIM_MA,
+        AIM = AIM_MA, ANSC = AIM_MA, ELECTROCHEM_420mA_INDEX = AIM_MA, PDP = AIM_MA,
         AIMMV = AIM_MV, AIMM_V = AIM_MV, INPUTAIMMV = AIM_MV, AIMV = AIM_MV, AIMM_VOC = AIM_MV, AIM_DUAL = AIM_MV,
         AI_mV = AIM_MV, BCU_2_BRIDGE = AIM_MV, BRIDGE_INDEX = AIM_MV,
         DIM_16DI = DIM, INPUTDIM = DIM, DIN = DIM,
-        IO_32_CHANNEL_MODULE = AIM_MA, IO_8_CHANNEL_MODULE = AIM_MV, DIM = 8200, IO_OUTPUT_MODULE = ROM,
-        clsROM = ROM, RIN = ROM, CNEX = ROM, IIM = ROM, ROM = 16385, MV200 = AOM,
-        AOM = 16386, AOMV = AOM,
-        DOM = 16387,
+        IO_32_CHANNEL_MODULE = AIM_MA, IO_8_CHANNEL_MODULE = AIM_MV, DIM = 8200, ROM = 16385,
+        clsROM = ROM, RIN = ROM, CNEX = ROM, IIM = ROM, IO_OUTPUT_MODULE = ROM, MV200 = AOM,
+        AINSTG = AOM, AOMV = AOM,
+        DOUT = DOM,
         clsPSU = PSU,
         MODULE_TYPE_NONE = None, NONE0 = None, NO_MODULE = None, NotKnown = None
     }

@@ -213,6 +213,8 @@ namespace LinkConfiguration.Tests
 
                 InputWizard.Next<SignalRangeLimitsandInhibitSettings>(objSession);
                 Assert.Equal(11m, InputWizard.Field<NumericUpDown>(objSession, "numupGasOverRange").Value);
+                // An mA channel's signal limits are in mA: the under-range limit goes down to 0.7 mA.
+                Assert.Equal(0.7m, InputWizard.Field<NumericUpDown>(objSession, "numupSignalURLimit").Minimum);
                 InputWizard.Field<NumericUpDown>(objSession, "numupInhDelay").Value = 20;
 
                 InputWizard.Next<CalibrationScreen>(objSession);
