@@ -129,6 +129,15 @@ namespace LinkConfiguration.Tests
                 Assert.Contains("AOM Input Selected: 0", arrRead);
                 Assert.Contains("AOM Output Mode: 0 - 20 mA", arrRead);
                 Assert.Contains("AOM Clipping: Enable", arrRead);
+
+                // Edit from the summary opens the AOM screen; the change is stored.
+                SystemSetupSteps.Field<ListView>(objSession, "lvwSummaryParametersView").Items.Cast<ListViewItem>().First(i => i.Text == "AOM Clipping").Selected = true;
+                SystemSetupSteps.Press(objSession, "btnEdit");
+                Assert.IsType<AOMHWParams>(SystemSetupSteps.Wizard(objSession));
+                SystemSetupSteps.Field<ComboBox>(objSession, "comboInput").SelectedIndex = 0;
+                SystemSetupSteps.Field<CheckBox>(objSession, "chkClipped").Checked = false;
+                InputWizard.Finish(objSession);
+                Assert.Contains("AOM Clipping: Disable", EditChannel(objSession, "M04C1"));
             }
         }
 

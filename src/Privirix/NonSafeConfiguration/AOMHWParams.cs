@@ -543,62 +543,62 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         }
        
         /// <summary>
-        /// Queues every parameter regardless of the modified list. The input selection is sent as a
-        /// float of the index.
+        /// Adds every parameter to the wizard's list regardless of the modified list. The input
+        /// selection is sent as a float of the index.
         /// </summary>
         public bool SendAllParameters()
         {
             bool retVal = true;
             try
             {
-                Factory.queueRequest.
-                    Enqueue(new ParameterValueSet
+                Factory.ParamIdValueList.
+                    Add(new ParameterValueSet
                     {
                         eParam = PARAMETER_ID.AOM_OP_MODE,
                         objValue = rad0to20mA.Checked,
                         blnFlag = true
                     });
-                Factory.queueRequest.
-                    Enqueue(new ParameterValueSet
+                Factory.ParamIdValueList.
+                    Add(new ParameterValueSet
                     {
                         eParam = PARAMETER_ID.AOM_CLIPPING,
                         objValue = chkClipped.Checked,
                         blnFlag = true
                     });
-                Factory.queueRequest.
-                    Enqueue(new ParameterValueSet
+                Factory.ParamIdValueList.
+                    Add(new ParameterValueSet
                     {
                         eParam = PARAMETER_ID.AOM_FLT_ENABLE,
                         objValue = chkFaultoOp.Checked,
                         blnFlag = true
                     });
-                Factory.queueRequest.
-                    Enqueue(new ParameterValueSet
+                Factory.ParamIdValueList.
+                    Add(new ParameterValueSet
                     {
                         eParam = PARAMETER_ID.AOM_FLT_LEVEL,
                         objValue = Decimal.ToSingle(numupFltLevel.Value),
                         blnFlag = true
                     });
-                Factory.queueRequest.
-                    Enqueue(new ParameterValueSet
+                Factory.ParamIdValueList.
+                    Add(new ParameterValueSet
                     {
                         eParam = PARAMETER_ID.AOM_INH_ENABLE,
                         objValue = chkInhibit.Checked,
                         blnFlag = true
                     });
-                Factory.queueRequest.
-                    Enqueue(new ParameterValueSet
+                Factory.ParamIdValueList.
+                    Add(new ParameterValueSet
                     {
                         eParam = PARAMETER_ID.AOM_INH_LEVEL,
                         objValue = Decimal.ToSingle(numupInhOutputLvl.Value),
                         blnFlag = true
                     });
-                // With no input selected the other six parameters are already queued, but the
+                // With no input selected the other six parameters are already added, but the
                 // method returns false.
                 if (-1 != comboInput.SelectedIndex)
                 {
-                    Factory.queueRequest.
-                        Enqueue(new ParameterValueSet
+                    Factory.ParamIdValueList.
+                        Add(new ParameterValueSet
                         {
                             eParam = PARAMETER_ID.AOM_INPUT_SELECTED,
                             objValue = Decimal.ToSingle(comboInput.SelectedIndex),

@@ -1071,6 +1071,14 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     break;
 
                 case SCREENS.HW_PARAMS:
+                    if (ModuleType.AOM == objCurModuleType)
+                    {
+                        ucConfig = new AOMHWParams();
+                        eCurScreen = SCREENS.HW_PARAMS;
+                        if (eventSetLabel != null)
+                            eventSetLabel(Factory.GlobalString.GetI18NString("STR_AOM_SETTINGS"));
+                        break;
+                    }
                     ucConfig = new ROMHWScreen();
 
                     eCurScreen = SCREENS.HW_PARAMS;
@@ -1322,8 +1330,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     break;
 
                 case ModuleType.AOM:
-                    // The AOM screen queues its values; the summary sends Factory.ParamIdValueList.
-                    Factory.ParamIdValueList.AddRange(Factory.queueRequest);
                     udtActiveCtrl = DisplaySummaryDataViewScreen(udtActiveCtrl);
                     break;
                 

@@ -137,8 +137,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             this.AddDimItems();
                             break;
                         case ModuleType.AOM:
-                            // For AOM this method adds only the group, with no Tag and no rows.
-                            lvwSummaryParametersView.Groups.Add("STR_AOM_SETTINGS", Factory.GlobalString.GetI18NString("STR_AOM_SETTINGS"));
+                            // For AOM this method adds only the group, tagged with its screen, and no rows.
+                            lvwSummaryParametersView.Groups.Add("STR_AOM_SETTINGS", Factory.GlobalString.GetI18NString("STR_AOM_SETTINGS")).Tag = SCREENS.HW_PARAMS;
                             break;
                         case ModuleType.clsROM:
                             ListViewGroup groupRomSettings = new ListViewGroup();
