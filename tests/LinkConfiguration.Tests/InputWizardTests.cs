@@ -128,6 +128,15 @@ namespace LinkConfiguration.Tests
             Next<ThresholdAlarmScreen>(objSession);
         }
 
+        /// <summary>ToThresholdAlarms, then Next through TWA and signal range to the calibration screen.</summary>
+        public static void ToCalibration(TestSession objSession, string strKey)
+        {
+            ToThresholdAlarms(objSession, strKey);
+            Next<TWAAlarms>(objSession);
+            Next<SignalRangeLimitsandInhibitSettings>(objSession);
+            Next<CalibrationScreen>(objSession);
+        }
+
         /// <summary>Next until the summary, then Send and Accept; waits for the success message and the tree.</summary>
         public static void Finish(TestSession objSession)
         {
@@ -293,10 +302,7 @@ namespace LinkConfiguration.Tests
             using (TestSession objSession = new TestSession())
             {
                 InputWizard.Open(objSession);
-                InputWizard.ToThresholdAlarms(objSession, "M01C3");
-                InputWizard.Next<TWAAlarms>(objSession);
-                InputWizard.Next<SignalRangeLimitsandInhibitSettings>(objSession);
-                InputWizard.Next<CalibrationScreen>(objSession);
+                InputWizard.ToCalibration(objSession, "M01C3");
 
                 TextBox txtMaxSpanGas = InputWizard.Field<TextBox>(objSession, "txtMaxSpanGasConc");
                 txtMaxSpanGas.Focus();
@@ -319,10 +325,7 @@ namespace LinkConfiguration.Tests
             using (TestSession objSession = new TestSession())
             {
                 InputWizard.Open(objSession);
-                InputWizard.ToThresholdAlarms(objSession, "M01C3");
-                InputWizard.Next<TWAAlarms>(objSession);
-                InputWizard.Next<SignalRangeLimitsandInhibitSettings>(objSession);
-                InputWizard.Next<CalibrationScreen>(objSession);
+                InputWizard.ToCalibration(objSession, "M01C3");
                 InputWizard.Next<AIMmAParams>(objSession);
                 InputWizard.Field<NumericUpDown>(objSession, "numupInhLevelMin").Value = 2.5m;
                 InputWizard.Field<NumericUpDown>(objSession, "numupInhLevelMax").Value = 2.5m;
@@ -338,10 +341,7 @@ namespace LinkConfiguration.Tests
             using (TestSession objSession = new TestSession())
             {
                 InputWizard.Open(objSession);
-                InputWizard.ToThresholdAlarms(objSession, "M01C3");
-                InputWizard.Next<TWAAlarms>(objSession);
-                InputWizard.Next<SignalRangeLimitsandInhibitSettings>(objSession);
-                InputWizard.Next<CalibrationScreen>(objSession);
+                InputWizard.ToCalibration(objSession, "M01C3");
                 InputWizard.Next<AIMmAParams>(objSession);
                 InputWizard.Next<AIMmACustomFaults>(objSession);
                 InputWizard.Field<CheckBox>(objSession, "chkFlt1Enable").Checked = true;

@@ -337,11 +337,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             }
             
 
-            // The input list is filled once the enabled channels have been read for this screen.
-            if (0 == comboInput.Items.Count)
-            {
-                PopulateInputChannels();
-            }
+            // The input list is filled again from the enabled channels just read for this screen.
+            PopulateInputChannels();
 
             // The whole response queue is drained, and IDs this screen does not own are discarded
             // by the default case.
