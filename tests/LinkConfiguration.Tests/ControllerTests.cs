@@ -171,14 +171,40 @@ namespace LinkConfiguration.Tests
         }
 
         [Fact]
-        public void LogoutClosesTheSessionAndReturnsToApplicationSettings()
+        public void LogoutClosesTheSessionAndOffersLoginOnlyAfterANewConnection()
         {
             using (TestSession objSession = new TestSession())
             {
                 Assert.True(objSession.Controller.State.SessionOpen);
-                objSession.Click(objSession.Screen, "btnLogout");
-                objSession.WaitFor(() => objSession.Screen is ApplicationSettingsMgr && !objSession.Controller.State.SessionOpen, "the logout");
-                objSession.WaitFor(() => !Factory.SessionExists && !Factory.ConnectionExists, "the closed connection");
+                objSession.LogOut();
+                Assert.False(objSession.Controller.State.SessionOpen);
+                // The rebuilt screen shows the closed link: no login until a new connection.
+                Assert.False(TestSession.Find<Control>(objSession.Screen, "grpLoginWindow").Visible);
+                Assert.Equal(Text("STR_CONNECT"), TestSession.Find<Button>(objSession.Screen, "btnConnect").Text);
+
+                objSession.Connect();
+                objSession.LogIn(ControllerState.ADMIN_NAME, ControllerState.ADMIN_PASSWORD);
+                objSession.Accept();
+            }
+        }
+
+        [Fact]
+        public void AfterALostLinkChoosingUsbAsksNothingAndOffersNoLogin()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                objSession.Controller.Stop();
+                objSession.WaitFor(() => objSession.Screen is ApplicationSettingsMgr && !Factory.ConnectionExists, "the lost link");
+                objSession.Pump();
+                int intMessages = objSession.Messages.Count;
+                RadioButton radUSB = TestSession.Find<RadioButton>(objSession.Screen, "radUSB");
+                Assert.True(radUSB.Visible && radUSB.Enabled);
+                objSession.Answer = DialogResult.Yes;
+                radUSB.PerformClick();
+                objSession.Pump();
+                Assert.Equal(intMessages, objSession.Messages.Count);
+                Assert.False(TestSession.Find<Control>(objSession.Screen, "grpLoginWindow").Visible);
+                Assert.False(TestSession.Find<Button>(objSession.Screen, "btnNwSettingsOK").Enabled);
             }
         }
     }

@@ -647,7 +647,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             UICustomizationandStyling.setControlState(btnLogin, Factory.ConnectionExists);
 
             UICustomizationandStyling.setControlVisibility(grpLoginWindow, Factory.ConnectionExists);
-            pboxConnStatus.Tag = true;
+            UICustomizationandStyling.setControlState(btnNwSettingsOK, Factory.ConnectionExists);
+            pboxConnStatus.Tag = Factory.ConnectionExists;
 
             switch (eInterface)
             {
@@ -1164,6 +1165,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 UICustomizationandStyling.setImage(pboxConType, strImgInterface);
 
                 UICustomizationandStyling.setControlState(btnLogin, blnStatus);
+                UICustomizationandStyling.setControlVisibility(grpLoginWindow, false);
+                UICustomizationandStyling.setControlVisibility(grpVerifyDevice, false);
                 switch (eInterface)
                 {
                     case COMM_INTERFACE.ETHERNET:
