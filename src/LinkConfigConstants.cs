@@ -183,7 +183,8 @@ namespace LinkConfiguration
         Master_CCB_UDID = 5,
         Redundant_CCB_Presence = 6,
         Redundant_Master_CCB_UDID = 7,
-        Safe_Interaction = 8
+        Safe_Interaction = 8,
+        System_Label = 99
     }
 
     #endregion / Global Enumerations

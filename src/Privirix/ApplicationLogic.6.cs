@@ -105,6 +105,14 @@ namespace LinkConfiguration.Privirix
 
 
                                 break;
+                            case CcbParameters.System_Label:
+                                eParam = PARAMETER_ID.SYSTEM_LABEL;
+                                if (CompareReqd())
+                                {
+                                    boolFlag = Compare(dictValuesSent[eParam], lstParameterIDValues[cintPos].Value);
+                                }
+
+                                break;
                         }
                     }
                     catch (Exception ex)

@@ -51,7 +51,8 @@ namespace ControllerStandIn
         private const int PANEL_OBJECT_TYPE = (int)ObjectType.CCB;
         /// <summary>Object ID of the CCB's own parameters (CCB management); IDs as CcbParameters numbers them.</summary>
         private const int CCB_OBJECT_ID = 252;
-        private const int CCB_BUZZER_ACTIVATION = 1, CCB_ACK_PASSWORD = 2, CCB_RESET_PASSWORD = 3, CCB_REDUNDANCY = 6, CCB_SAFE_INTERACTION = 8;
+        private const int CCB_BUZZER_ACTIVATION = 1, CCB_ACK_PASSWORD = 2, CCB_RESET_PASSWORD = 3, CCB_REDUNDANCY = 6, CCB_SAFE_INTERACTION = 8,
+            CCB_SYSTEM_LABEL = 99;
         /// <summary>Object types of input and output channels, as the program numbers them (Factory.ObjectType).</summary>
         private const int INPUT_CHANNEL_OBJECT = 2;
         private const int OUTPUT_CHANNEL_OBJECT = 3;
@@ -72,7 +73,8 @@ namespace ControllerStandIn
         private readonly Dictionary<long, SortedDictionary<int, object>> m_dictParameters = new Dictionary<long, SortedDictionary<int, object>>();
         private int m_intObjectType = PANEL_OBJECT_TYPE;
         private int m_intObjectId;
-        /// <summary>CCB parameters before the last write to them, until it is accepted (kept) or discarded (restored).</summary>
+        /// <summary>CCB parameters as last read, taken at the first write after that read, until the writes are accepted
+        /// (kept) or discarded (restored).</summary>
         private SortedDictionary<int, object> m_dictCcbBeforeWrite;
 
         internal ControllerSystem()
@@ -98,12 +100,13 @@ namespace ControllerStandIn
             m_dictParameters[ObjectKey((int)ObjectType.Module, 1)] = new SortedDictionary<int, object> { { (int)CcbParameterResponseIndex.MODULE_TAG, "Compressor hall" } };
             m_lstForeignModules.Add(new byte[] { (byte)((int)ModuleType.AIM_MV >> 8), (byte)((int)ModuleType.AIM_MV & 0xFF), 0x00, 0x17, 0x20, 0x31 });
 
-            // The CCB's settings: buzzer on all events, ACK and Reset without password, single CCB, no safe interaction.
+            // The CCB's settings: buzzer on all events, ACK and Reset without password, single CCB, no safe interaction,
+            // and the system label.
             m_dictParameters[ObjectKey(PANEL_OBJECT_TYPE, CCB_OBJECT_ID)] = new SortedDictionary<int, object>
             {
                 { CCB_BUZZER_ACTIVATION, (byte)3 }, { CCB_ACK_PASSWORD, BooleanResponseCodes.ACKButtonNotRequired },
                 { CCB_RESET_PASSWORD, BooleanResponseCodes.ResetButtonNotRequired }, { CCB_REDUNDANCY, false },
-                { CCB_SAFE_INTERACTION, BooleanResponseCodes.BOOLEAN_DISABLED }
+                { CCB_SAFE_INTERACTION, BooleanResponseCodes.BOOLEAN_DISABLED }, { CCB_SYSTEM_LABEL, "Gas detection" }
             };
             ConfigCounter = 3;
             ConfigTime = new DateTime(2024, 3, 15, 10, 30, 0);
@@ -286,17 +289,19 @@ namespace ControllerStandIn
             return eResult;
         }
 
-        /// <summary>Reads the CCB's own parameters (PARAMETER_IDs); the request names no object.</summary>
+        /// <summary>Reads the CCB's own parameters (PARAMETER_IDs); the request names no object. A discard after
+        /// later writes returns to the values read here.</summary>
         private cob_resp_err ReadCcbParameters(StandInRequest objRequest, List<byte> lstData)
         {
             m_intObjectType = PANEL_OBJECT_TYPE;
             m_intObjectId = CCB_OBJECT_ID;
+            m_dictCcbBeforeWrite = null;
             return WriteOrReadParameters(objRequest, lstData);
         }
 
         /// <summary>
-        /// Confirms parameters sent before (DATA 0 accepts them); for the CCB's parameters, DATA 1 discards the last
-        /// write and restores the values before it.
+        /// Confirms parameters sent before (DATA 0 accepts them); for the CCB's parameters, DATA 1 discards the writes
+        /// and restores the values before the first of them.
         /// </summary>
         private cob_resp_err ConfirmParameters(StandInRequest objRequest, List<byte> lstData)
         {
@@ -473,7 +478,7 @@ namespace ControllerStandIn
             if (lstWritten != null && lstWritten.Count > 0)
             {
                 bool blnCcb = lngKey == ObjectKey(PANEL_OBJECT_TYPE, CCB_OBJECT_ID);
-                if (blnCcb)
+                if (blnCcb && m_dictCcbBeforeWrite == null)
                     m_dictCcbBeforeWrite = new SortedDictionary<int, object>(dictStore);
                 foreach (ParameterIdValue objValue in lstWritten)
                 {

@@ -131,7 +131,7 @@ namespace Link.Cob.NonSafe.Utility
         AIM_DEFAULT_GAS_SPAN_CONC = (int)AIChannelConfigParams.eSetDefaults,
         // The CCB's own settings, numbered as the program reads them back (CcbParameters).
         BUZZER_ACTIVATION = 1, ACCEPT_PASSWORD_PROTECTED = 2, RESET_PASSWORD_PROTECTED = 3, CCB_REDUNDANT = 6,
-        SAFE_INTERACTION = 8
+        SAFE_INTERACTION = 8, SYSTEM_LABEL = 99
     }
 
     /// <summary>Controller error codes (CMD_RESPONSE_CODE / CMD_ERROR_CODE); 0 is success.</summary>

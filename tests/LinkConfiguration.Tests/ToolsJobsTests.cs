@@ -96,6 +96,9 @@ namespace LinkConfiguration.Tests
             {
                 CcbConfiguration objScreen = OpenCcbManagement(objSession);
                 SendBuzzerActivation(objSession, objScreen, 0);
+                // A second Send before the Discard: the discard still restores the settings from before the first.
+                objSession.Click(objScreen, "btnEdit");
+                SendBuzzerActivation(objSession, objScreen, 1);
                 objSession.Answer = DialogResult.Yes;
                 objSession.Click(objScreen, "btnReject");
                 objSession.WaitForMessage("Do you want to discard the changes?");
@@ -149,6 +152,12 @@ namespace LinkConfiguration.Tests
                     objSession.OpenFromTools("btnGlobalSettings", "btnUserManagement");
                     objSession.WaitFor(() => objSession.Screen.Controls.Find("dgEdit", true).Length == 1, "the user list");
                     CheckHeaderDialogs(objSession, strViewerOutput, true);
+                    objSession.Main.LoadHome();
+                    // Panel Settings shows its own help popup, then user info.
+                    objSession.Messages.Clear();
+                    objSession.Click(OpenPanelSettings(objSession), "btnHelp");
+                    objSession.Click(objSession.Screen, "btnUserInfo");
+                    Assert.Equal(new[] { "frmHelpInfo", "frmUserInfo" }, objSession.Messages);
                     objSession.Main.LoadHome();
                     // Without an active licence the licence screen keeps its user info button disabled.
                     objSession.OpenFromTools("btnGlobalSettings", "btnLicense");
@@ -249,6 +258,32 @@ namespace LinkConfiguration.Tests
                 objScreen = OpenPanelSettings(objSession);
                 Assert.Equal(1, TestSession.Find<ComboBox>(objScreen, "comboBuzzerActivation").SelectedIndex);
                 Assert.True(TestSession.Find<CheckBox>(objScreen, "chkAcceptBtnPwdProtected").Checked);
+            }
+        }
+
+        /// <summary>Types the system label (the box must be visible and enabled), sends it and accepts it.</summary>
+        private static void SendSystemLabel(TestSession objSession, Control objScreen, string strLabel)
+        {
+            TextBox txtSysLabel = TestSession.Find<TextBox>(objScreen, "txtSysLabel");
+            Assert.True(txtSysLabel.Visible && txtSysLabel.Enabled, "txtSysLabel is not visible and enabled");
+            txtSysLabel.Text = strLabel;
+            objSession.Click(objScreen, "btnSend");
+            objSession.WaitFor(() => TestSession.Find<Button>(objScreen, "btnAccept").Enabled, "the verification of the sent settings");
+            Assert.Equal(strLabel, TestSession.Find<Label>(objScreen, "lblSysPurposeLabel").Text);
+            objSession.Click(objScreen, "btnAccept");
+            objSession.WaitFor(() => objSession.Screen is ToolsScreen, "the Tools menu");
+        }
+
+        [Fact]
+        public void SystemLabelIsSentAndReadBackOnReopening()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SendSystemLabel(objSession, OpenCcbManagement(objSession), "North hall");
+                PanelConfiguration objPanel = OpenPanelSettings(objSession);
+                Assert.Equal("North hall", TestSession.Find<TextBox>(objPanel, "txtSysLabel").Text);
+                SendSystemLabel(objSession, objPanel, "South hall");
+                Assert.Equal("South hall", TestSession.Find<TextBox>(OpenCcbManagement(objSession), "txtSysLabel").Text);
             }
         }
     }

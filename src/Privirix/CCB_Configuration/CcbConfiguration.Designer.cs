@@ -370,6 +370,7 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
             resources.ApplyResources(this.txtSysLabel, "txtSysLabel");
             this.txtSysLabel.Name = "txtSysLabel";
             this.txtSysLabel.TextChanged += new System.EventHandler(this.txtSysLabel_TextChanged);
+            this.txtSysLabel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSysLabel_KeyPress);
             // 
             // lblSetSysLabel
             // 

@@ -397,6 +397,16 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
                                                          });
                             break;
                         }
+                    case PARAMETER_ID.SYSTEM_LABEL:
+                        {
+                            Factory.ParamIdValueList.Add(new ParameterValueSet()
+                                                         {
+                                                             blnFlag = true,
+                                                             eParam = PARAMETER_ID.SYSTEM_LABEL,
+                                                             objValue = txtSysLabel.Text
+                                                         });
+                            break;
+                        }
                     default:
                         break;
                 }
@@ -407,8 +417,8 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
 
         public void ReadQueue()
         {
-            // The response queue is emptied completely. Parameters with no case here, including
-            // SYSTEM_LABEL, are dequeued and dropped.
+            // The response queue is emptied completely. Parameters with no case here are dequeued
+            // and dropped.
             while (0 < Factory.queueResponse.Count)
             {
                 ParameterValueSet setValue = Factory.queueResponse.Dequeue();
@@ -532,6 +542,23 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
                                 UICustomizationandStyling.setColor(lblRedCcbPresence, LINKPCConfigConstants.MISMATCH);
                             else
                                 UICustomizationandStyling.setColor(lblRedCcbPresence, LINKPCConfigConstants.NORMAL);
+                        }
+                        break;
+
+                    case PARAMETER_ID.SYSTEM_LABEL:
+                        // Like the buzzer: after a set command only the colour shows the result, after
+                        // a read the text box takes the board's label.
+                        lblSysPurposeLabel.Text = Convert.ToString(setValue.objValue, CultureInfo.InvariantCulture);
+                        if (LinkCommandType.SET_CCB_PARAMETERS == Factory.CurrentCommand)
+                        {
+                            if (!setValue.blnFlag)
+                                UICustomizationandStyling.setColor(lblSysPurposeLabel, LINKPCConfigConstants.MISMATCH);
+                            else
+                                UICustomizationandStyling.setColor(lblSysPurposeLabel, LINKPCConfigConstants.NORMAL);
+                        }
+                        else
+                        {
+                            txtSysLabel.Text = lblSysPurposeLabel.Text;
                         }
                         break;
 
@@ -843,6 +870,7 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
             lstReadParams.Add(6);
             lstReadParams.Add(3);
             lstReadParams.Add(8);
+            lstReadParams.Add(99);
             Factory.queueRequest.Enqueue(new ParameterValueSet()
             {
                 blnFlag = true,
@@ -913,9 +941,8 @@ namespace LinkConfiguration.PRIVIRIX.CCB_Configuration
 
         private void txtSysLabel_TextChanged(object sender, EventArgs e)
         {
-            // The system label is recorded as modified here, but FillQueue has no case for
-            // SYSTEM_LABEL, so the entry reaches the default branch and adds nothing to the
-            // request.
+            // The system label is recorded as modified here, and FillQueue sends the text box's
+            // text.
             if (m_lstModifiedValues != null && LinkCommandType.EXECUTE_PARAMETER_READS != Factory.CurrentCommand && (!m_lstModifiedValues.Contains(PARAMETER_ID.SYSTEM_LABEL)))
             {
                 m_lstModifiedValues.Add(PARAMETER_ID.SYSTEM_LABEL);

@@ -1344,6 +1344,12 @@ namespace LinkConfiguration.PRIVIRIX.NonSafeConfiguration
                     intParamCount++;
                     break;
 
+                case PARAMETER_ID.SYSTEM_LABEL:
+                    lstParameters.Add(new ParameterIdValue() { ParameterId = (int)CcbParameterResponseIndex.SYSTEM_LABEL, Value = objParam.objValue });
+                    lstParameterIds.Add((int)CcbParameterResponseIndex.SYSTEM_LABEL);
+                    intParamCount++;
+                    break;
+
             }
         }
 
@@ -2303,6 +2309,11 @@ namespace LinkConfiguration.PRIVIRIX.NonSafeConfiguration
 
                     case PARAMETER_ID.SAFE_INTERACTION:
                         lstParameterIds.Add((int)CcbParameterResponseIndex.SAFE_INTERACTION);
+                        intParamCount++;
+                        break;
+
+                    case PARAMETER_ID.SYSTEM_LABEL:
+                        lstParameterIds.Add((int)CcbParameterResponseIndex.SYSTEM_LABEL);
                         intParamCount++;
                         break;
                 }

@@ -47,7 +47,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         }
 
         /// <summary>
-        /// A popup shown modeless has no dialog result to end it, so the button closes it.
+        /// The button sets no dialog result of its own, so it closes the popup.
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {

@@ -149,7 +149,8 @@ namespace LinkConfiguration.Privirix.GlobalSettings.PanelConfigurationScreens
             // The popup is placed against the right edge of the control four levels up. That
             // ancestor must exist when the button is clicked.
             Info.Location = new Point(this.Parent.Parent.Parent.Parent.Right - Info.Width - 4, this.Parent.Parent.Parent.Parent.Top + btnUserInfo.Height + splitPanelSettings.Panel1.Height);
-            Info.Show();
+            Info.ShowDialog();
+            UICustomizationandStyling.setImage(ref btnUserInfo, ".\\Icons\\LINK_ICO_P102_32.png");
             Info.Dispose();
             Info = null;
 
@@ -267,6 +268,9 @@ namespace LinkConfiguration.Privirix.GlobalSettings.PanelConfigurationScreens
                         break;
                     case PARAMETER_ID.CCB_REDUNDANT:
                         Factory.ParamIdValueList.Add(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.CCB_REDUNDANT, objValue = chkRedCCBPresent.Checked });
+                        break;
+                    case PARAMETER_ID.SYSTEM_LABEL:
+                        Factory.ParamIdValueList.Add(new ParameterValueSet { blnFlag = true, eParam = PARAMETER_ID.SYSTEM_LABEL, objValue = txtSysLabel.Text });
                         break;
                 }
             }
@@ -411,6 +415,26 @@ namespace LinkConfiguration.Privirix.GlobalSettings.PanelConfigurationScreens
                                 UICustomizationandStyling.setColor(lblRedCcbPresence, LINKPCConfigConstants.NORMAL);
 
                             }
+                        }
+                        break;
+                    case PARAMETER_ID.SYSTEM_LABEL:
+                        // As with the buzzer, verification only colours the label; a read also
+                        // fills the text box.
+                        lblSysPurposeLabel.Text = Convert.ToString(objRequest.objValue, CultureInfo.InvariantCulture);
+                        if (LinkCommandType.VERIFY_SEND_PARAM == Factory.CurrentCommand)
+                        {
+                            if (!objRequest.blnFlag)
+                            {
+                                UICustomizationandStyling.setColor(lblSysPurposeLabel, LINKPCConfigConstants.MISMATCH);
+                            }
+                            else
+                            {
+                                UICustomizationandStyling.setColor(lblSysPurposeLabel, LINKPCConfigConstants.NORMAL);
+                            }
+                        }
+                        else
+                        {
+                            txtSysLabel.Text = lblSysPurposeLabel.Text;
                         }
                         break;
 
@@ -607,7 +631,8 @@ namespace LinkConfiguration.Privirix.GlobalSettings.PanelConfigurationScreens
 
             Help.StartPosition = FormStartPosition.Manual;
             Help.Location = new Point(this.Parent.Parent.Parent.Parent.Right - Help.Width - 4, this.Parent.Parent.Parent.Parent.Top + btnUserInfo.Height + splitPanelSettings.Panel1.Height);
-            Help.Show();
+            Help.ShowDialog();
+            UICustomizationandStyling.setImage(ref btnHelp, ".\\Icons\\LINK_ICO_P005_32.png");
             Help.Dispose();
             Help = null;
         }
