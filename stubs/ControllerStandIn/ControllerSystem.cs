@@ -744,16 +744,11 @@ namespace ControllerStandIn
             if (eResult != 0)
                 return eResult;
             StandInModule objModule = FindModule(objRequest[CcbCommandParameters.MODULE_ID], objRequest[CcbCommandParameters.MODULE_UDID]);
+            // A refusal is the reply's response code, which the program shows as its error.
             if (objModule == null || objModule.ModuleId == 0)
-            {
-                NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, (int)cob_resp_err.RESP_ERR_MODULE_ID_DOES_NOT_EXIST, 0, 0, null);
-                return 0;
-            }
+                return cob_resp_err.RESP_ERR_MODULE_ID_DOES_NOT_EXIST;
             if (objModule.Channels.Exists(c => c.ChannelId != 0))
-            {
-                NonSafeApduFormatterEncoding.WriteRemoveDetails(lstData, (int)cob_resp_err.RESP_ERR_INVALID_MODULE_STATE, objModule.ModuleId, 0, objModule.Udid);
-                return 0;
-            }
+                return cob_resp_err.RESP_ERR_INVALID_MODULE_STATE;
             byte bytModuleId = objModule.ModuleId;
             m_dictParameters.Remove(ObjectKey((int)ObjectType.Module, bytModuleId));
             objModule.ModuleId = 0;
@@ -905,13 +900,14 @@ namespace ControllerStandIn
         /// <summary>Parameter IDs of a 0x1001 reply as the program's reader numbers them (PARAMETER_ID), each with a fixed size.</summary>
         private const byte READ_MODULE_ID = 6, READ_MODULE_UDID = 8, READ_CHANNEL_UCHID = 15, READ_CUSTOM_ID = 16, READ_CHANNEL_TAG = 17,
             READ_INPUT = 106, READ_STATE = 107, READ_LATCH = 108, READ_MODULE_TAG = 188, READ_DIM_EVENT_TYPE = 193,
-            READ_BRIDGE_CURRENT = 57, READ_CUSTOM_FLT1_ENABLE = 121;
+            READ_BRIDGE_CURRENT = 57, READ_CUSTOM_FLT1_ENABLE = 121, READ_CHANNEL_TYPE = 3;
         private const int READ_TAG_LENGTH = 62, READ_CUSTOM_ID_LENGTH = 42;
 
         /// <summary>
         /// Request: [object type][object ID]. Reply: [count][object type][count][each: parameter ID, value in its fixed size]:
         /// a module (object type 1) gives its ID, UDID and tag; a channel its ID, tag and custom ID, and a DIM or PSU channel
-        /// also its event type, input, state and latch, one byte each, an AIM or ROM channel its stored parameters
+        /// also its event type, input, state and latch, one byte each (a PSU channel first its channel type, two bytes), an
+        /// AIM or ROM channel its stored parameters
         /// (AIM_READ_ITEMS, ROM_READ_ITEMS). Text is UTF-16LE padded with spaces.
         /// </summary>
         private void AnswerParameterRead(byte bytObjectType, byte bytObjectId, List<byte> lstReply)
@@ -940,6 +936,7 @@ namespace ControllerStandIn
             ModuleType eOwner = objOwner != null ? objOwner.Type : ModuleType.None;
             if (bytObjectType == PSU_CHANNEL_OBJECT)
             {
+                AddReadItem(lstItems, ref intCount, READ_CHANNEL_TYPE, dictStore, (int)CcbParameterResponseIndex.CHANNEL_TYPE_INDEX, 2);
                 AddReadItem(lstItems, ref intCount, READ_INPUT, dictStore, (int)CcbParameterResponseIndex.PSU_EVENT, 1);
                 AddReadItem(lstItems, ref intCount, READ_STATE, dictStore, (int)CcbParameterResponseIndex.PSU_STATE, 1);
                 AddReadItem(lstItems, ref intCount, READ_LATCH, dictStore, (int)CcbParameterResponseIndex.PSU_LATCH, 1);
@@ -1060,6 +1057,10 @@ namespace ControllerStandIn
             object objValue;
             if (!dictStore.TryGetValue(intStoredId, out objValue))
                 return;
+            // A field of one or two bytes holds a whole number, also where the program sent it as a float or as text
+            // (the STEL interval).
+            if (intSize <= 2 && (objValue is float || objValue is double || objValue is string))
+                objValue = (int)Convert.ToDouble(objValue, CultureInfo.InvariantCulture);
             byte[] arrValue = DeviceBytes(objValue);
             // A number shorter than its field is widened with zeros; only text is padded with spaces.
             if (arrValue != null && !(objValue is string) && arrValue.Length < intSize)

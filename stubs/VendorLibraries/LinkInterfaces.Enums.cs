@@ -177,7 +177,9 @@ namespace Link.Cob.LinkInterfaces
     public enum PsuEventType
     {
         ALARM = 0, FAULT, WARNING, REMOTE_INTERACTION, SelfTest, Auxiliary, Silence, NotUsed, NonSafeUsed, SafeUsed,
-        NonSafeAndSafeUsed, INCREASE, DECREASE, STATIC, ANY_CHANGE,
+        NonSafeAndSafeUsed,
+        // The reader of a parameter read (FetchParameterValues) names the event types 0 to 3 so.
+        INCREASE = ALARM, DECREASE = FAULT, ANY_CHANGE = WARNING, STATIC = REMOTE_INTERACTION,
         Alarm = ALARM,
         Fault = FAULT,
         Warning = WARNING,
@@ -188,8 +190,10 @@ namespace Link.Cob.LinkInterfaces
     /// (PowerSupplyUnitParams picks its items by casting these values); NONE lies outside 0 to 3.</summary>
     public enum PsuChannelType
     {
-        NORMAL = 0, ACKNOWLEDGE, RESET, INHIBIT, NONE, AAC, CNE, MRDAS, PDM, PsuChannelTypeNonSafeLed,
+        NORMAL = 0, ACKNOWLEDGE, RESET, INHIBIT, NONE, PsuChannelTypeNonSafeLed,
         PsuChannelTypeSafeRelayCard, PsuChannelTypeSafeDigitalCard, PsuChannelTypeNonSafeDigitalOut,
+        // The reader of a parameter read (FetchParameterValues) names the channel types 0 to 3 so.
+        PDM = NORMAL, MRDAS = ACKNOWLEDGE, AAC = RESET, CNE = INHIBIT,
         NORMAL_PSU = NORMAL, psuNormal = NORMAL,
         ACK_GLOBAL = ACKNOWLEDGE, psuAckGlobal = ACKNOWLEDGE,
         RESET_GLOBAL = RESET, psuResetGlobal = RESET,

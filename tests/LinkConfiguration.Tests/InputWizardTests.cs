@@ -413,6 +413,31 @@ namespace LinkConfiguration.Tests
         }
 
         [Fact]
+        public void ChannelConfiguredBeforeTheLoginIsEditedAndDecommissioned()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                InputWizard.Open(objSession);
+                InputWizard.ToThresholdAlarms(objSession, "M01C3");
+                InputWizard.Field<NumericUpDown>(objSession, "numupA1Level").Value = 3;
+                InputWizard.Finish(objSession);
+                objSession.LogOut();
+                objSession.Connect();
+                objSession.LogIn(ControllerStandIn.ControllerState.ADMIN_NAME, ControllerStandIn.ControllerState.ADMIN_PASSWORD);
+                objSession.Accept();
+                objSession.Messages.Clear();
+
+                InputWizard.Open(objSession);
+                Assert.Equal("M01C3 - i05", InputWizard.Node(objSession, "M01C3"));
+                Assert.Contains(InputWizard.Edit(objSession, "M01C3"), r => r.StartsWith("Alarm 1 Level | 3"));
+                InputWizard.Finish(objSession);
+                InputWizard.Choose(objSession, "M01C3", "removeModuleToolStripMenuItem");
+                InputWizard.Press(objSession, "btnAccept");
+                Assert.Contains("Channel i05 has been removed successfully.", objSession.Messages);
+            }
+        }
+
+        [Fact]
         public void DecommissionIsRefusedWhileTheChannelDrivesARelay()
         {
             using (TestSession objSession = new TestSession())

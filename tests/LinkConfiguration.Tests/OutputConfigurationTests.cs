@@ -10,7 +10,7 @@ namespace LinkConfiguration.Tests
     public class OutputConfigurationTests
     {
         /// <summary>Commission PS unit on PSU 1 with the given tag; NC, non-latching, event type Fault.</summary>
-        private static void CommissionPsu(TestSession objSession, string strTag)
+        internal static void CommissionPsu(TestSession objSession, string strTag)
         {
             SystemSetupSteps.Select(objSession, "PSU 1");
             SystemSetupSteps.Choose(objSession, "commissionPSUnittoolStripMenuItem");

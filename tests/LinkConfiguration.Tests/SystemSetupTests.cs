@@ -90,6 +90,21 @@ namespace LinkConfiguration.Tests
         {
             return TestSession.Find<T>(Wizard(objSession), strName);
         }
+
+        /// <summary>Commission Module on the node with the module ID offered, Send and Accept on both screens; waits for
+        /// the commissioned module in the tree.</summary>
+        public static void Commission(TestSession objSession, string strNode, string strCommissioned)
+        {
+            Select(objSession, strNode);
+            Choose(objSession, "configureToolStripMenuItem");
+            Press(objSession, "btnSend");
+            Press(objSession, "btnAccept");
+            Press(objSession, "btnSend");
+            Press(objSession, "btnAccept");
+            objSession.WaitForMessage("The module\n'" + strCommissioned + "' has been configured successfully.");
+            objSession.WaitFor(() => Nodes(objSession).Contains(strCommissioned), strCommissioned + " in the tree");
+            Idle(objSession);
+        }
     }
 
     public class SystemSetupTests
@@ -106,6 +121,7 @@ namespace LinkConfiguration.Tests
                 Assert.Contains("PSU 4", arrNodes);
                 Assert.Contains("M-- - AIM mA - 0128-1700-1620", arrNodes);
                 Assert.Contains("M05 - DIM - 0820-1700-1520", arrNodes);
+                Assert.Contains("M01C1 - i01", arrNodes);
                 Assert.Contains("M05C4", arrNodes);
             }
         }
@@ -131,7 +147,7 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Open(objSession);
                 objSession.DialogAnswer = DialogResult.No;
                 ((ToolStripButton)SystemSetupSteps.Item(objSession, "menuScan")).PerformClick();
-                objSession.WaitFor(() => objSession.Messages.Any(m => m.Contains("UDID : 0228-1700-3120") && m.Contains("remove")), "the remove-foreign-module message");
+                objSession.WaitForMessage("A foreign module has been detected. Please remove the module with UDID : 0228-1700-3120 from the ring.");
                 SystemSetupSteps.Idle(objSession);
                 Assert.DoesNotContain("M-- - AIM mV - 0228-1700-3120", SystemSetupSteps.Nodes(objSession));
             }
@@ -158,6 +174,21 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Choose(objSession, "EditModuleConfigurationToolStripMenuItem");
                 SystemSetupSteps.Press(objSession, "btnSkip");
                 Assert.Equal("Boiler house", SystemSetupSteps.Field<TextBox>(objSession, "txtModuleLocTag").Text);
+            }
+        }
+
+        [Fact]
+        public void TwoModulesAreCommissionedInOneSession()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                objSession.DialogAnswer = DialogResult.Yes;
+                ((ToolStripButton)SystemSetupSteps.Item(objSession, "menuScan")).PerformClick();
+                objSession.WaitFor(() => SystemSetupSteps.Nodes(objSession).Contains("M-- - AIM mV - 0228-1700-3120"), "the accepted module in the tree");
+                SystemSetupSteps.Idle(objSession);
+                SystemSetupSteps.Commission(objSession, "M-- - AIM mA", "M06 - AIM mA - 0128-1700-1620");
+                SystemSetupSteps.Commission(objSession, "M-- - AIM mV", "M07 - AIM mV - 0228-1700-3120");
             }
         }
 
@@ -207,6 +238,25 @@ namespace LinkConfiguration.Tests
                 Assert.Contains("Alarm 1 Level: 3 ppm", arrRows);
                 Assert.Contains("Alarm 1 Enable: Enable", arrRows);
                 Assert.Contains("Alarm 1 Trigger: Rising", arrRows);
+                Assert.Contains("STEL Interval: 15 min", arrRows);
+            }
+        }
+
+        [Fact]
+        public void ViewPowerSupplyUnitConfigurationShowsItsChannelAndEventType()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                OutputConfigurationTests.CommissionPsu(objSession, "Mains PSU");
+                objSession.WaitFor(() => SystemSetupSteps.Wizard(objSession) == null, "the tree");
+                SystemSetupSteps.Idle(objSession);
+                SystemSetupSteps.Select(objSession, "PSU 1");
+                SystemSetupSteps.Choose(objSession, "ViewPSUConfiguratioinToolStripMenuItem");
+                string[] arrRows = SystemSetupSteps.Field<ListView>(objSession, "lvwParametersView").Items.Cast<ListViewItem>()
+                    .Where(i => i.SubItems.Count > 1).Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+                Assert.Contains("Channel Type: Normal", arrRows);
+                Assert.Contains("Event Type: Fault", arrRows);
             }
         }
 
@@ -250,6 +300,20 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Choose(objSession, "removeToolStripMenuItem");
                 objSession.WaitForMessage("The module cannot be removed while it has configured channels. Please decommission its channels first.");
                 Assert.Null(SystemSetupSteps.Wizard(objSession));
+                Assert.Contains("M01 - AIM mA - 0128-1700-1120", SystemSetupSteps.Nodes(objSession));
+            }
+        }
+
+        [Fact]
+        public void RemoveIsRefusedWhileTheModuleHasChannelsConfiguredBeforeTheSession()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                SystemSetupSteps.Select(objSession, "M01");
+                SystemSetupSteps.Choose(objSession, "removeToolStripMenuItem");
+                objSession.WaitForMessage("The module cannot be removed while it has configured channels. Please decommission its channels first.");
+                Assert.DoesNotContain(objSession.Messages, m => m.Contains("removed successfully"));
                 Assert.Contains("M01 - AIM mA - 0128-1700-1120", SystemSetupSteps.Nodes(objSession));
             }
         }

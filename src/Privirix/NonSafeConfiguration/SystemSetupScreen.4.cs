@@ -130,8 +130,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         /// <summary>
         /// GetModuleChildNodes
         /// To get the module I/O child node when the module is available.
-        /// The channel tag values are displayed instead of the channel ID
-        /// if the channels are configured.
+        /// A configured channel shows its channel ID, and its channel text
+        /// instead once the session has named it.
         /// </summary>
         private void GetModuleChildNodes(string strModuleChannelID, IoModule objCurModule, TreeNode tnodeNewNode)
         {
@@ -224,6 +224,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 else
                 {
                     strChannelID = GetOutputChannelID(strChannelID);
+                }
+
+                // A configured channel the session has not named shows its key and channel ID,
+                // for example "M01C3 - i05", so it is read as MCHID - UCHID.
+                if (ChannelStates.CONFIGURED == eState)
+                {
+                    strChannelNodeName += " - " + strChannelID;
                 }
 
                 foreach (Channel tnode in Factory.ChannelsRetreived)

@@ -504,6 +504,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             null == tvwModuleTree.SelectedNode.Parent)
                         {
                             Factory.ConfigurationEditType = EDIT_TYPE.SYS_SETUP_MODULE;
+                            // A new module commissioning has not configured its module ID yet.
+                            Factory.IsModuleIDConfigured = false;
 
                             LoadConfigScreen();
                         }
