@@ -8,7 +8,7 @@ namespace Link.Cob.LinkInterfaces
         CMD_ANSC_DISCON, CMD_ANSC_LOGIN, CMD_ANSC_QUIT, CMD_COMMIT, CMD_FETCH_CVAL, CMD_GET_CHANNELS,
         CMD_GET_DEFAULTS, CMD_GET_PIN, CMD_GET_UAR, CMD_GET_VAL_LIST, CMD_LOGIN, CMD_PREP_CVAL, CMD_PREP_VAL_LIST,
         CMD_SEND_DATA, CMD_SEND_LST, CMD_SET_CHANNELS, CMD_SET_DEFAULTS, CMD_SET_PIN, CMD_SET_UAR, CMD_SET_VAL_LIST,
-        CONFIGURE_NVM_INPUT_CHANNEL, ChangePassword, ChangeStateFetch,
+        ChangePassword, ChangeStateFetch,
         ChangeStateRequest, CheckRingAvailabilityReq, CheckRingAvailabilityRes, Close, CmdDiagCcbStatus,
         DOWNLOAD_CREDENTIAL, DeleteUser, DiagnosticsData, DiscoverNetworkStatus, ERASE_IMAGE_TRANSFER,
         EVENT_USER_LIST, EXECUTE_PARAMETER_READS, FACTORY_AUTHENTICATE_CRYPTO,
@@ -52,6 +52,7 @@ namespace Link.Cob.LinkInterfaces
         NON_SAFE_CONFIG_SHOW_TAG = ReadSystemSnapshot, READ_SYSTEM_STATUS = ReadSystemSnapshot,
         BLANK_CHANNEL = ReadSystemSnapshot,
         GetEnabledChannelsRequest = ReadEnabledChannels, READ_PARAMS_BITS = ReadEnabledChannels,
+        CONFIGURE_NVM_INPUT_CHANNEL = ReadEnabledChannels,
         READ_CNE = GetCneChannelsForInputChannel,
         READ_CHANNELS = ReadModuleChannels,
         GetForeignModuleListRequest = GetForeignModuleList,
@@ -174,10 +175,12 @@ namespace Link.Cob.LinkInterfaces
         YES = 2
     }
 
+    /// <summary>Event types. ALARM to REMOTE_INTERACTION are numbered as the items of the DIM and PSU screens' event type
+    /// lists, whose index is sent; the remote interaction screen reads that value as NotUsed to NonSafeAndSafeUsed.</summary>
     public enum PsuEventType
     {
-        ALARM = 0, FAULT, WARNING, REMOTE_INTERACTION, SelfTest, Auxiliary, Silence, NotUsed, NonSafeUsed, SafeUsed,
-        NonSafeAndSafeUsed, INCREASE, DECREASE, STATIC, ANY_CHANGE,
+        ALARM = 0, FAULT, WARNING, REMOTE_INTERACTION, SelfTest, Auxiliary, Silence, INCREASE, DECREASE, STATIC, ANY_CHANGE,
+        NotUsed = ALARM, NonSafeUsed = FAULT, SafeUsed = WARNING, NonSafeAndSafeUsed = REMOTE_INTERACTION,
         Alarm = ALARM,
         Fault = FAULT,
         Warning = WARNING,

@@ -24,6 +24,16 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Press(objSession, "btnAccept");
         }
 
+        /// <summary>Once the tree is back, Edit PSU Configuration on PSU 1: "tag, state, latch, event type" read from the controller.</summary>
+        private static string EditPsu(TestSession objSession)
+        {
+            objSession.WaitFor(() => SystemSetupSteps.Wizard(objSession) == null, "the tree");
+            SystemSetupSteps.Idle(objSession);
+            SystemSetupSteps.Select(objSession, "PSU 1");
+            SystemSetupSteps.Choose(objSession, "EditPSUConfigurationtoolStripMenuItem");
+            return string.Join(", ", new[] { "lblVerifyPSUTag", "lblVerifyState", "lblVerifyInputLatch", "lblVerifyEventType" }
+                .Select(l => SystemSetupSteps.Field<Label>(objSession, l).Text));
+        }
 
         /// <summary>
         /// Configure Blank Channel on the node, then each wizard screen in turn: onScreen sets its values (false stops
@@ -45,6 +55,14 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Press(objSession, strForward);
             }
             SystemSetupSteps.Idle(objSession);
+        }
+
+        /// <summary>The control of the wizard screen, which a user can only change when it is visible and enabled.</summary>
+        private static T Usable<T>(TestSession objSession, string strName) where T : Control
+        {
+            T objControl = SystemSetupSteps.Field<T>(objSession, strName);
+            Assert.True(objControl.Visible && objControl.Enabled, strName + " is not visible and enabled");
+            return objControl;
         }
 
         /// <summary>Edit Channel Configuration on the node: "row: value" of the summary read from the controller.</summary>
@@ -142,6 +160,32 @@ namespace LinkConfiguration.Tests
         }
 
         [Fact]
+        public void AnalogueOutputNextWithoutAnInputIsRefusedAndAddsNothing()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                ConfigureDigitalInput(objSession);
+                string[] arrRows = null;
+                ConfigureChannel(objSession, "M04C1", w =>
+                {
+                    if (w is AOMHWParams && Usable<ComboBox>(objSession, "comboInput").SelectedIndex == -1)
+                    {
+                        SystemSetupSteps.Press(objSession, "btnNext");
+                        Assert.IsType<AOMHWParams>(SystemSetupSteps.Wizard(objSession));
+                        Usable<ComboBox>(objSession, "comboInput").SelectedIndex = 0;
+                    }
+                    if (w is SummaryChannelDataView)
+                        arrRows = SystemSetupSteps.Field<ListView>(objSession, "lvwSummaryParametersView").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                    return arrRows == null;
+                });
+                Assert.Single(arrRows, "AOM Output Mode");
+                Assert.Single(arrRows, "AOM Input Selected");
+                Assert.Equal("4/4", TestSession.Find<Label>(objSession.Screen, "lblScreenNum").Text);
+            }
+        }
+
+        [Fact]
         public void CauseAndEffectWithoutAnInputAsksBeforeGoingOn()
         {
             using (TestSession objSession = new TestSession())
@@ -171,7 +215,7 @@ namespace LinkConfiguration.Tests
         }
 
         [Fact]
-        public void DigitalInputWithRemoteResetGroupIsStoredAndReadBackOnEdit()
+        public void DigitalInputWithRemoteResetAndAcknowledgeGroupsIsStoredAndReadBackOnEdit()
         {
             using (TestSession objSession = new TestSession())
             {
@@ -181,17 +225,18 @@ namespace LinkConfiguration.Tests
                 {
                     if (w is DIMParams)
                     {
-                        SystemSetupSteps.Field<RadioButton>(objSession, "radNC").Checked = true;
-                        SystemSetupSteps.Field<CheckBox>(objSession, "chkLatch").Checked = false;
-                        SystemSetupSteps.Field<ComboBox>(objSession, "comboEventType").SelectedIndex = 1;
+                        Usable<RadioButton>(objSession, "radNC").Checked = true;
+                        Usable<ComboBox>(objSession, "comboEventType").SelectedIndex = 3;
                     }
                     if (w is RemoteInteraction)
-                        SystemSetupSteps.Field<CheckBox>(objSession, "chkReset").Checked = true;
+                    {
+                        Usable<CheckBox>(objSession, "chkAck").Checked = true;
+                        Usable<CheckBox>(objSession, "chkReset").Checked = true;
+                    }
                     if (w is RemoteInteractionGrouping)
                     {
-                        DataGridView dgGroup = SystemSetupSteps.Field<DataGridView>(objSession, "dgInteraction");
-                        DataGridViewRow objRow = dgGroup.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colSelectChannel"].Value.ToString().StartsWith("M05C2"));
-                        objRow.Cells["colValue"].Value = true;
+                        DataGridView dgGroup = Usable<DataGridView>(objSession, "dgInteraction");
+                        dgGroup.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colSelectChannel"].Value.ToString().StartsWith("M05C2")).Cells["colValue"].Value = true;
                     }
                     return true;
                 });
@@ -199,10 +244,11 @@ namespace LinkConfiguration.Tests
 
                 string[] arrRead = EditChannel(objSession, "M05C3");
                 Assert.Contains("Default State: NC", arrRead);
-                Assert.Contains("Alarm Latch: Non-latching", arrRead);
-                Assert.Contains("Event Type: Fault", arrRead);
+                Assert.Contains("Event Type: Remote Interaction", arrRead);
                 Assert.Contains("Remote Reset Enable: Enable", arrRead);
                 Assert.Contains("Remote Reset: i05", arrRead);
+                Assert.Contains("Remote Acknowledge Enable: Enable", arrRead);
+                Assert.Contains("Remote Acknowledge: i05", arrRead);
             }
         }
 
@@ -214,15 +260,23 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Open(objSession);
                 CommissionPsu(objSession, "Mains PSU");
                 objSession.WaitFor(() => objSession.Messages.Any(m => m.Contains("Mains PSU") && m.EndsWith("has been configured successfully.")), "the success message");
-                objSession.WaitFor(() => SystemSetupSteps.Wizard(objSession) == null, "the tree");
-                SystemSetupSteps.Idle(objSession);
+                Assert.Equal("Mains PSU, NC, Non-latching, Fault", EditPsu(objSession));
+            }
+        }
 
-                SystemSetupSteps.Select(objSession, "PSU 1");
-                SystemSetupSteps.Choose(objSession, "EditPSUConfigurationtoolStripMenuItem");
-                Assert.Equal("Mains PSU", SystemSetupSteps.Field<Label>(objSession, "lblVerifyPSUTag").Text);
-                Assert.Equal("NC", SystemSetupSteps.Field<Label>(objSession, "lblVerifyState").Text);
-                Assert.Equal("Non-latching", SystemSetupSteps.Field<Label>(objSession, "lblVerifyInputLatch").Text);
-                Assert.Equal("Fault", SystemSetupSteps.Field<Label>(objSession, "lblVerifyEventType").Text);
+        [Fact]
+        public void PowerSupplyUnitEditOfTheEventTypeKeepsTheOtherSettings()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                SystemSetupSteps.Open(objSession);
+                CommissionPsu(objSession, "Mains PSU");
+                EditPsu(objSession);
+                Assert.Equal("Mains PSU", Usable<TextBox>(objSession, "txtPSUTag").Text);
+                Usable<ComboBox>(objSession, "comboEventType").SelectedIndex = 2;
+                SystemSetupSteps.Press(objSession, "btnSend");
+                SystemSetupSteps.Press(objSession, "btnAccept");
+                Assert.Equal("Mains PSU, NC, Non-latching, Warning", EditPsu(objSession));
             }
         }
 

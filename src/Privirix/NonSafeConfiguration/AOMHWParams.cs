@@ -548,6 +548,11 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             bool retVal = true;
             try
             {
+                // With no input selected nothing is added and the method returns false.
+                if (-1 == comboInput.SelectedIndex)
+                {
+                    return false;
+                }
                 Factory.ParamIdValueList.
                     Add(new ParameterValueSet
                     {
@@ -590,8 +595,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         objValue = Decimal.ToSingle(numupInhOutputLvl.Value),
                         blnFlag = true
                     });
-                // With no input selected the other six parameters are already added, but the
-                // method returns false.
                 if (-1 != comboInput.SelectedIndex)
                 {
                     Factory.ParamIdValueList.

@@ -325,7 +325,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
         #region eventPSUUpdated to update Dictionary in LINKPresentationManager
         /// <summary>
-        /// Raised only from ReadPSUTag outside VERIFY. It carries a dictionary holding just
+        /// Raised only from ReadPSUTag outside VERIFY and READ. It carries a dictionary holding just
         /// CHANNEL_TAG and its read-back text.
         /// </summary>
         private deleUpdateModuleName eventPSUUpdated;
@@ -417,11 +417,11 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         #region eventHandlers
         /// <summary>
         /// Radio buttons in one group both change on a switch, so this single handler sees every
-        /// NO/NC toggle. Changes made while a VERIFY response is applied are not recorded.
+        /// NO/NC toggle. Changes made while a VERIFY or READ response is applied are not recorded.
         /// </summary>
         private void radNC_CheckedChanged(object sender, EventArgs e)
         {
-            if (LinkCommandType.VERIFY != Factory.CurrentCommand)
+            if (LinkCommandType.VERIFY != Factory.CurrentCommand && LinkCommandType.READ != Factory.CurrentCommand)
             {
                 if (m_lstModifiedValues != null)
                 {
@@ -446,7 +446,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         /// </summary>
         private void comboInput_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (LinkCommandType.VERIFY != Factory.CurrentCommand)
+            if (LinkCommandType.VERIFY != Factory.CurrentCommand && LinkCommandType.READ != Factory.CurrentCommand)
             {
                 if ((int)Link.Cob.LinkInterfaces.PsuChannelType.NORMAL_PSU != comboChannelType.SelectedIndex)
                 {
@@ -502,7 +502,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
         private void comboEventType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (LinkCommandType.VERIFY != Factory.CurrentCommand)
+            if (LinkCommandType.VERIFY != Factory.CurrentCommand && LinkCommandType.READ != Factory.CurrentCommand)
             {
                 if (m_lstModifiedValues != null)
                 {
@@ -611,7 +611,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         #region ReadQueue
         /// <summary>
         /// Applies every response, then resets CurrentCommand to NONE. The reset must come after
-        /// the loop: while it is still VERIFY, the controls updated from responses do not register
+        /// the loop: while it is still VERIFY or READ, the controls updated from responses do not register
         /// as user edits.
         /// </summary>
         public void ReadQueue()
@@ -653,18 +653,19 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
         #region ReadPSUTag
         /// <summary>
-        /// In VERIFY the device value is copied into the text box as well as the label. Otherwise
-        /// only the label is updated, coloured by blnFlag, and the update event is raised.
+        /// In VERIFY and READ (the edit read) the device value is copied into the text box as well
+        /// as the label. Otherwise only the label is updated, coloured by blnFlag, and the update
+        /// event is raised.
         /// </summary>
         private void ReadPSUTag(ParameterValueSet objCurParam)
         {
 
-            // Used only outside VERIFY.
+            // Used only outside VERIFY and READ.
             Dictionary<PARAMETER_ID, string> dicMessage = new Dictionary<PARAMETER_ID, string>();
 
             string strVerifiedValue = objCurParam.objValue.ToString();
 
-            if (LinkCommandType.VERIFY == Factory.CurrentCommand)
+            if (LinkCommandType.VERIFY == Factory.CurrentCommand || LinkCommandType.READ == Factory.CurrentCommand)
             {
                 //update the text box, since we copy from verified to send read to be seamless
                 //doing this in the read of TagId and not at Send, since echo might fail...
@@ -672,7 +673,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 //failsafe, everytime verify/read/... TagId is done...make sure send label appears
                 this.lblVerifyPSUTag.Text = strVerifiedValue;
                 // Writing txtPSUTag.Text above fires TextChanged. Because CurrentCommand is still
-                // VERIFY, the tag is not marked as modified.
+                // VERIFY or READ, the tag is not marked as modified.
                 UICustomizationandStyling.setControlVisibility(lblVerifyPSUTag, true);
 
                 UICustomizationandStyling.setControlVisibility(lblPSUTagVerify, true);
@@ -704,12 +705,12 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         #region ReadPsuLatch Method
 
         /// <summary>
-        /// VERIFY updates both the label and the check box. READ only updates the label and its
-        /// mismatch colour. Any other command leaves everything unchanged.
+        /// VERIFY and READ (the edit read) update both the label and the check box; READ also
+        /// sets the label's mismatch colour. Any other command leaves everything unchanged.
         /// </summary>
         private void ReadPsuLatch(ParameterValueSet objCurParam)
         {
-            if (LinkCommandType.VERIFY == Factory.CurrentCommand)
+            if (LinkCommandType.VERIFY == Factory.CurrentCommand || LinkCommandType.READ == Factory.CurrentCommand)
             {
                 UICustomizationandStyling.setControlVisibility(lblLatchVerify, true);
 
@@ -755,12 +756,12 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
         #region ReadPsuState Method
         /// <summary>
-        /// Same split as ReadPsuLatch. VERIFY moves the radio buttons, READ only shows the value
-        /// and its colour, other commands do nothing.
+        /// Same split as ReadPsuLatch. VERIFY and READ move the radio buttons and show the value,
+        /// READ also colours it, other commands do nothing.
         /// </summary>
         private void ReadPsuState(ParameterValueSet objCurParam)
         {
-            if (LinkCommandType.VERIFY == Factory.CurrentCommand)
+            if (LinkCommandType.VERIFY == Factory.CurrentCommand || LinkCommandType.READ == Factory.CurrentCommand)
             {
                 UICustomizationandStyling.setControlVisibility(lblStateVerify, true);
 
@@ -810,7 +811,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         private void ReadChannelType(ParameterValueSet objCurParam)
         {
             int intItemIndex = GetIndexValueofItem((PsuChannelType)objCurParam.objValue);
-            if (LinkCommandType.VERIFY == Factory.CurrentCommand)
+            if (LinkCommandType.VERIFY == Factory.CurrentCommand || LinkCommandType.READ == Factory.CurrentCommand)
             {
                 comboChannelType.SelectedItem = comboChannelType.Items[intItemIndex];
                 lblVerifyChannelType.Text = comboChannelType.Items[intItemIndex].ToString();
@@ -821,7 +822,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 // on, as the user path does.
                 if ((int)PsuChannelType.NORMAL_PSU != comboChannelType.SelectedIndex)
                 {
-                    // In VERIFY, unlike the user path, the event type is set to ALARM.
+                    // In VERIFY and READ, unlike the user path, the event type is set to ALARM.
                     comboEventType.SelectedIndex = (int)Link.Cob.LinkInterfaces.PsuEventType.ALARM;
                     grpPSUEventType.Enabled = false;
                     chkLatch.Checked = true;
@@ -858,7 +859,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         {
             int intItemIndex = GetIndexValueofEventTypeItem((PsuEventType)objCurParam.objValue);
 
-            if (LinkCommandType.VERIFY == Factory.CurrentCommand)
+            if (LinkCommandType.VERIFY == Factory.CurrentCommand || LinkCommandType.READ == Factory.CurrentCommand)
             {
                 // Index 3 is REMOTE_INTERACTION, which exists only after
                 // AddRemoteInteractionItem(true).
@@ -875,7 +876,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             else
             {
                 UICustomizationandStyling.setControlVisibility(lblEventTypeVerifyPSU, true);
-                // The non-VERIFY path indexes the current list without extending it, so index 3
+                // The other path indexes the current list without extending it, so index 3
                 // needs the fourth item to be present already.
                 lblVerifyEventType.Text = comboEventType.Items[intItemIndex].ToString();
 
@@ -1159,7 +1160,7 @@ e.Handled=true;
             if (null != chkBoxSender)
             {
                 PARAMETER_ID eParam = (PARAMETER_ID)chkBoxSender.Tag;
-                if (LinkCommandType.VERIFY != Factory.CurrentCommand)
+                if (LinkCommandType.VERIFY != Factory.CurrentCommand && LinkCommandType.READ != Factory.CurrentCommand)
                 {
                     if (null != m_lstModifiedValues)
                     {
@@ -1214,11 +1215,11 @@ e.Handled=true;
         /// <param name="e"></param>
         private void txtPSUTag_TextChanged(object sender, EventArgs e)
         {
-            // Tag edits are recorded like the other handlers, except while a VERIFY response
+            // Tag edits are recorded like the other handlers, except while a VERIFY or READ response
             // writes the text. Exceptions are logged rather than raised.
             try
             {
-                if (LinkCommandType.VERIFY != Factory.CurrentCommand)
+                if (LinkCommandType.VERIFY != Factory.CurrentCommand && LinkCommandType.READ != Factory.CurrentCommand)
                 {
                     if (null != m_lstModifiedValues)
                     {

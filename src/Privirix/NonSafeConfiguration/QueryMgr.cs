@@ -45,10 +45,10 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             SCREENS.SUMMARY_CHANNEL };
 
         /// <summary>
-        /// Analogue output channel (AOM): hardware settings end the wizard.
+        /// Analogue output channel (AOM): hardware settings, then the summary.
         /// </summary>
         private static readonly SCREENS[] AOM_SCREENS = { SCREENS.CHANNEL_ID, SCREENS.CHANNEL_PARAMS,
-            SCREENS.HW_PARAMS };
+            SCREENS.HW_PARAMS, SCREENS.SUMMARY_CHANNEL };
 
         /// <summary>
         /// Digital input channel (DIM): input settings, then the remote interaction screens in
@@ -81,7 +81,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         /// <summary>
         /// The number of screens of the wizard that eCurScreen belongs to. Before the first screen
         /// is loaded (eCurScreen not yet a wizard screen), the channel wizard of the module type:
-        /// AIM 10, AIM_DUAL 8, IIM 7, AOM 3, DIM 8 (with every remote interaction screen; the
+        /// AIM 10, AIM_DUAL 8, IIM 7, AOM 4, DIM 8 (with every remote interaction screen; the
         /// caller takes off those not selected); a PSU has 1.
         /// </summary>
         internal static int ScreenNumbers(ModuleType eModuleType, SCREENS eCurScreen)
