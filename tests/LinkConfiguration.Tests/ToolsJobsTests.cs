@@ -47,15 +47,21 @@ namespace LinkConfiguration.Tests
             }
         }
 
-        /// <summary>Tools menu → System Configuration → CCB Management; waits for the CCB's settings.</summary>
-        private static CcbConfiguration OpenCcbManagement(TestSession objSession)
+        /// <summary>From the Tools menu opens a settings screen; waits until its read (eRead) has shown the buzzer activation.</summary>
+        private static T OpenSettings<T>(TestSession objSession, string strCategoryButton, string strFunctionButton, LinkCommandType eRead) where T : Control
         {
             if (!(objSession.Screen is ToolsScreen))
                 objSession.Main.LoadHome();
-            objSession.OpenFromTools("btnSystemConfig", "btnCcbManagement");
-            CcbConfiguration objScreen = objSession.ScreenAs<CcbConfiguration>();
-            objSession.WaitFor(() => TestSession.Find<Label>(objScreen, "lblBuzzerAcivation").Text.Length > 0 && Factory.CurrentCommand != LinkCommandType.EXECUTE_PARAMETER_READS, "the CCB settings");
+            objSession.OpenFromTools(strCategoryButton, strFunctionButton);
+            T objScreen = objSession.ScreenAs<T>();
+            objSession.WaitFor(() => TestSession.Find<Label>(objScreen, "lblBuzzerAcivation").Text.Length > 0 && Factory.CurrentCommand != eRead, "the settings of " + typeof(T).Name);
             return objScreen;
+        }
+
+        /// <summary>Tools menu → System Configuration → CCB Management; waits for the CCB's settings.</summary>
+        private static CcbConfiguration OpenCcbManagement(TestSession objSession)
+        {
+            return OpenSettings<CcbConfiguration>(objSession, "btnSystemConfig", "btnCcbManagement", LinkCommandType.EXECUTE_PARAMETER_READS);
         }
 
         /// <summary>Changes the buzzer activation and sends it; waits for the verification.</summary>
@@ -230,12 +236,7 @@ namespace LinkConfiguration.Tests
         /// <summary>Tools menu → Global Settings → Panel Settings; waits for the panel's settings.</summary>
         private static PanelConfiguration OpenPanelSettings(TestSession objSession)
         {
-            if (!(objSession.Screen is ToolsScreen))
-                objSession.Main.LoadHome();
-            objSession.OpenFromTools("btnGlobalSettings", "btnPanelSettings");
-            PanelConfiguration objScreen = objSession.ScreenAs<PanelConfiguration>();
-            objSession.WaitFor(() => TestSession.Find<Label>(objScreen, "lblBuzzerAcivation").Text.Length > 0 && Factory.CurrentCommand != LinkCommandType.READ_PARAM, "the panel settings");
-            return objScreen;
+            return OpenSettings<PanelConfiguration>(objSession, "btnGlobalSettings", "btnPanelSettings", LinkCommandType.READ_PARAM);
         }
 
         [Fact]
