@@ -50,23 +50,15 @@ namespace LinkConfiguration.Tests
             Idle(objSession);
         }
 
-        /// <summary>Presses a wizard button and waits for the replies.</summary>
+        /// <summary>Presses a wizard button once the screen offers it and waits for the replies.</summary>
         public static void Press(TestSession objSession, string strButton)
         {
-            objSession.Click(objSession.Screen, strButton);
-            Idle(objSession);
+            SystemSetupSteps.Press(objSession, strButton);
         }
 
-        /// <summary>Waits until no request is outstanding (the processing overlay stays gone).</summary>
         public static void Idle(TestSession objSession)
         {
-            DateTime dtIdleSince = DateTime.Now;
-            objSession.WaitFor(() =>
-            {
-                if (Factory.panelProcessing.Visible)
-                    dtIdleSince = DateTime.Now;
-                return (DateTime.Now - dtIdleSince).TotalMilliseconds > 300;
-            }, "the replies");
+            SystemSetupSteps.Idle(objSession);
         }
 
         public static Control Wizard(TestSession objSession)
@@ -99,6 +91,8 @@ namespace LinkConfiguration.Tests
         public static string TakeChannelId(TestSession objSession, string strKey, string strItem)
         {
             Choose(objSession, strKey, strItem);
+            // Send is enabled once the free channel IDs have been read.
+            objSession.WaitFor(() => TestSession.Find<Button>(objSession.Screen, "btnSend").Enabled, "the channel IDs");
             ComboBox comboId = Field<ComboBox>(objSession, "comboCHID");
             string strId = comboId.Text;
             Press(objSession, "btnSend");
