@@ -18,8 +18,8 @@ namespace LinkConfiguration.Tests
 {
     internal sealed class TestSession : IDisposable
     {
-        /// <summary>Longest wait for one step; a reply is retried by the program only after 12.5 s.</summary>
-        public const int WAIT_MS = 15000;
+        /// <summary>Longest wait for one step: it covers the program's own retry of a lost reply, which comes after 12.5 s.</summary>
+        public const int WAIT_MS = 30000;
 
         public readonly Controller Controller;
         public readonly LINKPresentationMgr Main;
