@@ -31,6 +31,7 @@ namespace LinkConfiguration
 		#region private member variables
         private LinkConfiguration.Communication.ICommunication m_objCommMgr;
         private static object objThreadLockSend = new object();		
+        private static object objThreadLockResponse = new object();
 		/// <summary>
 		/// Request ID written into byte 0 of every framed request; a reply counts as valid only
 		/// when its byte 0 equals this value.
@@ -267,7 +268,10 @@ namespace LinkConfiguration
                     {
                         if ((cbytData != null) && (cbytData != null))
                         {
-                            this.eventCCBANSCResponse(blnStatus, cbytData);
+                            // One reply is handled at a time: the reply to a follow-up request that a
+                            // handler sends waits until that handler has reported its own reply.
+                            lock (objThreadLockResponse)
+                                this.eventCCBANSCResponse(blnStatus, cbytData);
                         }
                     }
                 }
