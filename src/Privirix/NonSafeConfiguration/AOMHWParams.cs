@@ -595,21 +595,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         objValue = Decimal.ToSingle(numupInhOutputLvl.Value),
                         blnFlag = true
                     });
-                if (-1 != comboInput.SelectedIndex)
-                {
-                    Factory.ParamIdValueList.
-                        Add(new ParameterValueSet
-                        {
-                            eParam = PARAMETER_ID.AOM_INPUT_SELECTED,
-                            objValue = Decimal.ToSingle(comboInput.SelectedIndex),
-                            blnFlag = true
-                        });
-                }
-                else
-                {
-                    retVal = false;                    
-                }
-                
+                Factory.ParamIdValueList.
+                    Add(new ParameterValueSet
+                    {
+                        eParam = PARAMETER_ID.AOM_INPUT_SELECTED,
+                        objValue = Decimal.ToSingle(comboInput.SelectedIndex),
+                        blnFlag = true
+                    });
 
             }
             catch (Exception ex)
