@@ -122,6 +122,14 @@ namespace LinkConfiguration.Tests
             Next<ThresholdAlarmScreen>(objSession);
         }
 
+        /// <summary>ToThresholdAlarms with alarm 1 at level 3, then Finish: the channel is commissioned.</summary>
+        public static void CommissionWithAlarmLevel3(TestSession objSession, string strKey)
+        {
+            ToThresholdAlarms(objSession, strKey);
+            Field<NumericUpDown>(objSession, "numupA1Level").Value = 3;
+            Finish(objSession);
+        }
+
         /// <summary>ToThresholdAlarms, then Next through TWA and signal range to the calibration screen.</summary>
         public static void ToCalibration(TestSession objSession, string strKey)
         {
@@ -412,9 +420,7 @@ namespace LinkConfiguration.Tests
             using (TestSession objSession = new TestSession())
             {
                 InputWizard.Open(objSession);
-                InputWizard.ToThresholdAlarms(objSession, "M01C3");
-                InputWizard.Field<NumericUpDown>(objSession, "numupA1Level").Value = 3;
-                InputWizard.Finish(objSession);
+                InputWizard.CommissionWithAlarmLevel3(objSession, "M01C3");
                 objSession.LogOut();
                 objSession.Connect();
                 objSession.LogIn(ControllerStandIn.ControllerState.ADMIN_NAME, ControllerStandIn.ControllerState.ADMIN_PASSWORD);
@@ -468,9 +474,7 @@ namespace LinkConfiguration.Tests
             using (TestSession objSession = new TestSession())
             {
                 InputWizard.Open(objSession);
-                InputWizard.ToThresholdAlarms(objSession, "M01C3");
-                InputWizard.Field<NumericUpDown>(objSession, "numupA1Level").Value = 3;
-                InputWizard.Finish(objSession);
+                InputWizard.CommissionWithAlarmLevel3(objSession, "M01C3");
 
                 // The channel list offers the configured channel of this module type; OK picks it.
                 objSession.DialogHandler = frmDialog =>

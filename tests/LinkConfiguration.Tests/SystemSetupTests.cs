@@ -79,6 +79,13 @@ namespace LinkConfiguration.Tests
             }, "the reply");
         }
 
+        /// <summary>The rows of a View screen that carry a value, as "name: value".</summary>
+        public static string[] ViewedRows(TestSession objSession)
+        {
+            return Field<ListView>(objSession, "lvwParametersView").Items.Cast<ListViewItem>()
+                .Where(i => i.SubItems.Count > 1).Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+        }
+
         /// <summary>The wizard screen shown beside the tree.</summary>
         public static Control Wizard(TestSession objSession)
         {
@@ -226,13 +233,10 @@ namespace LinkConfiguration.Tests
             using (TestSession objSession = new TestSession())
             {
                 InputWizard.Open(objSession);
-                InputWizard.ToThresholdAlarms(objSession, "M01C3");
-                InputWizard.Field<NumericUpDown>(objSession, "numupA1Level").Value = 3;
-                InputWizard.Finish(objSession);
+                InputWizard.CommissionWithAlarmLevel3(objSession, "M01C3");
                 // The view reads the channel from the controller (the EXPORT_TO_XML request).
                 InputWizard.Choose(objSession, "M01C3", "viewToolStripMenuItem");
-                string[] arrRows = SystemSetupSteps.Field<ListView>(objSession, "lvwParametersView").Items.Cast<ListViewItem>()
-                    .Where(i => i.SubItems.Count > 1).Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+                string[] arrRows = SystemSetupSteps.ViewedRows(objSession);
                 Assert.Contains("Channel ID: i05", arrRows);
                 Assert.Contains("Gas Name: Cl2", arrRows);
                 Assert.Contains("Alarm 1 Level: 3 ppm", arrRows);
@@ -253,8 +257,7 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Idle(objSession);
                 SystemSetupSteps.Select(objSession, "PSU 1");
                 SystemSetupSteps.Choose(objSession, "ViewPSUConfiguratioinToolStripMenuItem");
-                string[] arrRows = SystemSetupSteps.Field<ListView>(objSession, "lvwParametersView").Items.Cast<ListViewItem>()
-                    .Where(i => i.SubItems.Count > 1).Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+                string[] arrRows = SystemSetupSteps.ViewedRows(objSession);
                 Assert.Contains("Channel Type: Normal", arrRows);
                 Assert.Contains("Event Type: Fault", arrRows);
             }
