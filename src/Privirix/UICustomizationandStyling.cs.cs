@@ -1659,6 +1659,22 @@ namespace LinkConfiguration.Privirix
                     break;
                 #endregion
 
+                // The analog output's own parameters.
+                case (int)PARAMETER_ID.AOM_INPUT_SELECTED:
+                case (int)PARAMETER_ID.AOM_FLT_ENABLE:
+                case (int)PARAMETER_ID.AOM_INH_ENABLE:
+                case (int)PARAMETER_ID.AOM_CLIPPING:
+                case (int)PARAMETER_ID.AOM_OP_MODE:
+                    intByteCount = 1;
+                    eParam = (PARAMETER_ID)intParamID;
+                    break;
+
+                case (int)PARAMETER_ID.AOM_FLT_LEVEL:
+                case (int)PARAMETER_ID.AOM_INH_LEVEL:
+                    intByteCount = 4;
+                    eParam = (PARAMETER_ID)intParamID;
+                    break;
+
                 // These two IDs return 4 bytes without setting eParam, so the caller's value stays
                 // in place.
                 case (int)PARAMETER_ID.UPPER_INHIBIT_THRESHOLD:

@@ -911,9 +911,9 @@ namespace ControllerStandIn
         /// <summary>
         /// Request: [object type][object ID]. Reply: [count][object type][count][each: parameter ID, value in its fixed size]:
         /// a module (object type 1) gives its ID, UDID and tag; a channel its ID, tag and custom ID, and a DIM or PSU channel
-        /// also its event type, input, state and latch, one byte each (a PSU channel first its channel type, two bytes), an
-        /// AIM or ROM channel its stored parameters
-        /// (AIM_READ_ITEMS, ROM_READ_ITEMS). Text is UTF-16LE padded with spaces.
+        /// also its event type, input, state and latch, one byte each (a PSU channel first its channel type, two bytes; a
+        /// DIM channel then its remote interaction), an AIM, ROM or AOM channel its stored parameters
+        /// (AIM_READ_ITEMS, ROM_READ_ITEMS, AOM_READ_ITEMS). Text is UTF-16LE padded with spaces.
         /// </summary>
         private void AnswerParameterRead(byte bytObjectType, byte bytObjectId, List<byte> lstReply)
         {
@@ -952,6 +952,11 @@ namespace ControllerStandIn
                 AddReadItem(lstItems, ref intCount, READ_INPUT, dictStore, (int)CcbParameterResponseIndex.DIM_INPUT, 1);
                 AddReadItem(lstItems, ref intCount, READ_STATE, dictStore, (int)CcbParameterResponseIndex.DIM_STATE, 1);
                 AddReadItem(lstItems, ref intCount, READ_LATCH, dictStore, (int)CcbParameterResponseIndex.DIM_LATCH, 1);
+                AddReadItems(lstItems, ref intCount, dictStore, DIM_REMOTE_READ_ITEMS);
+            }
+            else if (eOwner == ModuleType.AOM)
+            {
+                AddReadItems(lstItems, ref intCount, dictStore, AOM_READ_ITEMS);
             }
             else if (eOwner == ModuleType.AIM_MA || eOwner == ModuleType.AIM_MV)
             {
@@ -1040,6 +1045,24 @@ namespace ControllerStandIn
             { 165, (int)CcbParameterResponseIndex.ROM_CNE_A1_INPUT, 8 }, { 154, (int)CcbParameterResponseIndex.ROM_CNE_A2_INPUT, 8 },
             { 164, (int)CcbParameterResponseIndex.ROM_CNE_A3_INPUT, 8 }, { 153, (int)CcbParameterResponseIndex.ROM_CNE_FLT_INPUT, 8 },
             { 193, (int)CcbParameterResponseIndex.ROM_CNE_INH_INPUT, 8 }, { 55, (int)CcbParameterResponseIndex.ROM_CNE_WRN_INPUT, 8 }
+        };
+
+        /// <summary>Remote interaction of a DIM channel, as AIM_READ_ITEMS: the enables of reset, acknowledge and inhibit
+        /// (163-165) and their input selections (152-154, two or six 32-bit channel masks).</summary>
+        private static readonly int[,] DIM_REMOTE_READ_ITEMS =
+        {
+            { 163, (int)CcbParameterResponseIndex.DIM_REMOTE_RESET_ENABLE, 1 }, { 152, (int)CcbParameterResponseIndex.DIM_REMOTE_RESET_SELECTION, 24 },
+            { 164, (int)CcbParameterResponseIndex.DIM_REMOTE_ACK_ENABLE, 1 }, { 153, (int)CcbParameterResponseIndex.DIM_REMOTE_ACK_SELECTION, 8 },
+            { 165, (int)CcbParameterResponseIndex.DIM_REMOTE_INHIBIT_ENABLE, 1 }, { 154, (int)CcbParameterResponseIndex.DIM_REMOTE_INHIBIT_SELECTION, 24 }
+        };
+
+        /// <summary>Channel parameters of an AOM, as AIM_READ_ITEMS, under the reader's own IDs (PARAMETER_ID).</summary>
+        private static readonly int[,] AOM_READ_ITEMS =
+        {
+            { 104, (int)CcbParameterResponseIndex.AOM_CLIPPING, 1 }, { 100, (int)CcbParameterResponseIndex.AOM_FLT_ENABLE, 1 },
+            { 101, (int)CcbParameterResponseIndex.AOM_FLT_LEVEL, 4 }, { 102, (int)CcbParameterResponseIndex.AOM_INH_ENABLE, 1 },
+            { 103, (int)CcbParameterResponseIndex.AOM_INH_LEVEL, 4 }, { 67, (int)CcbParameterResponseIndex.AOM_INPUT_SELECTED, 1 },
+            { 105, (int)CcbParameterResponseIndex.AOM_OP_MODE, 1 }
         };
 
         private static void AddReadItems(List<byte> lstItems, ref int intCount, SortedDictionary<int, object> dictStore, int[,] arrItems)

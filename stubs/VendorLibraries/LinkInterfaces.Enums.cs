@@ -129,7 +129,10 @@ namespace Link.Cob.LinkInterfaces
     /// (FetchParameterValues) gives a set enable bit as CHANNEL_ENABLE_OFF and the views take that as enabled (GE_1_ON,
     /// ENABLE): so CHANNEL_ENABLE_OFF is 1 and CHANNEL_ENABLE_ON 0. A set trigger bit (falling, as the wizard writes
     /// it) reads as ALARM_TRIGGER_UP, which the view shows as falling (GE_1_LOW): so GE_1_LOW is 1. A set cause and
-    /// effect type (master) reads as CHANNEL_TYPE_1, which the view shows as master (Pulse): so CHANNEL_TYPE_1 is 1.</summary>
+    /// effect type (master) reads as CHANNEL_TYPE_1, which the view shows as master (Pulse): so CHANNEL_TYPE_1 is 1.
+    /// The DIM screen sends its state as "normally open", which reads as PSU_STATE_ON: so NC is 0 and NO 1, the PSU's
+    /// NormallyClosed staying PSU_STATE_ON. Its input index 0-2 reads as DIM_INPUT_LATCH_LO, _HI, _NOT_LATCH, which the
+    /// view shows as UNSUPERVISED, SUPERVISED_OC, _OC_SC. A custom fault sent as Warning (true) reads as FLAG_LVL.</summary>
     public enum BooleanResponseCodes
     {
         DEFAULT = -1, Dummy = -1,
@@ -138,13 +141,13 @@ namespace Link.Cob.LinkInterfaces
         AT_LEAST_ONE_IN_ALARM_DISABLE = 0, AUX_OUTPUT_ERROR_DISABLE = 0, AlarmUpdatedByCne_False = 0,
         AuxiliaryOutputFalse = 0, BOOLEAN_DISABLED = 0, CHANNEL_ENABLE_ON = 0, CHANNEL_TYPE_2 = 0, CNE_NORMAL = 0,
         CUST_FLT_DISPLAY_LATCH_DISABLE = 0, CUST_FLT_ISOLATE_DISABLE = 0, DEENERGIZE = 0, DE_ENERGIZED = 0,
-        DIM_DO_NOT_ENTER_LATCH_STATE = 0, DIM_INPUT_NOT_LATCH = 0, DIM_INPUT_UNSUPERVISED = 0, DIM_LATCH_DISABLE = 0,
+        DIM_DO_NOT_ENTER_LATCH_STATE = 0, DIM_INPUT_LATCH_LO = 0, DIM_INPUT_UNSUPERVISED = 0, DIM_LATCH_DISABLE = 0,
         DIM_STATE_NOT_ACTIVE = 0, DISABLED = 0, DimHeartbeat = 0, DimNoTerminalSelected = 0, DimNonLatch = 0,
         Disable = 0, Disable_FaultOnInhibit = 0, Disable_GasORCLatch = 0, Disable_GasURCLatch = 0,
         Disable_PowerOnInhibit = 0, Disable_SignalORCLatch = 0, Disable_SignalURCLatch = 0, DisregardNewEvent = 0,
-        FALSE = 0, FALSE_CODE = 0, FALSE_VALUE = 0, FLAG_LVL = 0, FLT_CUST_TYPE_STD = 0, FallingSelection = 0,
-        False = 0, FalseSelection = 0, Fault = 0, INVALID_RESPONSE = 0,
-        MinorVotingCountTypeSelected = 0, MinorVotingSelected = 0, NO = 0, NON_LATCH = 0, NON_LATCHING = 0,
+        FALSE = 0, FALSE_CODE = 0, FALSE_VALUE = 0, FLT_CUST_TYPE_STD = 0, FallingSelection = 0,
+        False = 0, FalseSelection = 0, Fault = 0, INHIB_LVL = 0, INVALID_RESPONSE = 0,
+        MinorVotingCountTypeSelected = 0, MinorVotingSelected = 0, NC = 0, NON_LATCH = 0, NON_LATCHING = 0,
         NonLatching = 0, NonLatchingSelection = 0, Non_Latching = 0, ON_STEADY = 0, OperationMode4To20Ma = 0,
         PEAK_MODE_DIS = 0, PSU_STATE_DRY_CONTACT_NO = 0, PSU_STATE_OFF = 0, PsuHeartbeat = 0, PsuNonLatch = 0,
         RemAckInputDisabled = 0, RemInhInputDisabled = 0, RemRstInputDisabled = 0, ResetButtonNotRequired = 0,
@@ -159,16 +162,16 @@ namespace Link.Cob.LinkInterfaces
         DIM_STATE_ACTIVE = 1, DimLatch = 1, DimNormallyClosed = 1, DimTerminal1Selected = 1, ENABLE = 1, ENABLED = 1,
         ENERGIZE = 1, ENERGIZED = 1, Enable = 1, Enable_FaultOnInhibit = 1, Enable_GasORCLatch = 1,
         Enable_GasURCLatch = 1, Enable_PowerOnInhibit = 1, Enable_SignalORCLatch = 1, Enable_SignalURCLatch = 1,
-        Energized = 1, FLT_CUST_TYPE_MINWIDE = 1, GE_1_LATCH = 1, GE_1_LOW = 1, GE_1_ON = 1, HL_RESP_TYPE_MASTER_SELECTED = 1,
-        INHIB_LVL = 1, LATCH = 1, LATCHED = 1, LATCHING = 1, Latching = 1, LatchingSelection = 1, MASTER = 1,
-        MajorVotingCountTypeSelected = 1, MajorVotingSelected = 1, NC = 1, NORMALLY_CLOSED = 1, NormallyClosed = 1,
+        Energized = 1, FLAG_LVL = 1, FLT_CUST_TYPE_MINWIDE = 1, GE_1_LATCH = 1, GE_1_LOW = 1, GE_1_ON = 1, HL_RESP_TYPE_MASTER_SELECTED = 1,
+        LATCH = 1, LATCHED = 1, LATCHING = 1, Latching = 1, LatchingSelection = 1, MASTER = 1,
+        MajorVotingCountTypeSelected = 1, MajorVotingSelected = 1, NO = 1, NORMALLY_CLOSED = 1, NormallyClosed = 1,
         OK = 1, OperationMode0To20Ma = 1, PASS = 1, PEAK_MODE_ET = 1, PSU_STATE_DRY_CONTACT_NC = 1, PSU_STATE_ON = 1,
         PULSE = 1, PULSED = 1, PsuLatch = 1, PsuNormallyClosed = 1, Pulse = 1, RemAckInputEnabled = 1,
         RemInhInputEnabled = 1, RemRstInputEnabled = 1, ResetButtonPasswordProtected = 1, RisingSelection = 1,
         RomContactNC = 1, RomLatchNonSilenceable = 1, SUPERVISED_OC = 1, SupervisedOC = 1, TRUE = 1, TRUE_VALUE = 1,
         TrueSelection = 1, VALID_RESPONSE = 1, WARNING = 1, Warning = 1, e0_20mA = 1, eEnable = 1,
         eLatch = 1, eRateTriggerInc = 1,
-        DIM_INPUT_LATCH_LO = 2, DIM_INPUT_SUPERVISED_OC_SC = 2, DimTerminal2Selected = 2, SUPERVISED_OC_SC = 2,
+        DIM_INPUT_NOT_LATCH = 2, DIM_INPUT_SUPERVISED_OC_SC = 2, DimTerminal2Selected = 2, SUPERVISED_OC_SC = 2,
         SupervisedOCSC = 2,
         // The summary's master/normal check passes YES as the state of a false (normal) value and then tests the
         // result against HL_RESP_TYPE_MASTER_SELECTED: the two must differ.

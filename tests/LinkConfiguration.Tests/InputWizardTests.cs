@@ -172,6 +172,13 @@ namespace LinkConfiguration.Tests
             Assert.IsType<SummaryChannelDataView>(Wizard(objSession));
             return Rows(objSession);
         }
+
+        /// <summary>View Channel Configuration on the node: its rows that carry a value.</summary>
+        public static string[] View(TestSession objSession, string strKey)
+        {
+            Choose(objSession, strKey, "viewToolStripMenuItem");
+            return SystemSetupSteps.ViewedRows(objSession);
+        }
     }
 
     public class InputWizardTests

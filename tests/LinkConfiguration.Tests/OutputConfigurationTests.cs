@@ -80,6 +80,33 @@ namespace LinkConfiguration.Tests
             ConfigureChannel(objSession, "M05C2", null);
         }
 
+        /// <summary>After ConfigureDigitalInput, the DIM channel M05C3 (i06): NC, unsupervised, remote interaction with
+        /// reset and acknowledge grouped with i05.</summary>
+        private static void ConfigureRemoteInteractionInput(TestSession objSession)
+        {
+            ConfigureDigitalInput(objSession);
+            ConfigureChannel(objSession, "M05C3", w =>
+            {
+                if (w is DIMParams)
+                {
+                    Usable<RadioButton>(objSession, "radNC").Checked = true;
+                    Usable<ComboBox>(objSession, "comboInput").SelectedIndex = 0;
+                    Usable<ComboBox>(objSession, "comboEventType").SelectedIndex = 3;
+                }
+                if (w is RemoteInteraction)
+                {
+                    Usable<CheckBox>(objSession, "chkAck").Checked = true;
+                    Usable<CheckBox>(objSession, "chkReset").Checked = true;
+                }
+                if (w is RemoteInteractionGrouping)
+                {
+                    DataGridView dgGroup = Usable<DataGridView>(objSession, "dgInteraction");
+                    dgGroup.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colSelectChannel"].Value.ToString().StartsWith("M05C2")).Cells["colValue"].Value = true;
+                }
+                return true;
+            });
+        }
+
         /// <summary>The relay output M03C3 up to the given cause and effect screen, with the DIM input ticked or not.</summary>
         private static void RelayOutputUpTo<T>(TestSession objSession, bool blnInputSelected) where T : Control
         {
@@ -220,26 +247,7 @@ namespace LinkConfiguration.Tests
             using (TestSession objSession = new TestSession())
             {
                 SystemSetupSteps.Open(objSession);
-                ConfigureDigitalInput(objSession);
-                ConfigureChannel(objSession, "M05C3", w =>
-                {
-                    if (w is DIMParams)
-                    {
-                        Usable<RadioButton>(objSession, "radNC").Checked = true;
-                        Usable<ComboBox>(objSession, "comboEventType").SelectedIndex = 3;
-                    }
-                    if (w is RemoteInteraction)
-                    {
-                        Usable<CheckBox>(objSession, "chkAck").Checked = true;
-                        Usable<CheckBox>(objSession, "chkReset").Checked = true;
-                    }
-                    if (w is RemoteInteractionGrouping)
-                    {
-                        DataGridView dgGroup = Usable<DataGridView>(objSession, "dgInteraction");
-                        dgGroup.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colSelectChannel"].Value.ToString().StartsWith("M05C2")).Cells["colValue"].Value = true;
-                    }
-                    return true;
-                });
+                ConfigureRemoteInteractionInput(objSession);
                 objSession.WaitForMessage("The channel\n'M05C3 - i06 - Channel i06 - Channel i06'\nhas been configured successfully.");
 
                 string[] arrRead = EditChannel(objSession, "M05C3");
@@ -312,6 +320,53 @@ namespace LinkConfiguration.Tests
                 SystemSetupSteps.Select(objSession, "PSU 1");
                 Assert.True(SystemSetupSteps.Item(objSession, "commissionPSUnittoolStripMenuItem").Available);
                 Assert.False(SystemSetupSteps.Item(objSession, "EditPSUConfigurationtoolStripMenuItem").Available);
+            }
+        }
+
+        [Fact]
+        public void ViewChannelConfigurationShowsDigitalInputCustomFaultAndAnalogueOutputValues()
+        {
+            using (TestSession objSession = new TestSession())
+            {
+                InputWizard.Open(objSession);
+                ConfigureRemoteInteractionInput(objSession);
+                ConfigureChannel(objSession, "M04C1", w =>
+                {
+                    if (w is AOMHWParams)
+                    {
+                        Usable<ComboBox>(objSession, "comboInput").SelectedIndex = 0;
+                        Usable<CheckBox>(objSession, "chkClipped").Checked = true;
+                        Usable<CheckBox>(objSession, "chkFaultoOp").Checked = true;
+                        Usable<NumericUpDown>(objSession, "numupFltLevel").Value = 2.5m;
+                        Usable<CheckBox>(objSession, "chkInhibit").Checked = true;
+                        Usable<NumericUpDown>(objSession, "numupInhOutputLvl").Value = 3;
+                    }
+                    return true;
+                });
+                InputWizard.ToCalibration(objSession, "M01C3");
+                InputWizard.Next<AIMmAParams>(objSession);
+                InputWizard.Next<AIMmACustomFaults>(objSession);
+                Usable<CheckBox>(objSession, "chkFlt1Enable").Checked = true;
+                Usable<RadioButton>(objSession, "radFlt1Warning").Checked = true;
+                InputWizard.Finish(objSession);
+
+                string[] arrRows = InputWizard.View(objSession, "M05C3");
+                Assert.Contains("Default State: NC", arrRows);
+                Assert.Contains("Input Type: Unsupervised", arrRows);
+                Assert.Contains("Remote Reset Enable: Enable", arrRows);
+                Assert.Contains("Remote Reset: i05", arrRows);
+                Assert.Contains("Remote Acknowledge: i05", arrRows);
+
+                arrRows = InputWizard.View(objSession, "M01C3");
+                Assert.Contains("Fault 1 Definition: Warning", arrRows);
+                Assert.Contains("Fault 2 Definition: Fault", arrRows);
+
+                arrRows = InputWizard.View(objSession, "M04C1");
+                Assert.Contains("AOM Clipping: Enable", arrRows);
+                Assert.Contains("AOM Fault Level: 2.5", arrRows);
+                Assert.Contains("AOM Inhibit Level: 3.0", arrRows);
+                Assert.Contains("AOM Input Selected: 0", arrRows);
+                Assert.Contains("AOM Output Mode: 4 - 20 mA", arrRows);
             }
         }
     }

@@ -235,8 +235,7 @@ namespace LinkConfiguration.Tests
                 InputWizard.Open(objSession);
                 InputWizard.CommissionWithAlarmLevel3(objSession, "M01C3");
                 // The view reads the channel from the controller (the EXPORT_TO_XML request).
-                InputWizard.Choose(objSession, "M01C3", "viewToolStripMenuItem");
-                string[] arrRows = SystemSetupSteps.ViewedRows(objSession);
+                string[] arrRows = InputWizard.View(objSession, "M01C3");
                 Assert.Contains("Channel ID: i05", arrRows);
                 Assert.Contains("Gas Name: Cl2", arrRows);
                 Assert.Contains("Alarm 1 Level: 3 ppm", arrRows);

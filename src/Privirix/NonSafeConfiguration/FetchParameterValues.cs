@@ -1297,6 +1297,25 @@ namespace LinkConfiguration.PRIVIRIX.NonSafeConfiguration
                                 LogUtility.LogError(ex.InnerException);
                             }
                             break;
+                        case PARAMETER_ID.AOM_INPUT_SELECTED:
+                            // The input is passed on as the number it was stored as.
+                            queueDest.Enqueue(new ParameterValueSet
+                            {
+                                blnFlag = true,
+                                eParam = objParameterValueSet.eParam,
+                                objValue = ((List<byte>)objParameterValueSet.objValue)[0]
+                            });
+                            break;
+                        case PARAMETER_ID.AOM_OP_MODE:
+                            // A nonzero byte gives AOM_0TO20 and zero gives 4 to 20 mA.
+                            queueDest.Enqueue(new ParameterValueSet
+                            {
+                                blnFlag = true,
+                                eParam = objParameterValueSet.eParam,
+                                objValue = Convert.ToBoolean(((List<byte>)objParameterValueSet.objValue)[0])
+                                    ? BooleanResponseCodes.AOM_0TO20 : BooleanResponseCodes.OperationMode4To20Ma
+                            });
+                            break;
                         case PARAMETER_ID.DIM_EVENT_TYPE:
                             try
                             {
