@@ -567,6 +567,8 @@ namespace LinkConfiguration
         public void ResetTimers()
         {
             // Restarts both idle countdowns from their full intervals.
+            m_timerLogicalTimeout.Stop();
+            m_timerElapsedWarning.Stop();
             m_timerLogicalTimeout.Start();
             m_timerElapsedWarning.Start();
         }
