@@ -185,6 +185,7 @@ namespace LinkConfiguration.Communication
                     // threw. A clean "not accepted" reply is final and is not retried.
                     do
                     {
+                        blnIsExceptionHappened = false;
                         blnRet = CheckForValidConnection(ref blnIsExceptionHappened);
                         LogUtility.UpdateLog("Valid connection status : " + blnRet.ToString() + DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss.fff tt") + "\n", LOG_FILE_PATH);
                         if (blnIsExceptionHappened == false)
@@ -554,7 +555,19 @@ namespace LinkConfiguration.Communication
                 m_objDevice = (async.AsyncState) as DeviceObject;
                 if (m_objDevice != null)
                 {
-                    m_objDevice.sockObject.EndDisconnect(async);
+                    try
+                    {
+                        m_objDevice.sockObject.EndDisconnect(async);
+                    }
+                    catch (SocketException ex)
+                    {
+                        LogUtility.LogError("Socket Error Code:" + ex.ErrorCode);
+                        LogUtility.LogError(ex);
+                    }
+                    catch (ObjectDisposedException ex)
+                    {
+                        LogUtility.LogError(ex);
+                    }
                 }
             }
             Factory.ConnectionExists = false;
