@@ -111,8 +111,8 @@ namespace LinkConfiguration
                 UpdateException("Source: " + ex.Source + "\n", ".\\TraceLinstener.txt");
                 UpdateException("StackTrace: " + ex.StackTrace + "\n", ".\\TraceLinstener.txt");
                 // TargetSite can be null, for example on an exception that was created but never
-                // thrown; the resulting NullReferenceException would escape LogError.
-                UpdateException("TargetName: " + ex.TargetSite.Name + "\n", ".\\TraceLinstener.txt");
+                // thrown; an empty name is written in that case.
+                UpdateException("TargetName: " + (ex.TargetSite != null ? ex.TargetSite.Name : string.Empty) + "\n", ".\\TraceLinstener.txt");
             }
         }
 
