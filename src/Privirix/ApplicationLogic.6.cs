@@ -27,8 +27,8 @@ namespace LinkConfiguration.Privirix
                     CcbParameters parameterId = (CcbParameters)lstParameterIDValues[cintPos].ParameterId;
 
                     // An exception while checking one entry is logged here and the entry is still
-                    // queued with whatever eParam and boolFlag hold, so one bad value does not
-                    // stop the rest of the list.
+                    // queued with whatever eParam holds and a mismatch flag, so one bad value does
+                    // not stop the rest of the list.
                     try
                     {
                         switch (parameterId)
@@ -120,6 +120,7 @@ namespace LinkConfiguration.Privirix
                         Trace.WriteLine(ex);
                         LogUtility.LogError(ex);
                         LogUtility.LogError(ex.InnerException);
+                        boolFlag = false;
                     }
 
 
@@ -339,6 +340,8 @@ namespace LinkConfiguration.Privirix
                                     // below.
                                     Link.Cob.LinkInterfaces.DelayHoldTime sentValue = new Link.Cob.LinkInterfaces.DelayHoldTime() { Hour = 0, Minute = (dictValuesSent[PARAMETER_ID.DELAY_TIME] as List<byte>)[0], Second = (dictValuesSent[PARAMETER_ID.DELAY_TIME] as List<byte>)[1] };
 
+                                    boolFlag = true;
+
                                     // sentValue is always a new object here, so only a null
                                     // curValue (a reported value that is not a DelayHoldTime)
                                     // reaches the else branch and marks a mismatch.
@@ -369,6 +372,8 @@ namespace LinkConfiguration.Privirix
                                     // compared. For example, a sent list of 2 and 30 matches a
                                     // reported time of 2 minutes 30 seconds whatever its Hour.
                                     Link.Cob.LinkInterfaces.DelayHoldTime sentValue = new Link.Cob.LinkInterfaces.DelayHoldTime() { Hour = 0, Minute = (dictValuesSent[PARAMETER_ID.HOLD_TIME] as List<byte>)[0], Second = (dictValuesSent[PARAMETER_ID.HOLD_TIME] as List<byte>)[1] };
+
+                                    boolFlag = true;
 
                                     // sentValue is always a new object, so the else branch is
                                     // reached only when the reported value is not a DelayHoldTime.
@@ -500,7 +505,7 @@ namespace LinkConfiguration.Privirix
         /// <summary>
         /// Walks the reported digital input settings from cintPos to the end of the list. This
         /// method has no per-entry catch, so the first exception stops the walk with cintPos left
-        /// on the failing entry, and the method still returns an empty string.
+        /// on the failing entry, and the method returns an error text.
         /// </summary>
         string ProcessDimParameters(List<Link.Cob.NonSafe.Utility.ParameterIdValue> lstParameterIDValues, ref int cintPos)
         {
@@ -690,9 +695,9 @@ namespace LinkConfiguration.Privirix
 
                             eParam = PARAMETER_ID.REMOTE_INHIBIT_SELECTION;
                             UInt32[] arrRemInhValue = lstParameterIDValues[cintPos].Value as UInt32[];
-                            // Unlike the other selections, this case does not check that a value
-                            // was sent, so a missing entry throws and ends the walk.
-                            if (CompareReqd())
+                            // Like the other selections, this case compares only when a value
+                            // was sent.
+                            if (CompareReqd() && dictValuesSent.ContainsKey(eParam))
                             {
                                 blnFlag = CompareArrays(dictValuesSent[eParam], arrRemInhValue);
                             }
@@ -759,6 +764,7 @@ namespace LinkConfiguration.Privirix
                 Trace.WriteLine(ex);
                 LogUtility.LogError(ex);
                 LogUtility.LogError(ex.InnerException);
+                returnStr = "Error:" + Factory.GlobalString.GetI18NString("MSG_CONFIG_INCOMPLETE");
             }
 
             return returnStr;
@@ -785,10 +791,10 @@ namespace LinkConfiguration.Privirix
                             Link.Cob.LinkInterfaces.BooleanResponseCodes code = Link.Cob.LinkInterfaces.BooleanResponseCodes.False;
 
 
-                            if (CompareReqd())
+                            if (CompareReqd() && dictValuesSent.ContainsKey(eParam))
                             {
-                                // The sent value is read before the key check below, so a missing
-                                // entry throws before that check is reached.
+                                // The sent value is read only when one was sent for this
+                                // parameter.
                                 if ((bool)dictValuesSent[eParam])
                                 {
                                     code = Link.Cob.LinkInterfaces.BooleanResponseCodes.PsuLatch;
@@ -896,7 +902,7 @@ namespace LinkConfiguration.Privirix
         /// Compares the sent and reported values element by element over the length of the reported
         /// array; extra elements in the sent array are ignored. Any exception, including a
         /// non-UInt32[] input or a sent array shorter than the reported one, is logged, shown to
-        /// the user in a message box, and the result stays true.
+        /// the user in a message box, and the result is false.
         /// </summary>
         static bool CompareArrays(object objSentValue, object objCurValue)
         {
@@ -919,6 +925,7 @@ namespace LinkConfiguration.Privirix
                 LogUtility.LogError(ex);
                 LogUtility.LogError(ex.InnerException);
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                retBool = false;
             }
 
             // This overwrites the shared mismatch flag on every call, so it reflects only the most
@@ -1033,22 +1040,10 @@ namespace LinkConfiguration.Privirix
                             eParam = PARAMETER_ID.AOM_INH_LEVEL;
                             if (CompareReqd())
                             {
-                                // The inhibit level is checked by mapping a sent bool to the
-                                // inhibit enable or disable code, in the same way as the inhibit
-                                // enable case.
-                                Link.Cob.LinkInterfaces.BooleanResponseCodes inhibitLevelCode = Link.Cob.LinkInterfaces.BooleanResponseCodes.False;
+                                // The inhibit level is a number (0.0 to 3.5 mA) and is compared as it was sent.
                                 if (dictValuesSent.ContainsKey(eParam))
                                 {
-                                    if ((bool)dictValuesSent[eParam])
-                                    {
-                                        inhibitLevelCode = Link.Cob.LinkInterfaces.BooleanResponseCodes.AOMInhibitEnable;
-                                    }
-                                    else
-                                    {
-                                        inhibitLevelCode = Link.Cob.LinkInterfaces.BooleanResponseCodes.AOMInhibitDisable;
-                                    }
-
-                                    blnFlag = Compare(inhibitLevelCode, lstParameterIDValues[cintPos].Value);
+                                    blnFlag = Compare(dictValuesSent[eParam], lstParameterIDValues[cintPos].Value);
                                 }
                             }
                             
