@@ -70,11 +70,14 @@ namespace LinkConfiguration.Privirix
                             BooleanResponseCodes eFLTType = BooleanResponseCodes.Dummy;
                             if (dictValuesSent.ContainsKey(eParam))
                             {
-                                // Unlike the other boolean cases, this one casts without a
-                                // TryParse check first. A sent value that is not a bool throws
-                                // InvalidCastException, which lands in the outer catch, and then
-                                // nothing is queued for this parameter.
-                                if ((bool)dictValuesSent[eParam])
+                                // As in the other boolean cases, a sent value that is not a bool
+                                // is handed to BoolResponseCodeParser.
+                                bool blnOut;
+                                if (!bool.TryParse(Convert.ToString(dictValuesSent[eParam]), out blnOut))
+                                {
+                                    eFLTType = Factory.BoolResponseCodeParser(dictValuesSent[eParam]);
+                                }
+                                else if ((bool)dictValuesSent[eParam])
                                 {
                                     eFLTType = BooleanResponseCodes.FLT_CUST_TYPE_STD;
                                 }
@@ -95,7 +98,12 @@ namespace LinkConfiguration.Privirix
                             BooleanResponseCodes eEnable = BooleanResponseCodes.Dummy;
                             if (dictValuesSent.ContainsKey(eParam))
                             {
-                                if ((bool)dictValuesSent[eParam])
+                                bool blnOut;
+                                if (!bool.TryParse(Convert.ToString(dictValuesSent[eParam]), out blnOut))
+                                {
+                                    eEnable = Factory.BoolResponseCodeParser(dictValuesSent[eParam]);
+                                }
+                                else if ((bool)dictValuesSent[eParam])
                                 {
                                     eEnable = BooleanResponseCodes.CUST_FLT_ISOLATE_ENABLE;
                                 }
