@@ -27,6 +27,10 @@ namespace LinkConfiguration.Privirix
                         try
                         {
                             enumConfigParam = (AIChannelConfigParams)Convert.ToInt32(lstParameterIDValues[cintPos].ParameterId);
+                            if (!Enum.IsDefined(typeof(AIChannelConfigParams), enumConfigParam))
+                            {
+                                enumMmVParam = (AIMmVBridgeParams)Convert.ToInt32(lstParameterIDValues[cintPos].ParameterId);
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -39,8 +43,8 @@ namespace LinkConfiguration.Privirix
                             enumMmVParam =(AIMmVBridgeParams)Convert.ToInt32(lstParameterIDValues[cintPos].ParameterId);
                         }
 
-                        // A nonzero bridge value can only come from the fallback above, so every
-                        // ID that converts normally goes to the general handler.
+                        // A nonzero bridge value comes only from an ID the general table does not
+                        // define, so every ID it defines goes to the general handler.
                         if (Enum.IsDefined(typeof(ChannelParams), lstParameterIDValues[cintPos].ParameterId))
                         {
                             returnString = ProcessChannelDetails(lstParameterIDValues.GetRange(cintPos, 1));
