@@ -174,15 +174,16 @@ namespace LinkConfiguration.Privirix
             checkBoxSize = checkBoxSizeTemp;
 
             //render the checkbox
+            bool pressed = _cbState == CheckBoxState.CheckedPressed || _cbState == CheckBoxState.UncheckedPressed;
             if (_checked)
             {
-                // Paint always resets to the normal state, so a pressed state set by mouse
-                // handlers is visible only until the next repaint.
-                _cbState = CheckBoxState.CheckedNormal;
+                // Paint keeps a pressed state set by mouse handlers and draws the disabled
+                // state while read-only.
+                _cbState = _readOnly ? CheckBoxState.CheckedDisabled : (pressed ? CheckBoxState.CheckedPressed : CheckBoxState.CheckedNormal);
             }
             else
             {
-                _cbState = CheckBoxState.UncheckedNormal;
+                _cbState = _readOnly ? CheckBoxState.UncheckedDisabled : (pressed ? CheckBoxState.UncheckedPressed : CheckBoxState.UncheckedNormal);
             }
 
 
