@@ -87,11 +87,12 @@ namespace LinkConfiguration.Privirix.DiagnosticsScreen
             }
             else
             {
-                // A true status means the response queue is ready to read. A false status only
-                // shows a message; the processing state is not ended here.
+                // A true status means the response queue is ready to read. A false status ends
+                // the processing state and then shows a message.
                 if (blnStatus) { ReadQueue(); }
                 else
                 {
+                    EndCommand();
                     UICustomizationandStyling.FlashMessage(m_objParent, Factory.GlobalString.GetI18NString("MSG_COMMAND_FAILED"), Factory.GlobalString.GetI18NString("MSG_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error, m_objParent);
                 }
             }
