@@ -370,11 +370,11 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             {
                 if (Factory.ParamIdValueList != null)
                 {
-                    // Entries are queued only for parameter IDs that are already present in
-                    // Factory.ParamIdValueList.
-                    foreach (ParameterValueSet objParam in Factory.ParamIdValueList)
+                    // Entries are queued only for parameter IDs that the user modified on this
+                    // screen.
+                    foreach (PARAMETER_ID eModified in m_lstModifiedValues)
                     {
-                        switch (objParam.eParam)
+                        switch (eModified)
                         {
                             case PARAMETER_ID.INH_SIGNAL_LEVEL_MIN:
                                 {
