@@ -293,7 +293,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                 Enqueue(new ParameterValueSet
                                 {
                                     eParam = PARAMETER_ID.AOM_INPUT_SELECTED,
-                                    objValue = comboInput.SelectedIndex,
+                                    objValue = Decimal.ToSingle(comboInput.SelectedIndex),
                                     blnFlag = true
                                 });
                             break;
@@ -468,9 +468,12 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             decimal decResponse = Convert.ToDecimal(objParameter.objValue);
                             lblVerifyInhibitOpLevel.Text = NumberFormatting.GetFormattedNumberString(decResponse,
                                 NumberFormatting.eDecimalPlaceSettings.TWO_TO_FOUR);
-                            // The inhibit level control is updated whatever the current command
-                            // is. A value outside 0.0 to 3.5 throws and is logged.
-                            numupInhOutputLvl.Value = Convert.ToDecimal(decResponse);
+                            // The inhibit level control is updated only for the
+                            // ACTUAL_PARAM_SENT_10968 command. A value outside 0.0 to 3.5 throws and is logged.
+                            if (LinkCommandType.ACTUAL_PARAM_SENT_10968 == Factory.CurrentCommand)
+                            {
+                                numupInhOutputLvl.Value = Convert.ToDecimal(decResponse);
+                            }
                         }
                         catch (Exception ex)
                         {
