@@ -153,9 +153,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                 // In copy mode the combo boxes start empty, so the copied name is
                                 // added as an item before it can be selected.
                                 comboFieldDevice.Items.Add(objParamSet.objValue);
-                                // The first item is selected rather than the one just added. If
-                                // the combo already holds items, an earlier name stays selected.
-                                comboFieldDevice.SelectedItem = comboFieldDevice.Items[0];
+                                // The item just added is selected, so an earlier name held by
+                                // the combo does not stay selected.
+                                comboFieldDevice.SelectedItem = comboFieldDevice.Items[comboFieldDevice.Items.Count - 1];
                             }
                             else
                             {
@@ -168,7 +168,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             if (Factory.ConfigurationOption == CONFIG_OPTIONS.COPY_CHANNEL_BASIC || Factory.ConfigurationOption == CONFIG_OPTIONS.COPY_CHANNEL_EXTENDED)
                             {
                                 comboSensor.Items.Add(objParamSet.objValue);
-                                comboSensor.SelectedItem = comboSensor.Items[0];
+                                comboSensor.SelectedItem = comboSensor.Items[comboSensor.Items.Count - 1];
                             }
                             else
                             {
