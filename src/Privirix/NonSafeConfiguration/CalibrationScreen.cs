@@ -664,7 +664,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 			{
 				if (Factory.ParamIdValueList != null)
 				{
-					foreach (var objparam in Factory.ParamIdValueList)
+					foreach (var objparam in new List<ParameterValueSet>(Factory.ParamIdValueList))
 					{
 						switch (objparam.eParam)
 						{
