@@ -1573,7 +1573,8 @@ namespace LinkConfiguration.PRIVIRIX.NonSafeConfiguration
             // The module ID comes from Factory.WriteObjectIdentifier, not from the queue.
             objIDataProvider[CcbCommandParameters.MODULE_ID] = Factory.WriteObjectIdentifier;
 
-            while (0 < Factory.queueRequest.Count)
+            int intRemaining = Factory.queueRequest.Count;
+            while (0 < intRemaining--)
             {
                 ParameterValueSet objParam = Factory.queueRequest.Dequeue();
                 switch (objParam.eParam)
@@ -1607,7 +1608,7 @@ namespace LinkConfiguration.PRIVIRIX.NonSafeConfiguration
                     // Put any other parameter back in the queue
                     default:
                         // A non-channel entry goes to the back of the queue and the loop keeps
-                        // going, so the loop ends only when a channel entry is reached.
+                        // going, so the loop ends at a channel entry or after one pass over the queue.
                         Factory.queueRequest.Enqueue(objParam);
                         break;
                 }
@@ -1644,6 +1645,42 @@ namespace LinkConfiguration.PRIVIRIX.NonSafeConfiguration
             {
                 switch (param)
                 {
+                    // AOM parameters
+                    case PARAMETER_ID.AOM_CLIPPING:
+                        lstParameterIds.Add((int)CcbParameterResponseIndex.AOM_CLIPPING);
+                        intParamCount++;
+                        break;
+
+                    case PARAMETER_ID.AOM_FLT_ENABLE:
+                        lstParameterIds.Add((int)CcbParameterResponseIndex.AOM_FLT_ENABLE);
+                        intParamCount++;
+                        break;
+
+                    case PARAMETER_ID.AOM_FLT_LEVEL:
+                        lstParameterIds.Add((int)CcbParameterResponseIndex.AOM_FLT_LEVEL);
+                        intParamCount++;
+                        break;
+
+                    case PARAMETER_ID.AOM_INH_ENABLE:
+                        lstParameterIds.Add((int)CcbParameterResponseIndex.AOM_INH_ENABLE);
+                        intParamCount++;
+                        break;
+
+                    case PARAMETER_ID.AOM_INH_LEVEL:
+                        lstParameterIds.Add((int)CcbParameterResponseIndex.AOM_INH_LEVEL);
+                        intParamCount++;
+                        break;
+
+                    case PARAMETER_ID.AOM_INPUT_SELECTED:
+                        lstParameterIds.Add((int)CcbParameterResponseIndex.AOM_INPUT_SELECTED);
+                        intParamCount++;
+                        break;
+
+                    case PARAMETER_ID.AOM_OP_MODE:
+                        lstParameterIds.Add((int)CcbParameterResponseIndex.AOM_OP_MODE);
+                        intParamCount++;
+                        break;
+
                     // PSU Events parameters
                     case PARAMETER_ID.PSU_LATCH:
                         lstParameterIds.Add((int)CcbParameterResponseIndex.PSU_LATCH);
