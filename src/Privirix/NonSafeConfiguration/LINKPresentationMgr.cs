@@ -1819,10 +1819,10 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         case ModuleType.IIM:
                             ucConfig = new CauseandEffect();
 
-                            eCurScreen = SCREENS.CALIBRATION;
+                            eCurScreen = SCREENS.CNE;
 
                             if (eventSetLabel != null)
-                                eventSetLabel(Factory.GlobalString.GetI18NString("STR_CALIBRATION"));
+                                eventSetLabel(Factory.GlobalString.GetI18NString("STR_CNE"));
                             break;
 
                         // Going back to the interaction screens uses the same reset, inhibit,
