@@ -78,8 +78,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             try
             {
                 // When inhibit is checked, reset and ack are cleared and disabled. When reset or
-                // ack is checked, inhibit is cleared and disabled. This method never re-enables
-                // inhibit, and it does not re-enable reset or ack when inhibit is unchecked.
+                // ack is checked, inhibit is cleared and disabled. When nothing is checked, the
+                // boxes disabled by this rule are enabled again.
                 if (this.chkInhibitEnable.Checked)
                 {   
                     this.chkReset.Checked = false;
@@ -94,6 +94,15 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     this.chkAck.Enabled = true;
                     this.chkInhibitEnable.Checked = false;
                     this.chkInhibitEnable.Enabled = false;
+                }
+                else if (this.chkInhibitEnable.Enabled)
+                {
+                    this.chkReset.Enabled = true;
+                    this.chkAck.Enabled = Factory.Channels.InputChannels.Count != 0;
+                }
+                else if (this.chkReset.Enabled)
+                {
+                    this.chkInhibitEnable.Enabled = true;
                 }
             }
             catch (System.Exception ex)
