@@ -413,6 +413,10 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
         private void configiureToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string[] strSelectAttributes = new string[4];
+            if (0 == dgEdit.SelectedRows.Count)
+            {
+                return;
+            }
             switch (m_eCurDataListType)
             {
                 case DATA_LIST.INPUT_CHANNEL:
@@ -516,8 +520,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
         private string getChannelType()
         {
-            Channel chn = m_lstOutputs.ElementAt(dgEdit.SelectedRows[0].Index);
-            return chn.eType.ToString();
+            return dgEdit.SelectedRows[0].Cells["Type"].Value.ToString();
         }
         #endregion
 
