@@ -215,6 +215,14 @@ namespace LinkConfiguration.Tests
                 InputWizard.ChooseSensor(objSession, "Electrochemical Gas Transmitter", "Cl2 Electrochemical 0-10 ppm");
                 Assert.Equal("Cl2", InputWizard.Field<ComboBox>(objSession, "comboGasName").Text);
                 Assert.Equal("10", InputWizard.Field<TextBox>(objSession, "txtGasRangeMax").Text);
+                // A range that is not a number is refused, and the box gets back what it held.
+                TextBox txtGasRangeMax = InputWizard.Field<TextBox>(objSession, "txtGasRangeMax");
+                txtGasRangeMax.Focus();
+                txtGasRangeMax.Text = "ten";
+                InputWizard.Field<ComboBox>(objSession, "comboGasName").Focus();
+                objSession.Pump();
+                Assert.True(InputWizard.Said(objSession, "The value entered is not valid."));
+                Assert.Equal("10", txtGasRangeMax.Text);
 
                 // Each later screen shows the sensor's catalogue defaults; one value is changed on each.
                 InputWizard.Next<ThresholdAlarmScreen>(objSession);

@@ -1192,10 +1192,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             {
                 if (null != Factory.ParamIdValueList)
                 {
-                    // Adding to Factory.ParamIdValueList while enumerating it makes the enumerator
-                    // throw on the next step; the catch then reports the configuration as
-                    // incomplete.
-                    foreach (ParameterValueSet parameterValueSet in Factory.ParamIdValueList)
+                    // A copy of Factory.ParamIdValueList is enumerated, so adding entries to the
+                    // list inside the loop does not disturb the enumeration.
+                    foreach (ParameterValueSet parameterValueSet in Factory.ParamIdValueList.ToList())
                     {
                         switch (parameterValueSet.eParam)
                         {
@@ -2511,6 +2510,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                         AssignZeroSuppNegDefault();
 
                         AssignZeroSuppressionPosDefault();
+                        txtBox.Text = NumberFormatting.GetFormattedNumberString(Convert.ToDecimal(value), Factory.DecimalPlaces);
                     }
                     else
                     {
@@ -2520,11 +2520,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             UICustomizationandStyling.FlashMessage(parent, Factory.GlobalString.GetI18NString("ERR_INVALID_VALUE"), Factory.GlobalString.GetI18NString("ERR_CAPTION"),
                             MessageBoxButtons.OK, MessageBoxIcon.Error, parent);
                         }
-                        // Restoring the text is overridden by the line below, which formats the
-                        // failed parse result of zero.
+                        // The text saved when the box was entered is restored.
                         txtBox.Text = m_strPrev;
                     }
-                    txtBox.Text = NumberFormatting.GetFormattedNumberString(Convert.ToDecimal(value), Factory.DecimalPlaces);
                 }
                 catch (Exception ex)
                 {
