@@ -603,9 +603,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
 
             if (Factory.ParamIdValueList != null)
             {
-                foreach (ParameterValueSet objCurParam in Factory.ParamIdValueList)//Go through each entry
+                foreach (PARAMETER_ID eCurParam in m_lstModifiedValues)//Go through each entry
                 {
-                    switch (objCurParam.eParam)//except special requests update request
+                    switch (eCurParam)//except special requests update request
                     {
                         case PARAMETER_ID.GAS_UR_LIMIT:
                             Factory.ParamIdValueList.Add(new ParameterValueSet { eParam = PARAMETER_ID.GAS_UR_LIMIT, objValue = Decimal.ToSingle(numupGasUnderRange.Value), blnFlag = true });
