@@ -337,30 +337,30 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             itemCneTypeSelection.Name = "STR_CAUSE_AND_EFFECT_TYPE_SELECTION";
             AddListViewItemToListViewControl(itemCneTypeSelection);
 
-            // The five CNE input rows from here through STR_CNE_WRN_INPUT are built without a
-            // group, so they do not sit under the CNE header. The type selection, at-least-one
+            // The six CNE input rows from here through STR_CNE_WRN_INPUT sit under the CNE
+            // header. The type selection, at-least-one
             // alarm and vote count rows are placed in that group.
-            ListViewItem itemCneA1Input = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_A1_INPUT"));
+            ListViewItem itemCneA1Input = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_A1_INPUT"), lvwSummaryParametersView.Groups["STR_CNE"]);
             itemCneA1Input.Name = "STR_CNE_A1_INPUT";
             AddListViewItemToListViewControl(itemCneA1Input);
 
-            ListViewItem itemCneA2Input = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_A2_INPUT"));
+            ListViewItem itemCneA2Input = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_A2_INPUT"), lvwSummaryParametersView.Groups["STR_CNE"]);
             itemCneA2Input.Name = "STR_CNE_A2_INPUT";
             AddListViewItemToListViewControl(itemCneA2Input);
 
-            ListViewItem itemCneA3Input = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_A3_INPUT"));
+            ListViewItem itemCneA3Input = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_A3_INPUT"), lvwSummaryParametersView.Groups["STR_CNE"]);
             itemCneA3Input.Name = "STR_CNE_A3_INPUT";
             AddListViewItemToListViewControl(itemCneA3Input);
 
-            ListViewItem itemCneFltInput = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_FLT_INPUT"));
+            ListViewItem itemCneFltInput = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_FLT_INPUT"), lvwSummaryParametersView.Groups["STR_CNE"]);
             itemCneFltInput.Name = "STR_CNE_FLT_INPUT";
             AddListViewItemToListViewControl(itemCneFltInput);
 
-            ListViewItem itemCneInhInput = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_INH_INPUT"));
+            ListViewItem itemCneInhInput = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_INH_INPUT"), lvwSummaryParametersView.Groups["STR_CNE"]);
             itemCneInhInput.Name = "STR_CNE_INH_INPUT";
             AddListViewItemToListViewControl(itemCneInhInput);
 
-            ListViewItem itemCneWrnInput = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_WRN_INPUT"));
+            ListViewItem itemCneWrnInput = new ListViewItem(Factory.GlobalString.GetI18NString("STR_CNE_WRN_INPUT"), lvwSummaryParametersView.Groups["STR_CNE"]);
             itemCneWrnInput.Name = "STR_CNE_WRN_INPUT";
             AddListViewItemToListViewControl(itemCneWrnInput);
 
