@@ -272,6 +272,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             if (rmtGrpResNext == DialogResult.No)
                             {
                                 objActiveScreen.EnableEdit(true);
+                                EnableBack();
                                 return;
                             }
                         }
