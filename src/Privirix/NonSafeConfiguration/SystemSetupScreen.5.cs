@@ -606,8 +606,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 String[] strString;
                 // The node text is split on " - ". One part means a channel number only, and that
                 // part also marks the run as an initial configure. Two parts add the service type.
-                // Three or more parts are read as at least four: a text with exactly three parts
-                // would throw at index 3. Example: "1 - AI - S1 - L1 - C1" queues five parameters.
+                // Three or more parts add the SIU tag, and a fourth part adds the loop tag.
+                // Example: "1 - AI - S1 - L1 - C1" queues five parameters.
                 strString = tvwModuleTree.SelectedNode.Text.Split(new string[] { " - " }, StringSplitOptions.None);
                 // strModuleName is computed but never used. The parent node must exist on this
                 // screen, otherwise this line throws.
@@ -631,7 +631,10 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.CHANNEL_TYPE, strString[0]));
                     Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.SERVICE_TYPE, strString[1]));
                     Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.SIU_TAG, strString[2]));                    
-                    Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.LOOP_TAG, strString[3]));
+                    if (strString.Length > 3)
+                    {
+                        Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.LOOP_TAG, strString[3]));
+                    }
                     if (strString.Length == 5)
                     {
                         Factory.queueRequest.Enqueue(new ParameterValueSet(PARAMETER_ID.CHANNEL_TAG, strString[4]));
