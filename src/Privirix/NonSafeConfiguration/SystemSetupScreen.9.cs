@@ -446,12 +446,11 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             }
             else
             {
-                // This throws KeyNotFoundException if MODULE_MCHID is missing. The new text reuses
-                // characters 1 and 2 of the tag, so a tag shorter than three characters throws an
-                // IndexOutOfRangeException.
+                // This throws KeyNotFoundException if MODULE_MCHID is missing. The new text keeps
+                // the first two parts of the current node text and ends with the tag.
                 string strmoduleTag = dictModuleInfo[PARAMETER_ID.MODULE_MCHID];
                 string[] straSelectedNode = tvwModuleTree.SelectedNode.Text.Split(LINKPCConfigConstants.NODE_SEPARATORS, StringSplitOptions.None);
-                tvwModuleTree.SelectedNode.Text = strmoduleTag + " - " + strmoduleTag[1] + " - " + strmoduleTag[2];
+                tvwModuleTree.SelectedNode.Text = straSelectedNode[0] + " - " + straSelectedNode[1] + " - " + strmoduleTag;
                 lblNodeInfo.Text = Factory.GlobalString.GetI18NString("STR_MODULE_CONFIG") + tvwModuleTree.SelectedNode.Text;
                 tvwModuleTree.SelectedNode.ImageKey = ".\\Icons\\LINK_ICO_P040_16.png";
                 tvwModuleTree.SelectedNode.SelectedImageKey = ".\\Icons\\LINK_ICO_P040_16.png";
