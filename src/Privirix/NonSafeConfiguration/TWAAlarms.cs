@@ -748,9 +748,9 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             // minutes.
             if (null != Factory.ParamIdValueList)
             {
-                foreach (ParameterValueSet paramObj in Factory.ParamIdValueList)
+                foreach (PARAMETER_ID paramId in m_lstModifiedValues)
                 {
-                    switch (paramObj.eParam)
+                    switch (paramId)
                     {
                         case PARAMETER_ID.RATE_ENABLE:
                             {
