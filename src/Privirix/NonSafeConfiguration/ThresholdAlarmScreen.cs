@@ -803,10 +803,10 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                 if ((CONFIG_OPTIONS.EDIT_CHANNEL == Factory.ConfigurationOption) &&
                                     (UserRoles.eService == Factory.ActiveUser.eAccess))
                                 {
-                                    // Receiving the maximum does not reapply the limits. They are
-                                    // reapplied only when the minimum arrives, using whatever
-                                    // maximum Factory holds at that moment.
+                                    // Receiving the maximum reapplies the limits, so later level
+                                    // entries are checked against the device range.
                                     Factory.GasRangeMaximum = Convert.ToDecimal(objParam.objValue);
+                                    AssignLimits();
                                 }
                                 break;
                             case PARAMETER_ID.GAS_RANGE_MIN:
