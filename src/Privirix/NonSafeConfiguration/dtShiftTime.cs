@@ -183,19 +183,19 @@ namespace LinkConfiguration.PRIVIRIX.NonSafeConfiguration
             switch (e.Type)
             {
                 // On this vertical bar the down arrow sends SmallIncrement, so down lowers the
-                // minute. Minutes wrap both ways between 00 and 59 regardless of MinuteMaximum.
+                // minute. Minutes wrap both ways between 00 and MinuteMaximum.
                 case ScrollEventType.SmallIncrement:
-                    if (m_bytMin != 0)
+                    if (m_bytMin != 0 && m_bytMin <= m_bytMaxMin)
                     {
                         m_bytMin--;
                     }
                     else
                     {
-                        m_bytMin = 59;
+                        m_bytMin = m_bytMaxMin;
                     }
                     break;
                 case ScrollEventType.SmallDecrement:
-                    if (59 != m_bytMin)
+                    if (m_bytMin < m_bytMaxMin)
                     {
                         m_bytMin++;
                     }
