@@ -79,7 +79,13 @@ namespace LinkConfiguration.Privirix
             {
                 setControlState(ctrlChild, false);
             }
+            Control[] arrChildControls = new Control[udtCurChildScreen.Controls.Count];
+            udtCurChildScreen.Controls.CopyTo(arrChildControls, 0);
             udtCurChildScreen.Controls.Clear();
+            foreach (Control ctrlRemoved in arrChildControls)
+            {
+                ctrlRemoved.Dispose();
+            }
             // The handler attached here is empty; the control is disposed right after.
             udtCurChildScreen.Disposed += new EventHandler(udtCurChildScreen_Disposed);
             udtCurChildScreen.Dispose();
