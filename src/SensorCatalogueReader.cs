@@ -121,6 +121,7 @@ namespace LinkConfiguration
                     "//SignalOverRangeLimit[../SensorName[.=" + XPathLiteral(Factory.SensorName) + "]and ../DeviceName[.=" + XPathLiteral(Factory.DeviceName) + "]]|" + //Signal over range limit.
                     "//SignalUnderRangeLimit[../SensorName[.=" + XPathLiteral(Factory.SensorName) + "]and ../DeviceName[.=" + XPathLiteral(Factory.DeviceName) + "]]|" + //Signal under range limit.
                     "//STELAlarmLevel[../SensorName[.=" + XPathLiteral(Factory.SensorName) + "]and ../DeviceName[.=" + XPathLiteral(Factory.DeviceName) + "]]|" + //STEL alarm Level
+                    "//TWAAlarmProhibited[../SensorName[.=" + XPathLiteral(Factory.SensorName) + "]and ../DeviceName[.=" + XPathLiteral(Factory.DeviceName) + "]]|" + //TWA alarm prohibited.
                     "//BridgeCurrent[../SensorName[.=" + XPathLiteral(Factory.SensorName) + "]and ../DeviceName[.=" + XPathLiteral(Factory.DeviceName) + "]]";//Bridge Current
                 // Select compiles the expression here, so a malformed expression is thrown and
                 // logged below rather than surfacing later during MoveNext.
