@@ -195,6 +195,7 @@ namespace LinkConfiguration.Communication
                 // failed. A clean "not accepted" reply is final.
                 do
                 {
+                    blnIsExceptionHappened = false;
                     blnRet = CheckForValidConnection(ref blnIsExceptionHappened);
                     LogUtility.UpdateLog("Valid connection status : " + blnRet.ToString() + DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss.fff tt") + "\n", LOG_FILE_PATH);
                     if (blnIsExceptionHappened == false)
