@@ -1,4 +1,4 @@
-// Connection and login jobs (issue 8): the Application Settings screen, LINKPresentationMgr, ApplicationLogic,
+// Connection and login jobs: the Application Settings screen, LINKPresentationMgr, ApplicationLogic,
 // COBMessageManager and EthernetCommunication as the program joins them, against the controller stand-in.
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// The input channel wizard of System Setup (issue 11): commissioning, editing and decommissioning an AIM mA or mV
+// The input channel wizard of System Setup: commissioning, editing and decommissioning an AIM mA or mV
 // channel through the screens SystemSetupScreen hosts, with ApplicationLogic against the controller stand-in.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Output, digital input and PSU configuration (issue 12): the System Setup wizard branch for the power supply unit,
+// Output, digital input and PSU configuration: the System Setup wizard branch for the power supply unit,
 // through its screens as SystemSetupScreen hosts them, against the controller stand-in.
 using System.Linq;
 using System.Windows.Forms;

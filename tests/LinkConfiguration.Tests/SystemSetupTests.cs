@@ -1,4 +1,4 @@
-// System Setup from the Tools menu (issue 10): the module tree and the module jobs, driven through SystemSetupScreen and
+// System Setup from the Tools menu: the module tree and the module jobs, driven through SystemSetupScreen and
 // the wizard screens it hosts, with ApplicationLogic against the controller stand-in.
 using System.Linq;
 using System.Reflection;

@@ -1,4 +1,4 @@
-// Diagnostics, CCB management, the licence screen and the header dialogs from the Tools menu (issue 13):
+// Diagnostics, CCB management, the licence screen and the header dialogs from the Tools menu:
 // the screens' own code and ApplicationLogic against the controller and licence stand-ins.
 using System;
 using System.Collections.Generic;

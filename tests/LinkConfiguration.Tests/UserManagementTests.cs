@@ -1,4 +1,4 @@
-// User management from the Tools menu (issue 9): the screens' own code and ApplicationLogic against the controller stand-in.
+// User management from the Tools menu: the screens' own code and ApplicationLogic against the controller stand-in.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -186,7 +186,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
             // Root nodes are modules and child nodes are channels, each with its own menu rules.
             if (null == eCurNode.Parent)
             {
-                //SI - 284 
                 EnableModuleConfigOptions(eCurNode);
             }
             else
@@ -206,7 +205,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
               (eCurNode.Text.Contains(Factory.GlobalString.GetI18NString(
               "STR_POWER_SUPPLY_UNIT_STATUS"))))
             {
-                //SI - 284
                 this.configureToolStripMenuItem.Visible = false;
                 this.removeToolStripMenuItem.Visible = false;
                 this.replaceToolStripMenuItem.Visible = false;
@@ -245,7 +243,7 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                     MODULE_CHANNEL_STATES eModState =
                         MODULE_CHANNEL_STATES.NONE;
 
-                    //SI - 284 -- the image index is set off by 16 in the tree
+                    // The image index is set off by 16 in the tree
                     eModState = (MODULE_CHANNEL_STATES)
                     (byte)(eCurNode.SelectedImageIndex - 16);
                     // Normal-state actions are offered for a configured power supply only. An
@@ -269,7 +267,6 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                 if (Link.Cob.LinkInterfaces.UserRoles.SERVICETECH
                        != Factory.ActiveUser.eAccess)
                 {
-                    //SI - 284
                     if (eCurNode.Text.Contains("--"))
                     {
                         this.configureToolStripMenuItem.Visible = true;
