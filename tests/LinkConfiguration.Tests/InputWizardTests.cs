@@ -214,9 +214,9 @@ namespace LinkConfiguration.Tests
                 InputWizard.Next<SensorandDisplaySettings>(objSession);
                 InputWizard.ChooseSensor(objSession, "Electrochemical Gas Transmitter", "Cl2 Electrochemical 0-10 ppm");
                 Assert.Equal("Cl2", InputWizard.Field<ComboBox>(objSession, "comboGasName").Text);
-                Assert.Equal("10", InputWizard.Field<TextBox>(objSession, "txtGasRangeMax").Text);
-                // A range that is not a number is refused, and the box gets back what it held.
                 TextBox txtGasRangeMax = InputWizard.Field<TextBox>(objSession, "txtGasRangeMax");
+                Assert.Equal("10", txtGasRangeMax.Text);
+                // A range that is not a number is refused, and the box gets back what it held.
                 txtGasRangeMax.Focus();
                 txtGasRangeMax.Text = "ten";
                 InputWizard.Field<ComboBox>(objSession, "comboGasName").Focus();
