@@ -468,8 +468,8 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             decimal decResponse = Convert.ToDecimal(objParameter.objValue);
                             lblVerifyInhibitOpLevel.Text = NumberFormatting.GetFormattedNumberString(decResponse,
                                 NumberFormatting.eDecimalPlaceSettings.TWO_TO_FOUR);
-                            // The inhibit level control is updated only for the
-                            // ACTUAL_PARAM_SENT_10968 command. A value outside 0.0 to 3.5 throws and is logged.
+                            // The inhibit level control is updated only for the ACTUAL_PARAM_SENT_10968
+                            // command. A value outside 0.0 to 3.5 throws and is logged.
                             if (LinkCommandType.ACTUAL_PARAM_SENT_10968 == Factory.CurrentCommand)
                             {
                                 numupInhOutputLvl.Value = Convert.ToDecimal(decResponse);
