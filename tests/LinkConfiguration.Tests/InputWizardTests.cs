@@ -223,6 +223,8 @@ namespace LinkConfiguration.Tests
                 objSession.Pump();
                 Assert.True(InputWizard.Said(objSession, "The value entered is not valid."));
                 Assert.Equal("10", txtGasRangeMax.Text);
+                InputWizard.Field<CheckBox>(objSession, "chkPeakEnable").Checked = true;
+                InputWizard.Field<NumericUpDown>(objSession, "numupPeakLevel").Value = 12;
 
                 // Each later screen shows the sensor's catalogue defaults; one value is changed on each.
                 InputWizard.Next<ThresholdAlarmScreen>(objSession);
@@ -279,6 +281,11 @@ namespace LinkConfiguration.Tests
                 Assert.Contains("Inhibit Level Maximum | 3.5", arrRead);
                 Assert.Contains("Fault 1 Enable | Enable", arrRead);
                 Assert.Contains("Fault 1 Name | Optics dirty", arrRead);
+                // The peak hold level has no row of its own: the sensor screen shows it as read back.
+                ListView lvwSummary = InputWizard.Field<ListView>(objSession, "lvwSummaryParametersView");
+                lvwSummary.Items.Cast<ListViewItem>().First(i => i.Text == "Peak Hold Enable").Selected = true;
+                InputWizard.Press(objSession, "btnEdit");
+                Assert.Equal(12m, InputWizard.Field<NumericUpDown>(objSession, "numupPeakLevel").Value);
             }
         }
         [Fact]

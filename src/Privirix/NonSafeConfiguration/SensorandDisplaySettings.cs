@@ -1319,6 +1319,15 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                                 });
                                 break;
 
+                            case (PARAMETER_ID.PEAK_HOLD_LEVEL):
+                                Factory.ParamIdValueList.Add(new ParameterValueSet()
+                                {
+                                    eParam = PARAMETER_ID.PEAK_HOLD_LEVEL,
+                                    objValue = Decimal.ToSingle(numupPeakLevel.Value),
+                                    blnFlag = true
+                                });
+                                break;
+
 
                             case (PARAMETER_ID.SINK_SOURCE_SETTING):
 
@@ -2021,6 +2030,13 @@ namespace LinkConfiguration.Privirix.NonSafeConfiguration
                             {
                                 eParam = PARAMETER_ID.PEAK_HOLD_ENABLE,
                                 objValue = chkPeakEnable.Checked,
+                                blnFlag = true
+                            });
+
+                            Factory.ParamIdValueList.Add(new ParameterValueSet()
+                            {
+                                eParam = PARAMETER_ID.PEAK_HOLD_LEVEL,
+                                objValue = Decimal.ToSingle(numupPeakLevel.Value),
                                 blnFlag = true
                             });
                         }
