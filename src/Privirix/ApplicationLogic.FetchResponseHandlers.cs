@@ -532,17 +532,17 @@ namespace LinkConfiguration.Privirix
                 for (int intModuleIndex = 0; intModuleIndex < intModCount; intModuleIndex++)
                 {
                     int intModuleID = bytDatabuffer[intPos++];
+                    int intErrorPos = intPos;
+                    intPos += NonSafePackager.FOUR_BYTES;
 
                     // search the module's diagnostic data
                     for (int intModSearchIndex = 0; intModSearchIndex < Factory.DiagnosticDataForModules.Count; intModSearchIndex++)
                     {
                         if (Factory.DiagnosticDataForModules[intModSearchIndex].bytModuleID == intModuleID)
                         {
-                            // Four bytes are read only when the module ID is found. For an unknown
-                            // ID they are skipped without advancing intPos, so the rest of the
-                            // buffer is read out of step.
-                            int intError = BitConverter.ToInt32(bytDatabuffer.GetRange(intPos, NonSafePackager.FOUR_BYTES).ToArray(), 0);
-                            intPos += NonSafePackager.FOUR_BYTES;
+                            // The four error bytes are read only when the module ID is found; they
+                            // are stepped over for every module, known or not.
+                            int intError = BitConverter.ToInt32(bytDatabuffer.GetRange(intErrorPos, NonSafePackager.FOUR_BYTES).ToArray(), 0);
 
                             DiagnosticData data = new DiagnosticData();
                             data.bytModuleID = Factory.DiagnosticDataForModules[intModSearchIndex].bytModuleID;
@@ -637,7 +637,7 @@ namespace LinkConfiguration.Privirix
                     Factory.queueRequest.Enqueue(new ParameterValueSet()
                     {
                         blnFlag = true,
-                        eParam = PARAMETER_ID.USERNAME,
+                        eParam = PARAMETER_ID.ACCESS,
                         objValue = objDataProvider[CommandResponseDesc.USER_ROLE]
                     });
                 }
