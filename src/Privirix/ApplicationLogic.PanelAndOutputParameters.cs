@@ -952,6 +952,7 @@ namespace LinkConfiguration.Privirix
                 while (cintPos < lstParameterIDValues.Count)
                 {
                     Link.Cob.LinkInterfaces.AOMParams parameterId = (Link.Cob.LinkInterfaces.AOMParams)lstParameterIDValues[cintPos].ParameterId;
+                    blnFlag = true;
                     
                     switch (parameterId)
                     {
@@ -1005,8 +1006,7 @@ namespace LinkConfiguration.Privirix
 
                         case Link.Cob.LinkInterfaces.AOMParams.AOMFaultLevel:       //AOM FAULT LEVEL (0-99)
 
-                            // No comparison is done for this parameter, so it is queued with the
-                            // flag left from the previous entry, or true if it comes first.
+                            // No comparison is done for this parameter, so it is queued as a match.
                             eParam = PARAMETER_ID.AOM_FLT_LEVEL;
 
                             break;
@@ -1053,7 +1053,7 @@ namespace LinkConfiguration.Privirix
                         case Link.Cob.LinkInterfaces.AOMParams.AOMChannelSelected:  //AOM INPUT SELECTED
 
                             // No comparison is done for the input selection or the operating mode;
-                            // both are queued with the carried-over flag.
+                            // both are queued as a match.
                             eParam = PARAMETER_ID.AOM_INPUT_SELECTED;
 
                             break;
